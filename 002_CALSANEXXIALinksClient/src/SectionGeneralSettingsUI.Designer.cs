@@ -1,0 +1,124 @@
+namespace CALSANEX.XIA.Links.Client
+{
+    partial class SectionGeneralSettingsUI
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SectionGeneralSettingsUI));
+            this.configurationSectionTitleUI = new CALSANEX.Windows.UI.Common.ConfigurationSectionTitleUI();
+            this.identifierTextBox = new System.Windows.Forms.TextBox();
+            this.identifierLabel = new System.Windows.Forms.Label();
+            this.descriptionTextBox = new System.Windows.Forms.TextBox();
+            this.descriptionLabel = new System.Windows.Forms.Label();
+            this.displayNameTextBox = new System.Windows.Forms.TextBox();
+            this.displayNameLabel = new System.Windows.Forms.Label();
+            this.SuspendLayout();
+            // 
+            // configurationSectionTitleUI
+            // 
+            this.configurationSectionTitleUI.BackColor = System.Drawing.Color.Transparent;
+            this.configurationSectionTitleUI.Description = "The general configuration of the section.";
+            this.configurationSectionTitleUI.Dock = System.Windows.Forms.DockStyle.Top;
+            this.configurationSectionTitleUI.Location = new System.Drawing.Point(0, 0);
+            this.configurationSectionTitleUI.MaximumSize = new System.Drawing.Size(1000, 80);
+            this.configurationSectionTitleUI.MinimumSize = new System.Drawing.Size(0, 80);
+            this.configurationSectionTitleUI.Name = "configurationSectionTitleUI";
+            this.configurationSectionTitleUI.Size = new System.Drawing.Size(375, 80);
+            this.configurationSectionTitleUI.TabIndex = 1;
+            this.configurationSectionTitleUI.TabStop = false;
+            this.configurationSectionTitleUI.Text = "General Settings";
+            this.configurationSectionTitleUI.TitleImage = ((System.Drawing.Image)(resources.GetObject("configurationSectionTitleUI.TitleImage")));
+            // 
+            // identifierTextBox
+            // 
+            this.identifierTextBox.BackColor = System.Drawing.Color.WhiteSmoke;
+            this.identifierTextBox.Location = new System.Drawing.Point(12, 158);
+            this.identifierTextBox.Name = "identifierTextBox";
+            this.identifierTextBox.ReadOnly = true;
+            this.identifierTextBox.Size = new System.Drawing.Size(340, 20);
+            this.identifierTextBox.TabIndex = 9;
+            // 
+            // identifierLabel
+            // 
+            this.identifierLabel.AutoSize = true;
+            this.identifierLabel.Location = new System.Drawing.Point(9, 142);
+            this.identifierLabel.Name = "identifierLabel";
+            this.identifierLabel.Size = new System.Drawing.Size(47, 13);
+            this.identifierLabel.TabIndex = 14;
+            this.identifierLabel.Text = "Identifier";
+            // 
+            // descriptionTextBox
+            // 
+            this.descriptionTextBox.Location = new System.Drawing.Point(12, 207);
+            this.descriptionTextBox.Multiline = true;
+            this.descriptionTextBox.Name = "descriptionTextBox";
+            this.descriptionTextBox.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
+            this.descriptionTextBox.Size = new System.Drawing.Size(340, 80);
+            this.descriptionTextBox.TabIndex = 11;
+            // 
+            // descriptionLabel
+            // 
+            this.descriptionLabel.AutoSize = true;
+            this.descriptionLabel.Location = new System.Drawing.Point(9, 191);
+            this.descriptionLabel.Name = "descriptionLabel";
+            this.descriptionLabel.Size = new System.Drawing.Size(60, 13);
+            this.descriptionLabel.TabIndex = 13;
+            this.descriptionLabel.Text = "Description";
+            // 
+            // displayNameTextBox
+            // 
+            this.displayNameTextBox.Location = new System.Drawing.Point(12, 109);
+            this.displayNameTextBox.Name = "displayNameTextBox";
+            this.displayNameTextBox.Size = new System.Drawing.Size(340, 20);
+            this.displayNameTextBox.TabIndex = 8;
+            // 
+            // displayNameLabel
+            // 
+            this.displayNameLabel.AutoSize = true;
+            this.displayNameLabel.Location = new System.Drawing.Point(9, 93);
+            this.displayNameLabel.Name = "displayNameLabel";
+            this.displayNameLabel.Size = new System.Drawing.Size(72, 13);
+            this.displayNameLabel.TabIndex = 10;
+            this.displayNameLabel.Text = "Display Name";
+            // 
+            // SectionGeneralSettingsUI
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.identifierTextBox);
+            this.Controls.Add(this.identifierLabel);
+            this.Controls.Add(this.descriptionTextBox);
+            this.Controls.Add(this.descriptionLabel);
+            this.Controls.Add(this.displayNameTextBox);
+            this.Controls.Add(this.displayNameLabel);
+            this.Controls.Add(this.configurationSectionTitleUI);
+            this.Name = "SectionGeneralSettingsUI";
+            this.Size = new System.Drawing.Size(375, 335);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        #endregion
+
+        private CALSANEX.Windows.UI.Common.ConfigurationSectionTitleUI configurationSectionTitleUI;
+        private System.Windows.Forms.TextBox identifierTextBox;
+        private System.Windows.Forms.Label identifierLabel;
+        private System.Windows.Forms.TextBox descriptionTextBox;
+        private System.Windows.Forms.Label descriptionLabel;
+        private System.Windows.Forms.TextBox displayNameTextBox;
+        private System.Windows.Forms.Label displayNameLabel;
+    }
+}

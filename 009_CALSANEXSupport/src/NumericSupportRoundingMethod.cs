@@ -1,0 +1,12 @@
+namespace CALSANEX.Support
+{
+    public enum NumericSupportRoundingMethod
+    {
+        /// <summary>
+        /// Chooses the direction in which a numeric value is rounded.
+        /// </summary>
+        RoundDown,
+        RoundUp,
+        Round
+    }
+}
