@@ -1,10 +1,10 @@
 using System;
 
-using CALSANEX.XIA.Support.Resources.PowerShell;
+using CALSANEX.Support.Resources.PowerShell;
 
-namespace CALSANEX.XIA.Support
+namespace CALSANEX.Support
 {
-    public class PowerShellCommandParameter : GlobalSerializableClassicBase, IComparable<PowerShellCommandParameter>
+    public class PowerShellCommandParameter : GlobalSerializableBase, IComparable<PowerShellCommandParameter>
     {
         #region Private Fields
 
@@ -17,7 +17,7 @@ namespace CALSANEX.XIA.Support
 
         public PowerShellCommandParameter()
         {
-            ResourceManager = PowerShellCommandParameters.ResourceManager;
+            ResourceManagers.Add(PowerShellCommandParameters.ResourceManager);
         }
         public override string ToString()
         {

@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.Serialization;
 
-namespace CALSANEX.XIA.Support
+namespace CALSANEX.Support
 {
     /// <summary>
     /// Serializable together with the (SerializationInfo, StreamingContext) constructor lets this

@@ -46,7 +46,7 @@ namespace CALSANEX.Support
         /// </summary>
         public override bool GetPropertiesSupported(ITypeDescriptorContext context)
         {
-            if(context.PropertyDescriptor == null)
+            if(context == null || context.PropertyDescriptor == null)
                 return true;
             else
                 return !context.PropertyDescriptor.IsReadOnly;

@@ -1,0 +1,54 @@
+namespace CALSANEX.XIA.Links.Client.Resources {
+    
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "17.0.0.0")]
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    internal class ShortcutSecuritySettingsUI {
+        
+        private static global::System.Resources.ResourceManager resourceMan;
+        
+        private static global::System.Globalization.CultureInfo resourceCulture;
+        
+        internal ShortcutSecuritySettingsUI() {
+        }
+        
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        internal static global::System.Resources.ResourceManager ResourceManager {
+            get {
+                if (object.ReferenceEquals(resourceMan, null)) {
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("CALSANEX.XIA.Links.Client.Resources.ShortcutSecuritySettingsUI", typeof(ShortcutSecuritySettingsUI).Assembly);
+                    resourceMan = temp;
+                }
+                return resourceMan;
+            }
+        }
+        
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        internal static global::System.Globalization.CultureInfo Culture {
+            get {
+                return resourceCulture;
+            }
+            set {
+                resourceCulture = value;
+            }
+        }
+        
+        internal static string AccountAllowedAndDeniedException {
+            get {
+                return ResourceManager.GetString("AccountAllowedAndDeniedException", resourceCulture);
+            }
+        }
+        
+        internal static string InheritFromDefaultShortcutSecurityPermissions {
+            get {
+                return ResourceManager.GetString("InheritFromDefaultShortcutSecurityPermissions", resourceCulture);
+            }
+        }
+        
+        internal static string InheritFromParentSection {
+            get {
+                return ResourceManager.GetString("InheritFromParentSection", resourceCulture);
+            }
+        }
+    }
+}

@@ -1,0 +1,60 @@
+namespace CALSANEX.Support.Resources {
+    
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "17.0.0.0")]
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    internal class DataSetDataConverter {
+        
+        private static global::System.Resources.ResourceManager resourceMan;
+        
+        private static global::System.Globalization.CultureInfo resourceCulture;
+        
+        internal DataSetDataConverter() {
+        }
+        
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        internal static global::System.Resources.ResourceManager ResourceManager {
+            get {
+                if (object.ReferenceEquals(resourceMan, null)) {
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("CALSANEX.Support.Resources.DataSetDataConverter", typeof(DataSetDataConverter).Assembly);
+                    resourceMan = temp;
+                }
+                return resourceMan;
+            }
+        }
+        
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        internal static global::System.Globalization.CultureInfo Culture {
+            get {
+                return resourceCulture;
+            }
+            set {
+                resourceCulture = value;
+            }
+        }
+        
+        internal static string ColumnNameNotSpecifiedException {
+            get {
+                return ResourceManager.GetString("ColumnNameNotSpecifiedException", resourceCulture);
+            }
+        }
+        
+        internal static string GetStringException {
+            get {
+                return ResourceManager.GetString("GetStringException", resourceCulture);
+            }
+        }
+        
+        internal static string InvalidTypeException {
+            get {
+                return ResourceManager.GetString("InvalidTypeException", resourceCulture);
+            }
+        }
+        
+        internal static string RowNotSpecifiedException {
+            get {
+                return ResourceManager.GetString("RowNotSpecifiedException", resourceCulture);
+            }
+        }
+    }
+}

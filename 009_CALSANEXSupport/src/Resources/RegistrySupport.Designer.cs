@@ -1,0 +1,60 @@
+namespace CALSANEX.Support.Resources {
+    
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "17.0.0.0")]
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    internal class RegistrySupport {
+        
+        private static global::System.Resources.ResourceManager resourceMan;
+        
+        private static global::System.Globalization.CultureInfo resourceCulture;
+        
+        internal RegistrySupport() {
+        }
+        
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        internal static global::System.Resources.ResourceManager ResourceManager {
+            get {
+                if (object.ReferenceEquals(resourceMan, null)) {
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("CALSANEX.Support.Resources.RegistrySupport", typeof(RegistrySupport).Assembly);
+                    resourceMan = temp;
+                }
+                return resourceMan;
+            }
+        }
+        
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        internal static global::System.Globalization.CultureInfo Culture {
+            get {
+                return resourceCulture;
+            }
+            set {
+                resourceCulture = value;
+            }
+        }
+        
+        internal static string GetLastModifiedDateException {
+            get {
+                return ResourceManager.GetString("GetLastModifiedDateException", resourceCulture);
+            }
+        }
+        
+        internal static string KeyExistsException {
+            get {
+                return ResourceManager.GetString("KeyExistsException", resourceCulture);
+            }
+        }
+        
+        internal static string KeyNameFormatNotSupportedException {
+            get {
+                return ResourceManager.GetString("KeyNameFormatNotSupportedException", resourceCulture);
+            }
+        }
+        
+        internal static string ResolveMuiStringException {
+            get {
+                return ResourceManager.GetString("ResolveMuiStringException", resourceCulture);
+            }
+        }
+    }
+}

@@ -1,0 +1,60 @@
+namespace CALSANEX.Support.Resources.Schedule {
+    
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "17.0.0.0")]
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    internal class SerializableOneTimeSchedule {
+        
+        private static global::System.Resources.ResourceManager resourceMan;
+        
+        private static global::System.Globalization.CultureInfo resourceCulture;
+        
+        internal SerializableOneTimeSchedule() {
+        }
+        
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        internal static global::System.Resources.ResourceManager ResourceManager {
+            get {
+                if (object.ReferenceEquals(resourceMan, null)) {
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("CALSANEX.Support.Resources.Schedule.SerializableOneTimeSchedule", typeof(SerializableOneTimeSchedule).Assembly);
+                    resourceMan = temp;
+                }
+                return resourceMan;
+            }
+        }
+        
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        internal static global::System.Globalization.CultureInfo Culture {
+            get {
+                return resourceCulture;
+            }
+            set {
+                resourceCulture = value;
+            }
+        }
+        
+        internal static string ActiveSummary {
+            get {
+                return ResourceManager.GetString("ActiveSummary", resourceCulture);
+            }
+        }
+        
+        internal static string DisplayName {
+            get {
+                return ResourceManager.GetString("DisplayName", resourceCulture);
+            }
+        }
+        
+        internal static string SerializableOneTimeScheduleSummary {
+            get {
+                return ResourceManager.GetString("SerializableOneTimeScheduleSummary", resourceCulture);
+            }
+        }
+        
+        internal static string StartTimePassedSummary {
+            get {
+                return ResourceManager.GetString("StartTimePassedSummary", resourceCulture);
+            }
+        }
+    }
+}

@@ -1,0 +1,60 @@
+namespace CALSANEX.Support.Resources {
+    
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "17.0.0.0")]
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    internal class SerializableWebProxySettings {
+        
+        private static global::System.Resources.ResourceManager resourceMan;
+        
+        private static global::System.Globalization.CultureInfo resourceCulture;
+        
+        internal SerializableWebProxySettings() {
+        }
+        
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        internal static global::System.Resources.ResourceManager ResourceManager {
+            get {
+                if (object.ReferenceEquals(resourceMan, null)) {
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("CALSANEX.Support.Resources.SerializableWebProxySettings", typeof(SerializableWebProxySettings).Assembly);
+                    resourceMan = temp;
+                }
+                return resourceMan;
+            }
+        }
+        
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        internal static global::System.Globalization.CultureInfo Culture {
+            get {
+                return resourceCulture;
+            }
+            set {
+                resourceCulture = value;
+            }
+        }
+        
+        internal static string AddressNotConfiguredWarning {
+            get {
+                return ResourceManager.GetString("AddressNotConfiguredWarning", resourceCulture);
+            }
+        }
+        
+        internal static string ConnectingProxy {
+            get {
+                return ResourceManager.GetString("ConnectingProxy", resourceCulture);
+            }
+        }
+        
+        internal static string DirectConnection {
+            get {
+                return ResourceManager.GetString("DirectConnection", resourceCulture);
+            }
+        }
+        
+        internal static string NotConfigured {
+            get {
+                return ResourceManager.GetString("NotConfigured", resourceCulture);
+            }
+        }
+    }
+}
