@@ -131,8 +131,8 @@ namespace CALSANEX.XIA.Links.Server.Model
         {
 			get
 			{
-				// Anyone short-circuits before the administrator check and any account lookup.
-				if(AccessType == ServerPermissionAccessType.Anyone)
+				// AllUsers short-circuits before the administrator check and any account lookup.
+				if(AccessType == ServerPermissionAccessType.AllUsers)
 				{
 					return true;
 				}

@@ -76,7 +76,7 @@ namespace CALSANEX.XIA.Links.Server.Model
 				if (HostingEnvironment.IsHosted)
 					return HostingEnvironment.MapPath("~/App_Data/SystemConfiguration.xml");
 				else
-					return string.Format("{0}\\SystemConfiguration.xml", System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location));
+					return System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), "SystemConfiguration.xml");
 			}
 		}
 
@@ -215,6 +215,8 @@ namespace CALSANEX.XIA.Links.Server.Model
 				if (d is FileShortcut)
 					((FileShortcut)d).Repair.Accounts.ResolveAccountNames();
 			}
+			foreach (ClientSettings c in systemConfiguration.Clients.Items)
+				c.Permissions.Accounts.ResolveAccountNames();
 			systemConfiguration.Server.Security.ResolveAccountNames();
 		}
 
@@ -239,6 +241,8 @@ namespace CALSANEX.XIA.Links.Server.Model
 					throw new ArgumentException(String.Format(Resources.SystemConfiguration.ResolveShortcutSecurityIdentifiersException, d.General.DisplayName, d.Identifier, ex.Message), ex);
 				}
 			}
+			foreach (ClientSettings c in Clients.Items)
+				c.Permissions.Accounts.ResolveSecurityIdentifiers();
 			Server.Security.ResolveSecurityIdentifiers();
 		}
 

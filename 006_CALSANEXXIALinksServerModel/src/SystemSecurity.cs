@@ -62,7 +62,15 @@ namespace CALSANEX.XIA.Links.Server.Model
 				}
 
 				// True when the caller's Windows account is the one the web process runs as.
-				return HttpContext.Current.Request.LogonUserIdentity.User.Equals(WindowsIdentity.GetCurrent().User);
+				try
+				{
+					return HttpContext.Current.Request.LogonUserIdentity.User.Equals(WindowsIdentity.GetCurrent().User);
+				}
+				catch (NotImplementedException)
+				{
+					// Mono's System.Web has no logon identity: compare the account names instead.
+					return string.Equals(HttpContext.Current.User.Identity.Name, WindowsIdentity.GetCurrent().Name, StringComparison.OrdinalIgnoreCase);
+				}
 			}
 		}
 

@@ -29,7 +29,7 @@ namespace CALSANEX.XIA.Links.Server.Support
         {
           // A domain controller has no separate local account store, so only non-controllers list
           // the machine itself as a source.
-          result.Items.Add(new AccountSource(Environment.MachineName, AccountSourceType.LocalMachine));
+          result.Items.Add(new AccountSource(Environment.MachineName, AccountSourceType.Machine));
         }
 
         // if not a domain member we are done
@@ -41,12 +41,12 @@ namespace CALSANEX.XIA.Links.Server.Support
         }
 
         // add account source for my domain 
-        result.Items.Add(new AccountSource(Domain.GetComputerDomain().Name, AccountSourceType.ActiveDirectoryLocalDomain));
+        result.Items.Add(new AccountSource(Domain.GetComputerDomain().Name, AccountSourceType.ParentDomain));
 
         // add account sources for the domains in my forest
         foreach (Domain domain in Forest.GetCurrentForest().Domains)
         {
-          result.Items.Add(new AccountSource(domain.Name, AccountSourceType.ActiveDirectoryForestDomain));
+          result.Items.Add(new AccountSource(domain.Name, AccountSourceType.TrustedDomain));
         }
 
         // add account sources for my trusted domains
@@ -59,9 +59,9 @@ namespace CALSANEX.XIA.Links.Server.Support
             continue;
           }
 
-          // Trusted domains are tagged with the forest domain type, so the same domain can appear
+          // Trusted domains are tagged with the same type as the forest domains, so the same domain can appear
           // twice if it is both in the forest and trusted.
-          result.Items.Add(new AccountSource(trust.TargetName, AccountSourceType.ActiveDirectoryForestDomain));
+          result.Items.Add(new AccountSource(trust.TargetName, AccountSourceType.TrustedDomain));
         }
 
         // we are done
@@ -93,7 +93,7 @@ namespace CALSANEX.XIA.Links.Server.Support
         Accounts result = new Accounts();
 
         // get my principal context
-        bool isLocalMachine = accountSource.SourceType == AccountSourceType.LocalMachine;
+        bool isLocalMachine = accountSource.SourceType == AccountSourceType.Machine;
         // The local machine source uses the machine context; every other source type is queried as
         // a domain by its name.
         using (PrincipalContext principalContext = 

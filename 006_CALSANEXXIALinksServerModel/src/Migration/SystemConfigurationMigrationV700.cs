@@ -15,7 +15,7 @@ namespace CALSANEX.XIA.Links.Server.Model.Migration {
 		public static void Migrate(XmlDocument document) {
 			// The version passed to the log message is the schema number this step produces,
 			// matching the class name.
-			DiagnosticsSupport.Log(string.Format(SystemConfigurationMigration.MigratingSystemConfigurationToVersion, "700"));
+			DiagnosticsSupport.Log(string.Format(Resources.SystemConfigurationMigration.MigratingSystemConfigurationToVersion, "700"));
 			// Only favorites settings change in this step; every other part of the document is
 			// left as it is.
 			MigrateFavoritesSettings(document.CreateNavigator());
@@ -39,7 +39,7 @@ namespace CALSANEX.XIA.Links.Server.Model.Migration {
 				string displayName = (generalNav == null) ? string.Empty : generalNav.GetAttribute("DisplayName", string.Empty);
 				// A ClientSettings without a General element is still migrated and is logged with
 				// an empty display name.
-				DiagnosticsSupport.Log(string.Format(SystemConfigurationMigration.MigrateFavoritesSettings, displayName));
+				DiagnosticsSupport.Log(string.Format(Resources.SystemConfigurationMigration.MigrateFavoritesSettings, displayName));
 				//ShowFavorites
 				XPathNavigator viewNav = settingsIterator.Current.SelectSingleNode("View");
 				// With no View element the old default of true is kept; if View exists but lacks

@@ -165,10 +165,10 @@ namespace CALSANEX.XIA.Links.Server.Support.Licensing
         {
             switch (coverageType)
             {
-                case LicenseCoverageType.DnsDomain:
+                case LicenseCoverageType.DomainDns:
                     ValidateDomainDnsCoverage(coverageValues);
                     break;
-                case LicenseCoverageType.MachineName:
+                case LicenseCoverageType.MachineNetBiosName:
                     ValidateMachineNameCoverage(coverageValues);
                     break;
             }

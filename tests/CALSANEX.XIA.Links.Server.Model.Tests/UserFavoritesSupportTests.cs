@@ -1,0 +1,62 @@
+using System;
+using System.IO;
+using CALSANEX.XIA.Links.Server.Model;
+using CALSANEX.XIA.Links.Server.Support;
+using Xunit;
+
+namespace CALSANEX.XIA.Links.Server.Model.Tests
+{
+	public class UserFavoritesSupportTests : IDisposable
+	{
+		private readonly SystemConfiguration configuration = new SystemConfiguration();
+		private readonly ClientSettings users = ClientsSettings.CreateDefaultUserSettings("Example Ltd");
+		private readonly WebShortcut visible, hidden;
+
+		public UserFavoritesSupportTests()
+		{
+			Section staff = TestServer.AddSection(configuration, "Staff", Guid.Empty, "Staff");
+			Section finance = TestServer.AddSection(configuration, "Finance", Guid.Empty, "Finance");
+			visible = TestServer.AddShortcut(configuration, "Visible", staff.Identifier);
+			hidden = TestServer.AddShortcut(configuration, "Hidden", finance.Identifier);
+			configuration.Clients.Items.Add(users);
+			TestServer.Install(configuration);
+			TestServer.SignIn("carol", "Staff");
+		}
+
+		public void Dispose()
+		{
+			string directory = Path.Combine(UserFavoritesSupport.DirectoryRootPath, "carol");
+			if (Directory.Exists(directory))
+				Directory.Delete(directory, true);
+		}
+
+		[Fact]
+		public void UserAddsAndRemovesAFavorite()
+		{
+			UserFavoritesSupport.AddUserFavorite(visible.Identifier);
+			UserFavorites favorites = UserFavoritesSupport.GetUserFavorites();
+			Assert.Equal("carol", favorites.AccountName);
+			Assert.True(favorites.Items.Exists(visible.Identifier));
+
+			UserFavoritesSupport.RemoveUserFavorite(visible.Identifier);
+			Assert.False(UserFavoritesSupport.GetUserFavorites().Items.HasValues);
+			Assert.False(Directory.Exists(Path.Combine(UserFavoritesSupport.DirectoryRootPath, "carol")));
+		}
+
+		[Fact]
+		public void ShortcutTheUserCannotSeeIsNotAdded()
+		{
+			Assert.Throws<UserFavoritesSupportException>(() => UserFavoritesSupport.AddUserFavorite(hidden.Identifier));
+			Assert.False(UserFavoritesSupport.GetUserFavorites().Items.HasValues);
+		}
+
+		[Fact]
+		public void FavoritesTurnedOffInTheClientSettingsRefuseChanges()
+		{
+			users.Favorites.EnableUserFavorites = false;
+			TestServer.Install(configuration);
+
+			Assert.Throws<UserFavoritesSupportException>(() => UserFavoritesSupport.AddUserFavorite(visible.Identifier));
+		}
+	}
+}
