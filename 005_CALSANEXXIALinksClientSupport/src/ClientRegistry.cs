@@ -116,9 +116,9 @@ namespace CALSANEX.XIA.Links.Client.Support
             settings.MaxReceivedMessageSize = (int)Registry.GetValue(clientUserKeyName, "MaxReceivedMessageSize", 10);
             settings.ReceiveTimeout = (int)Registry.GetValue(clientUserKeyName, "ReceiveTimeout", 600);
             settings.SendTimeout = (int)Registry.GetValue(clientUserKeyName, "SendTimeout", 60);
-            // Source is set last and depends on Url alone. An empty Url marks the settings as None
+            // Source is set last and depends on Url alone. An empty Url marks the settings as NotSet
             // even though the other values were read.
-            settings.ConfigurationSource = string.IsNullOrEmpty(settings.Url) ? ClientConfigurationSource.None : ClientConfigurationSource.LocalApplication;
+            settings.ConfigurationSource = string.IsNullOrEmpty(settings.Url) ? ClientConfigurationSource.NotSet : ClientConfigurationSource.Local;
         }
 
         /// <summary>

@@ -124,6 +124,7 @@ namespace CALSANEX.XIA.Links.Client.Support {
                     // identity, so the saved connection is probed without prompting for
                     // credentials.
                     clientAccess.ClientCredentials.Windows.ClientCredential = null;
+                    clientAccess.ClientCredentials.UserName.UserName = System.Security.Principal.WindowsIdentity.GetCurrent().Name;
 
                     // Only probes the saved server; the client built here is discarded and
                     // ClientAccess is left unchanged.
@@ -154,6 +155,7 @@ namespace CALSANEX.XIA.Links.Client.Support {
                 // UseDefaultCredentials leaves the credential null so the current Windows identity
                 // is sent; otherwise the supplied credentials are sent instead.
                 clientAccess.ClientCredentials.Windows.ClientCredential = connectionSettings.Credentials.UseDefaultCredentials ? null : connectionSettings.Credentials.ToNetworkCredential();
+                clientAccess.ClientCredentials.UserName.UserName = connectionSettings.Credentials.UseDefaultCredentials ? System.Security.Principal.WindowsIdentity.GetCurrent().Name : connectionSettings.Credentials.AccountName;
 
                 DiagnosticsSupport.Log(Resources.ServerConnection.TestingWebServiceConnection);
                 string userName = clientAccess.GET_AuthenticatedUserName();
@@ -200,6 +202,7 @@ namespace CALSANEX.XIA.Links.Client.Support {
 
                 AdministrationWebServiceSoapClient administrationAccess = new AdministrationWebServiceSoapClient(basicHttpBinding, endpointAddress);
                 administrationAccess.ClientCredentials.Windows.ClientCredential = connectionSettings.Credentials.UseDefaultCredentials ? null : connectionSettings.Credentials.ToNetworkCredential();
+                administrationAccess.ClientCredentials.UserName.UserName = connectionSettings.Credentials.UseDefaultCredentials ? System.Security.Principal.WindowsIdentity.GetCurrent().Name : connectionSettings.Credentials.AccountName;
 
                 DiagnosticsSupport.Log(Resources.ServerConnection.TestingWebServiceConnection);
                 string userName = administrationAccess.GET_AuthenticatedUserName();
@@ -225,5 +228,10 @@ namespace CALSANEX.XIA.Links.Client.Support {
                 throw new ServerConnectionException(string.Format(Resources.ServerConnection.ConnectAdministrationException, connectionSettings.Url, e.Message), e);
             }
         }
+    }
+
+    [Serializable]
+    public class ServerConnectionException : Exception {
+        public ServerConnectionException(string message, Exception inner) : base(message, inner) { }
     }
 }

@@ -53,12 +53,11 @@ namespace CALSANEX.XIA.Links.Client.Support
 
                 switch (shortcut.ShortcutType)
                 {
-                    case ProcessedShortcutType.CommonWindows:
-                    case ProcessedShortcutType.File:
+                    case ProcessedShortcutType.FileShortcut:
 
                         return ExportToLinkFile(shortcut, path);
 
-                    case ProcessedShortcutType.Web:
+                    case ProcessedShortcutType.WebShortcut:
 
                         return ExportToUrlFile(shortcut, path);
 
@@ -178,18 +177,18 @@ namespace CALSANEX.XIA.Links.Client.Support
 
         /// <summary>
         /// Returns the icon path for the link. An unmanaged icon passes through as given, a managed
-        /// one is written to the exported icon folder as "&lt;Identifier&gt;.ico", and None gives
+        /// one is written to the exported icon folder as "&lt;Identifier&gt;.ico", and Automatic gives
         /// an empty string.
         /// </summary>
         private static string ExportLinkFileIcon(ProcessedShortcut shortcut)
         {
             switch (shortcut.IconSource)
             {
-                case ProcessedShortcutIconSource.Unmanaged:
+                case ProcessedShortcutIconSource.UnmanagedFile:
 
                     return shortcut.IconUnmanagedFilePath;
 
-                case ProcessedShortcutIconSource.Managed:
+                case ProcessedShortcutIconSource.Custom:
                     {
                         CreateExportedIconDirectory(ExportedIconDirectory);
 
@@ -223,7 +222,7 @@ namespace CALSANEX.XIA.Links.Client.Support
                         return iconFile;
                     }
 
-                case ProcessedShortcutIconSource.None:
+                case ProcessedShortcutIconSource.Automatic:
                 default:
 
                     return string.Empty;

@@ -145,7 +145,7 @@ namespace CALSANEX.XIA.Links.Client.Support
                     shortcut.File.WindowStyle = ConvertShellLinkWindowStyle(link.WindowStyle);
                     // Elevation is read from the link file itself, not from the shell link
                     // properties.
-                    shortcut.File.ElevationMode = ShortcutSupport.IsRunAsAdministratorEnabled(path) ? FileShortcutElevationMode.RunAsAdministrator : FileShortcutElevationMode.None;
+                    shortcut.File.ElevationMode = ShortcutSupport.IsRunAsAdministratorEnabled(path) ? FileShortcutElevationMode.RunAsAdministrator : FileShortcutElevationMode.CurrentUser;
                     shortcutPackage.Shortcut = shortcut;
 
                     ImportLinkFileIcon(shortcutPackage, link.IconLocation);
@@ -278,7 +278,7 @@ namespace CALSANEX.XIA.Links.Client.Support
             shortcutClientRegistryRequirement.Registry.KeyName = string.Format(@"HKEY_CURRENT_USER\Software\Microsoft\Windows\CurrentVersion\AppHost\IndexedDB\{0}", uniqueId);
             shortcutClientRegistryRequirement.Registry.ValueName = string.Empty;
             // Validation is by key only, so the empty value name is never tested.
-            shortcutClientRegistryRequirement.Registry.ValueValidationType = RegistryValueValidationType.Key;
+            shortcutClientRegistryRequirement.Registry.ValueValidationType = RegistryValueValidationType.Exists;
             shortcut.ClientRequirements.Items.Add(shortcutClientRegistryRequirement);
 
             shortcut.File.CommandLineParameters = string.Format(@"shell:AppsFolder\{0}", shellItem2.InternalName);

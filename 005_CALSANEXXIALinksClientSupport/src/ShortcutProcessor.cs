@@ -177,7 +177,7 @@ namespace CALSANEX.XIA.Links.Client.Support
         processedShortcut.EnableDragAndDrop = shortcut.DragAndDrop.EnableToClientMachine;
         processedShortcut.ElevationMode = this.GetProcessedShortcutElevationMode(shortcut);
         processedShortcut.Identifier = shortcut.Identifier;
-        processedShortcut.IconSource = shortcut.Icon.IconSource;
+        processedShortcut.IconSource = (ProcessedShortcutIconSource)shortcut.Icon.IconSource;
         processedShortcut.IconUnmanagedFilePath = Environment.ExpandEnvironmentVariables(shortcut.Icon.UnmanagedFilePath);
         processedShortcut.IsFavorite = shortcut.Behavior.IsFavorite;
         processedShortcut.IsSecurityInherited = shortcut.Security.Inherit;
@@ -222,14 +222,14 @@ namespace CALSANEX.XIA.Links.Client.Support
 
     /// <summary>
     /// Checks run in a fixed order and the first failure wins. A disabled shortcut therefore
-    /// reports Disabled even if its configuration is also invalid, and a missing target hides every
+    /// reports NotEnabled even if its configuration is also invalid, and a missing target hides every
     /// later condition.
     /// </summary>
     private ProcessedShortcutStatus GetProcessedShortcutStatus(BaseShortcut shortcut, string filename)
     {
       if (!shortcut.General.Enabled)
       {
-        return ProcessedShortcutStatus.Disabled;
+        return ProcessedShortcutStatus.NotEnabled;
       }
 
       if (!shortcut.IsValid)
@@ -239,7 +239,7 @@ namespace CALSANEX.XIA.Links.Client.Support
 
       if (string.IsNullOrEmpty(filename))
       {
-        return ProcessedShortcutStatus.FileNotFound;
+        return ProcessedShortcutStatus.NotFound;
       }
 
       if (!ServerConnection.IsClientAccessConnected && !shortcut.Behavior.IsAvailableOffline)
@@ -259,15 +259,15 @@ namespace CALSANEX.XIA.Links.Client.Support
 
       if (!this.GetProcessedShortcutMeetsClientArchitectureRequirement(shortcut))
       {
-        return ProcessedShortcutStatus.RequiredOperatingSystemArchitectureNotFound;
+        return ProcessedShortcutStatus.ClientArchitectureRequirementNotMet;
       }
 
       if (!this.GetProcessedShortcutMeetsClientRequirements(shortcut, filename))
       {
-        return ProcessedShortcutStatus.ClientRequirementNotFound;
+        return ProcessedShortcutStatus.ClientRequirementsNotMet;
       }
 
-      return ProcessedShortcutStatus.Valid;
+      return ProcessedShortcutStatus.Available;
     }
 
     private bool GetProcessedShortcutMeetsClientRequirements(BaseShortcut shortcut, string filename)
@@ -403,12 +403,12 @@ namespace CALSANEX.XIA.Links.Client.Support
 
     private bool GetProcessedShortcutMeetsClientArchitectureRequirement(BaseShortcut shortcut)
     {
-      if (shortcut.ClientRequirements.OperatingSystemArchitecture == ClientOperatingSystemArchitecture.AnyArchitecture)
+      if (shortcut.ClientRequirements.OperatingSystemArchitecture == ClientOperatingSystemArchitecture.Any)
       {
         return true;
       }
 
-      if (shortcut.ClientRequirements.OperatingSystemArchitecture == ClientOperatingSystemArchitecture.SixtyFourBit)
+      if (shortcut.ClientRequirements.OperatingSystemArchitecture == ClientOperatingSystemArchitecture.x64)
       {
         return Environment.Is64BitOperatingSystem;
       }
@@ -535,7 +535,7 @@ namespace CALSANEX.XIA.Links.Client.Support
           }
         }
 
-        if (shortcut.Icon.IconSource == ShortcutIconSource.Unmanaged)
+        if (shortcut.Icon.IconSource == ShortcutIconSource.UnmanagedFile)
         {
           string unmanagedFilePath = Environment.ExpandEnvironmentVariables(shortcut.Icon.UnmanagedFilePath);
           if (!File.Exists(unmanagedFilePath))
@@ -551,7 +551,7 @@ namespace CALSANEX.XIA.Links.Client.Support
 
         // A default-source web shortcut takes the icon registered for .htm files, not an icon from
         // its URL.
-        if (shortcut.Icon.IconSource == ShortcutIconSource.Default && shortcut is WebShortcut)
+        if (shortcut.Icon.IconSource == ShortcutIconSource.Automatic && shortcut is WebShortcut)
         {
           using(Icon webIcon = IconSupport.ExtractIcon("*.htm", iconSize))
           {
@@ -561,12 +561,12 @@ namespace CALSANEX.XIA.Links.Client.Support
 
         // A default source with no resolved target file gives no icon, since there is nothing to
         // extract one from.
-        if (shortcut.Icon.IconSource == ShortcutIconSource.Default && string.IsNullOrEmpty(filename))
+        if (shortcut.Icon.IconSource == ShortcutIconSource.Automatic && string.IsNullOrEmpty(filename))
         {
           return null;
         }
 
-        if (shortcut.Icon.IconSource == ShortcutIconSource.Default)
+        if (shortcut.Icon.IconSource == ShortcutIconSource.Automatic)
         {
           using (Icon defaultIcon = IconSupport.ExtractIcon(filename, iconSize))
           {
@@ -596,7 +596,7 @@ namespace CALSANEX.XIA.Links.Client.Support
       if (shortcut is DirectoryShortcut)
       {
         // A directory shortcut whose path is missing yields an empty name, which is reported as
-        // FileNotFound.
+        // NotFound.
         string directoryPath = Environment.ExpandEnvironmentVariables(((DirectoryShortcut)shortcut).Directory.Path);
         if (!Directory.Exists(directoryPath))
         {
@@ -609,7 +609,7 @@ namespace CALSANEX.XIA.Links.Client.Support
       {
         FileShortcut fileShortcut = (FileShortcut)shortcut;
         // When the existence check is excluded, the first search location is returned unchecked.
-        // An empty list gives an empty name, which the status check reports as FileNotFound.
+        // An empty list gives an empty name, which the status check reports as NotFound.
         if (fileShortcut.File.ExcludeFileExistenceCheck)
         {
           return fileShortcut.File.SearchLocations.Count == 0 ? string.Empty : Environment.ExpandEnvironmentVariables(fileShortcut.File.SearchLocations[0]);
@@ -632,20 +632,20 @@ namespace CALSANEX.XIA.Links.Client.Support
     {
       if (shortcut is FileShortcut)
       {
-        return ((FileShortcut)shortcut).File.ElevationMode;
+        return (ProcessedShortcutElevationMode)((FileShortcut)shortcut).File.ElevationMode;
       }
 
-      return ProcessedShortcutElevationMode.Default;
+      return ProcessedShortcutElevationMode.CurrentUser;
     }
 
     private ProcessedShortcutElevationMode GetProcessedShortcutRepairElevationMode(BaseShortcut shortcut)
     {
       if (shortcut is FileShortcut)
       {
-        return ((FileShortcut)shortcut).Repair.ElevationMode;
+        return (ProcessedShortcutElevationMode)((FileShortcut)shortcut).Repair.ElevationMode;
       }
 
-      return ProcessedShortcutElevationMode.Default;
+      return ProcessedShortcutElevationMode.CurrentUser;
     }
 
     private bool GetProcessedShortcutRepairEnabled(BaseShortcut shortcut)
@@ -714,15 +714,15 @@ namespace CALSANEX.XIA.Links.Client.Support
     {
       if (shortcut is DirectoryShortcut)
       {
-        return ProcessedShortcutType.Directory;
+        return ProcessedShortcutType.DirectoryShortcut;
       }
       if (shortcut is FileShortcut)
       {
-        return ProcessedShortcutType.File;
+        return ProcessedShortcutType.FileShortcut;
       }
       if (shortcut is WebShortcut)
       {
-        return ProcessedShortcutType.Web;
+        return ProcessedShortcutType.WebShortcut;
       }
 
       return ProcessedShortcutType.Unknown;

@@ -1,4 +1,6 @@
 namespace CALSANEX.XIA.Links.Client.Support.AdministrationWebServiceReference {
+    using CALSANEX.XIA.Links.Server.Model;
+    using CALSANEX.XIA.Links.Server.Model.Licensing;
     using System;
     
     

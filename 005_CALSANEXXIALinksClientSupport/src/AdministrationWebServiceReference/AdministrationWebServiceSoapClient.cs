@@ -9,6 +9,9 @@
 // ------------------------------------------------------------------------------
 
 namespace CALSANEX.XIA.Links.Client.Support.AdministrationWebServiceReference {
+    using CALSANEX.Support;
+    using CALSANEX.XIA.Links.Server.Model;
+    using CALSANEX.XIA.Links.Server.Model.Licensing;
     
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]

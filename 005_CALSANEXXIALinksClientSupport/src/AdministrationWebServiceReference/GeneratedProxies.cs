@@ -1,4 +1,5 @@
 namespace CALSANEX.XIA.Links.Client.Support.AdministrationWebServiceReference {
+    using CALSANEX.XIA.Links.Server.Model;
     using System.Xml.Serialization;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9032.0")]

@@ -1,4 +1,7 @@
 namespace CALSANEX.XIA.Links.Client.Support.AdministrationWebServiceReference {
+    using CALSANEX.XIA.Links.Server.Model;
+    using CALSANEX.XIA.Links.Server.Model.Licensing;
+    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9032.0")]
     [System.SerializableAttribute()]

@@ -1,6 +1,10 @@
 #pragma warning disable 1591
 
 namespace CALSANEX.XIA.Links.Client.Support.AdministrationWebServiceReference {
+    using CALSANEX.Support;
+    using CALSANEX.XIA.Links.Server.Model;
+    using CALSANEX.XIA.Links.Server.Model.Licensing;
+    
     /// <remarks/>
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(GlobalSerializableBase))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(ShortcutUsageData))]

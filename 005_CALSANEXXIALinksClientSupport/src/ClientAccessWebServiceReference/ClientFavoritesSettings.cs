@@ -1,6 +1,8 @@
 #pragma warning disable 1591, 3009
 
 namespace CALSANEX.XIA.Links.Client.Support.ClientAccessWebServiceReference {
+    using CALSANEX.XIA.Links.Server.Model;
+    
     [System.Serializable()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9032.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]

@@ -1,6 +1,7 @@
 namespace CALSANEX.XIA.Links.Client.Support.ClientAccessWebServiceReference
 {
     using System.Xml.Serialization;
+    using CALSANEX.XIA.Links.Server.Model;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9032.0")]
     [System.SerializableAttribute()]
