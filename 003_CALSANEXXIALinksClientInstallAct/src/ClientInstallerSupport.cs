@@ -158,10 +158,9 @@ namespace CALSANEX.XIA.Links.Client.InstallActions
 				File.Delete(filePath);
 			} // End of if block.
 
-			// The shell is created late-bound from its CLSID, so no registered ProgID is needed; a
-			// failure here surfaces as the shortcut error below.
-			Type wshShellType = Type.GetTypeFromCLSID(new Guid("72C24DD5-D70A-438B-8A42-98424B88AFB8"));
-			WshShell windowsScriptHost = (WshShell)Activator.CreateInstance(wshShellType);
+			// The shell is created through the interop library's WshShell (the script host's COM class
+			// on Windows); a failure here surfaces as the shortcut error below.
+			WshShell windowsScriptHost = new WshShell();
 			WshShortcut shortcut = (WshShortcut)windowsScriptHost.CreateShortcut(filePath);
 
 			shortcut.TargetPath = executablePath;
