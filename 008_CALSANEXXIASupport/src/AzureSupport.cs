@@ -1,4 +1,5 @@
 using System;
+using CALSANEX.Support;
 
 namespace CALSANEX.XIA.Support;
 

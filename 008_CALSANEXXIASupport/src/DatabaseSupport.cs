@@ -3,6 +3,7 @@ namespace CALSANEX.XIA.Support
     using System;
     using System.Data.SqlClient;
     using System.Globalization;
+    using CALSANEX.Support;
 
     /// <summary>
     /// Typed column readers that map NULL to a default value and rethrow every failure as

@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Reflection;
 using System.Web.Hosting;
+using CALSANEX.Support;
 
 namespace CALSANEX.XIA.Support
 {
@@ -51,7 +52,7 @@ namespace CALSANEX.XIA.Support
     /// </summary>
     /// <param name="Action"></param>
     /// <param name="EventID"></param>
-    public static void WriteEvent(string Action, EventLogIdentifiers EventID)
+    public static void WriteEvent(string Action, WellKnownEventLogIdentifiers EventID)
     {
       WriteEvent(Action, EventID, EventLogEntryType.Information);
     }
@@ -64,7 +65,7 @@ namespace CALSANEX.XIA.Support
     /// <param name="Action"></param>
     /// <param name="EventID"></param>
     /// <param name="EntryType"></param>
-    public static void WriteEvent(string Action, EventLogIdentifiers EventID, EventLogEntryType EntryType)
+    public static void WriteEvent(string Action, WellKnownEventLogIdentifiers EventID, EventLogEntryType EntryType)
     {
       try
       {
@@ -91,7 +92,7 @@ namespace CALSANEX.XIA.Support
     /// <param name="Action"></param>
     /// <param name="EventID"></param>
     /// <param name="ex"></param>
-    public static void WriteEvent(string Action, EventLogIdentifiers EventID, Exception ex)
+    public static void WriteEvent(string Action, WellKnownEventLogIdentifiers EventID, Exception ex)
     {
       try
       {

@@ -3,6 +3,7 @@ using System.DirectoryServices;
 using System.DirectoryServices.ActiveDirectory;
 using System.Management;
 using ActiveDs;
+using CALSANEX.Support;
 
 namespace CALSANEX.XIA.Support
 {
@@ -141,7 +142,7 @@ namespace CALSANEX.XIA.Support
         // Init with the GC type binds to the global catalog, so a translation needs the machine to
         // reach a domain it can resolve.
         DistinguishedName = StringSupport.Replace(DistinguishedName, "LDAP://", string.Empty);
-        NameTranslate Translator = new NameTranslateClass();
+        NameTranslate Translator = (NameTranslate)Activator.CreateInstance(System.Runtime.InteropServices.Marshal.GetTypeFromCLSID(new Guid("{274FAE1F-3626-11D1-A3A4-00C04FB950DC}")));
         Translator.Init((int)ADS_NAME_INITTYPE_ENUM.ADS_NAME_INITTYPE_GC, string.Empty);
         Translator.Set((int)ADS_NAME_TYPE_ENUM.ADS_NAME_TYPE_1779, DistinguishedName);
 
@@ -169,7 +170,7 @@ namespace CALSANEX.XIA.Support
       try
       {
         DistinguishedName = StringSupport.Replace(DistinguishedName, "LDAP://", string.Empty);
-        NameTranslate Translator = new NameTranslateClass();
+        NameTranslate Translator = (NameTranslate)Activator.CreateInstance(System.Runtime.InteropServices.Marshal.GetTypeFromCLSID(new Guid("{274FAE1F-3626-11D1-A3A4-00C04FB950DC}")));
         Translator.Init((int)ADS_NAME_INITTYPE_ENUM.ADS_NAME_INITTYPE_GC, string.Empty);
         Translator.Set((int)ADS_NAME_TYPE_ENUM.ADS_NAME_TYPE_1779, DistinguishedName);
 
@@ -209,7 +210,7 @@ namespace CALSANEX.XIA.Support
           DomainName = string.Format("{0}/", DomainName);
         }
 
-        NameTranslate Translator = new NameTranslateClass();
+        NameTranslate Translator = (NameTranslate)Activator.CreateInstance(System.Runtime.InteropServices.Marshal.GetTypeFromCLSID(new Guid("{274FAE1F-3626-11D1-A3A4-00C04FB950DC}")));
         Translator.Init((int)ADS_NAME_INITTYPE_ENUM.ADS_NAME_INITTYPE_GC, string.Empty);
 
         Translator.Set((int)ADS_NAME_TYPE_ENUM.ADS_NAME_TYPE_CANONICAL, DomainName);
@@ -240,7 +241,7 @@ namespace CALSANEX.XIA.Support
       }
       else
       {
-        NameTranslate Translator = new NameTranslateClass();
+        NameTranslate Translator = (NameTranslate)Activator.CreateInstance(System.Runtime.InteropServices.Marshal.GetTypeFromCLSID(new Guid("{274FAE1F-3626-11D1-A3A4-00C04FB950DC}")));
         Translator.Init((int)ADS_NAME_INITTYPE_ENUM.ADS_NAME_INITTYPE_GC, string.Empty);
         Translator.Set((int)ADS_NAME_TYPE_ENUM.ADS_NAME_TYPE_CANONICAL, FullDomainDNS);
 

@@ -4,9 +4,9 @@ using System.Web;
 using System.Web.Services.Protocols;
 using System.Xml;
 
-using CALSANEX.XIA.Support.Resources;
+using CALSANEX.Support.Resources;
 
-namespace CALSANEX.XIA.Support
+namespace CALSANEX.Support
 {
 
 	/// <summary>
@@ -201,12 +201,12 @@ namespace CALSANEX.XIA.Support
 
 				if (webEx == null)
 				{
-					throw new ArgumentException(CALSANEX.XIA.Support.Resources.ExceptionSupport.WebExceptionNotFoundException);
+					throw new ArgumentException(CALSANEX.Support.Resources.ExceptionSupport.WebExceptionNotFoundException);
 				}
 
 				if (!(webEx.Response is HttpWebResponse))
 				{
-					throw new ArgumentException(CALSANEX.XIA.Support.Resources.ExceptionSupport.HttpWebResponseNotFoundException);
+					throw new ArgumentException(CALSANEX.Support.Resources.ExceptionSupport.HttpWebResponseNotFoundException);
 				}
 
 				return ((HttpWebResponse)webEx.Response).StatusCode;
@@ -216,7 +216,7 @@ namespace CALSANEX.XIA.Support
 			{
 				// Every failure, including a missing WebException, is rewrapped as an
 				// ArgumentException. Callers should test HasHttpStatusCode first.
-				throw new ArgumentException(string.Format(CALSANEX.XIA.Support.Resources.ExceptionSupport.GetHttpStatusCodeException, ex2.Message), ex2);
+				throw new ArgumentException(string.Format(CALSANEX.Support.Resources.ExceptionSupport.GetHttpStatusCodeException, ex2.Message), ex2);
 			}
 		}
 

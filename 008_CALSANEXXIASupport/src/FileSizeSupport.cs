@@ -1,4 +1,5 @@
 using System;
+using CALSANEX.Support;
 using CALSANEX.XIA.Support.Resources;
 
 namespace CALSANEX.XIA.Support

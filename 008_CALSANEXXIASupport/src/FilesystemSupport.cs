@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using CALSANEX.Support;
 using CALSANEX.XIA.Support.Resources;
 
 namespace CALSANEX.XIA.Support

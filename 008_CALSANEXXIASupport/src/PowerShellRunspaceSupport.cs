@@ -3,6 +3,7 @@ using System.Management.Automation;
 using System.Management.Automation.Runspaces;
 
 
+using CALSANEX.Support;
 using CALSANEX.XIA.Support.Resources.PowerShell;
 
 namespace CALSANEX.XIA.Support

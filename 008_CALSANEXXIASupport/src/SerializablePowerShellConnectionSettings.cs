@@ -2,13 +2,14 @@ using System;
 using System.Xml.Serialization;
 using System.ComponentModel;
 
-using CALSANEX.XIA.Support.Resources.PowerShell;
+using CALSANEX.Support.Resources.PowerShell;
 
-namespace CALSANEX.XIA.Support
+namespace CALSANEX.Support
 {
     [Serializable]
     [XmlRoot("Connection")]
-    public class SerializablePowerShellConnectionSettings : GlobalSerializableClassicBase
+    [GlobalizedClass("CALSANEX.Support.Resources.PowerShell.SerializablePowerShellConnectionSettings")]
+    public class SerializablePowerShellConnectionSettings : GlobalSerializableBase
     {
         #region Private Fields
 
@@ -30,7 +31,6 @@ namespace CALSANEX.XIA.Support
 
         public SerializablePowerShellConnectionSettings()
         {
-            ResourceManager = global::CALSANEX.XIA.Support.Resources.PowerShell.SerializablePowerShellConnectionSettings.ResourceManager;
         }
 
         #endregion
@@ -132,11 +132,11 @@ namespace CALSANEX.XIA.Support
         public override string ToString()
         {
             if (Protocol == PowerShellConnectionProtocol.Automatic)
-                return global::CALSANEX.XIA.Support.Resources.PowerShell.SerializablePowerShellConnectionSettings.AutomaticConnection;
+                return global::CALSANEX.Support.Resources.PowerShell.SerializablePowerShellConnectionSettings.AutomaticConnection;
             else if (Protocol == PowerShellConnectionProtocol.Http)
-                return global::CALSANEX.XIA.Support.Resources.PowerShell.SerializablePowerShellConnectionSettings.HttpConnection;
+                return global::CALSANEX.Support.Resources.PowerShell.SerializablePowerShellConnectionSettings.HttpConnection;
             else
-                return global::CALSANEX.XIA.Support.Resources.PowerShell.SerializablePowerShellConnectionSettings.HttpsConnection;
+                return global::CALSANEX.Support.Resources.PowerShell.SerializablePowerShellConnectionSettings.HttpsConnection;
         }
         #endregion
     }

@@ -4,6 +4,7 @@ namespace CALSANEX.XIA.Support
     using System.Globalization;
     using System.Web.UI;
     using System.Web.UI.WebControls;
+    using CALSANEX.Support;
 
     public static class WebControlSupport
     {

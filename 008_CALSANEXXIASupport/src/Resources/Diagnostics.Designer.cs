@@ -1,0 +1,60 @@
+namespace CALSANEX.XIA.Support.Resources {
+    
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "17.0.0.0")]
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    internal class Diagnostics {
+        
+        private static global::System.Resources.ResourceManager resourceMan;
+        
+        private static global::System.Globalization.CultureInfo resourceCulture;
+        
+        internal Diagnostics() {
+        }
+        
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        internal static global::System.Resources.ResourceManager ResourceManager {
+            get {
+                if (object.ReferenceEquals(resourceMan, null)) {
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("CALSANEX.XIA.Support.Resources.Diagnostics", typeof(Diagnostics).Assembly);
+                    resourceMan = temp;
+                }
+                return resourceMan;
+            }
+        }
+        
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        internal static global::System.Globalization.CultureInfo Culture {
+            get {
+                return resourceCulture;
+            }
+            set {
+                resourceCulture = value;
+            }
+        }
+        
+        internal static string EventLogWriteFailed {
+            get {
+                return ResourceManager.GetString("EventLogWriteFailed", resourceCulture);
+            }
+        }
+        
+        internal static string FullError {
+            get {
+                return ResourceManager.GetString("FullError", resourceCulture);
+            }
+        }
+        
+        internal static string TraceEnabled {
+            get {
+                return ResourceManager.GetString("TraceEnabled", resourceCulture);
+            }
+        }
+        
+        internal static string TraceDisabled {
+            get {
+                return ResourceManager.GetString("TraceDisabled", resourceCulture);
+            }
+        }
+    }
+}

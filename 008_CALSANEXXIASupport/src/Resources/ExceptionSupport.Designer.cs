@@ -1,0 +1,54 @@
+namespace CALSANEX.Support.Resources {
+    
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "17.0.0.0")]
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    internal class ExceptionSupport {
+        
+        private static global::System.Resources.ResourceManager resourceMan;
+        
+        private static global::System.Globalization.CultureInfo resourceCulture;
+        
+        internal ExceptionSupport() {
+        }
+        
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        internal static global::System.Resources.ResourceManager ResourceManager {
+            get {
+                if (object.ReferenceEquals(resourceMan, null)) {
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("CALSANEX.Support.Resources.ExceptionSupport", typeof(ExceptionSupport).Assembly);
+                    resourceMan = temp;
+                }
+                return resourceMan;
+            }
+        }
+        
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        internal static global::System.Globalization.CultureInfo Culture {
+            get {
+                return resourceCulture;
+            }
+            set {
+                resourceCulture = value;
+            }
+        }
+        
+        internal static string WebExceptionNotFoundException {
+            get {
+                return ResourceManager.GetString("WebExceptionNotFoundException", resourceCulture);
+            }
+        }
+        
+        internal static string HttpWebResponseNotFoundException {
+            get {
+                return ResourceManager.GetString("HttpWebResponseNotFoundException", resourceCulture);
+            }
+        }
+        
+        internal static string GetHttpStatusCodeException {
+            get {
+                return ResourceManager.GetString("GetHttpStatusCodeException", resourceCulture);
+            }
+        }
+    }
+}
