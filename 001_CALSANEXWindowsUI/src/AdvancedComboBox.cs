@@ -26,7 +26,8 @@ namespace CALSANEX.Windows.UI {
 
          // Swaps the base class's private item collection by field name so base.Items holds a
          // ComboBoxItemCollection. The casts in Items and RefreshItems rely on this.
-         FieldInfo field = typeof(ComboBox).GetField("itemsCollection", BindingFlags.NonPublic | BindingFlags.Instance);
+         // Mono names the field "items".
+         FieldInfo field = typeof(ComboBox).GetField("itemsCollection", BindingFlags.NonPublic | BindingFlags.Instance) ?? typeof(ComboBox).GetField("items", BindingFlags.NonPublic | BindingFlags.Instance);
          field.SetValue(this, new ComboBoxItemCollection(this));
       }
 
@@ -150,7 +151,8 @@ namespace CALSANEX.Windows.UI {
          int selectedIndex = this.SelectedIndex;
          ComboBoxItemCollection items = this.Items;
 
-         FieldInfo field = typeof(ComboBox).GetField("itemsCollection", BindingFlags.NonPublic | BindingFlags.Instance);
+         // Mono names the field "items".
+         FieldInfo field = typeof(ComboBox).GetField("itemsCollection", BindingFlags.NonPublic | BindingFlags.Instance) ?? typeof(ComboBox).GetField("items", BindingFlags.NonPublic | BindingFlags.Instance);
          field.SetValue(this, new ComboBoxItemCollection(this));
 
          object[] arr = null;
@@ -188,7 +190,9 @@ namespace CALSANEX.Windows.UI {
 
       private void NativeClear() {
          // Calls the ComboBox private method by name through reflection.
-         typeof(System.Windows.Forms.ComboBox).GetMethod("NativeClear", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(this, null);
+         // Mono's combo box keeps no native list and has no such method.
+         MethodInfo method = typeof(System.Windows.Forms.ComboBox).GetMethod("NativeClear", BindingFlags.NonPublic | BindingFlags.Instance);
+         if (method != null) { method.Invoke(this, null); }
       }
    }
 }

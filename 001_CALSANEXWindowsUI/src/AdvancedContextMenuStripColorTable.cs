@@ -1,8 +1,6 @@
 using System.Windows.Forms;
 using System.Drawing;
 
-using CALSANEX.XIA.Support;
-
 namespace CALSANEX.Windows.UI
 {
     /// <summary>

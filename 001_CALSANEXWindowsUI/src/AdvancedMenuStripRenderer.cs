@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 
-using CALSANEX.XIA.Support;
+using CALSANEX.Support;
 
 namespace CALSANEX.Windows.UI
 {

@@ -204,8 +204,9 @@ namespace CALSANEX.Windows.UI
                     // it.
                     if (Control != null && (Guid)Control.Tag == value.Identifier)
                     {
-                        // Unselect the other controls
+                        // Unselect the other controls; this resets _SelectedItem, so it is set again.
                         UnselectItemControls();
+                        _SelectedItem = value;
 
                         // Select the item
                         Control.IsSelected = true;

@@ -47,6 +47,8 @@ namespace CALSANEX.Windows.UI
 		public int CommentHeight {
 			get { return CommentArea.Height; }
 			set {
+				// Mono's grid has no comment control of this type, so its comment area keeps its own height.
+				if (CommentArea == null) return;
 				// Stop the PropertyGrid from managing the height of the comment area
 				CommentArea.GetType().BaseType.GetField("userSized", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(CommentArea, true);
 				
@@ -111,7 +113,7 @@ namespace CALSANEX.Windows.UI
         {
             // Zero means no width was chosen, and design mode is skipped so the designer keeps its
             // own layout.
-            if ((FirstColumnWidth == 0) || this.DesignMode)
+            if ((FirstColumnWidth == 0) || this.DesignMode || GridViewControl == null)
                 return;
 
             // Calls the private MoveSplitterTo on the grid view with the width in pixels.
@@ -123,6 +125,8 @@ namespace CALSANEX.Windows.UI
             get
             {
                 // The result can be null, so the callers below check for it before enumerating.
+                // Under Mono the grid view is not a direct child, so no items are found there.
+                if (GridViewControl == null) return null;
                 return (GridItemCollection)GridViewControl.GetType().InvokeMember("GetAllGridEntries", System.Reflection.BindingFlags.InvokeMethod | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, GridViewControl, null);
             }
         }

@@ -168,7 +168,9 @@ namespace CALSANEX.Windows.UI
 
             // Setting these after the theme stores them in the base control, so turning the style
             // off later keeps no lines and a height of 30.
-            SetWindowTheme(Handle, "Explorer", null);
+            // Mono has no uxtheme.dll; the tree keeps its own look there.
+            try { SetWindowTheme(Handle, "Explorer", null); }
+            catch (DllNotFoundException) { }
             ShowLines = false;
             ItemHeight = 30;
 

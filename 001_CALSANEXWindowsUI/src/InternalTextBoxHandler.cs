@@ -13,7 +13,10 @@ namespace CALSANEX.Windows.UI {
       static extern IntPtr FindWindowEx(IntPtr hwndParent, IntPtr hwndChildAfter, string lpszClass, string lpszWindow);
 
       public InternalTextBoxHandler(AdvancedComboBox parent) : base() {
-         IntPtr textBoxHandle = FindWindowEx(parent.Handle, IntPtr.Zero, "EDIT", null);
+         IntPtr textBoxHandle;
+         // Mono has no FindWindowEx; there the edit window is not hooked and paste is not watched.
+         try { textBoxHandle = FindWindowEx(parent.Handle, IntPtr.Zero, "EDIT", null); }
+         catch (EntryPointNotFoundException) { return; }
          this.AssignHandle(textBoxHandle);
       }
 

@@ -191,8 +191,8 @@ namespace CALSANEX.Windows.UI
         {
             // The unboxing cast assumes an item is selected; a null SelectedValue throws here.
             SerializableSqlConnectionAuthenticationMethod authenticationMethod = (SerializableSqlConnectionAuthenticationMethod)this.authenticationMethodComboBox.SelectedValue;
-            this.credentialsUI.Enabled = (authenticationMethod == SerializableSqlConnectionAuthenticationMethod.UserIDAndPassword ||
-                                          authenticationMethod == SerializableSqlConnectionAuthenticationMethod.SQLServer);
+            this.credentialsUI.Enabled = (authenticationMethod == SerializableSqlConnectionAuthenticationMethod.AzureActiveDirectoryPassword ||
+                                          authenticationMethod == SerializableSqlConnectionAuthenticationMethod.SqlPassword);
         }
 
         private void AdvancedSettingsButton_Click(object sender, EventArgs e)

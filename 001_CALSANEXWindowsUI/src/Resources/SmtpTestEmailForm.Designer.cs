@@ -1,0 +1,54 @@
+namespace CALSANEX.Windows.UI.Resources {
+    
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "17.0.0.0")]
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    internal class SmtpTestEmailForm {
+        
+        private static global::System.Resources.ResourceManager resourceMan;
+        
+        private static global::System.Globalization.CultureInfo resourceCulture;
+        
+        internal SmtpTestEmailForm() {
+        }
+        
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        internal static global::System.Resources.ResourceManager ResourceManager {
+            get {
+                if (object.ReferenceEquals(resourceMan, null)) {
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("CALSANEX.Windows.UI.Resources.SmtpTestEmailForm", typeof(SmtpTestEmailForm).Assembly);
+                    resourceMan = temp;
+                }
+                return resourceMan;
+            }
+        }
+        
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        internal static global::System.Globalization.CultureInfo Culture {
+            get {
+                return resourceCulture;
+            }
+            set {
+                resourceCulture = value;
+            }
+        }
+        
+        internal static string DestinationAddressNotSpecifiedException {
+            get {
+                return ResourceManager.GetString("DestinationAddressNotSpecifiedException", resourceCulture);
+            }
+        }
+        
+        internal static string DestinationAddressInvalidException {
+            get {
+                return ResourceManager.GetString("DestinationAddressInvalidException", resourceCulture);
+            }
+        }
+        
+        internal static string ValidationErrorTitle {
+            get {
+                return ResourceManager.GetString("ValidationErrorTitle", resourceCulture);
+            }
+        }
+    }
+}
