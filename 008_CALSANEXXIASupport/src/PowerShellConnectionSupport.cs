@@ -1,4 +1,5 @@
 using System;
+using CALSANEX.Support;
 using System.Management.Automation;
 using System.Management.Automation.Runspaces;
 
