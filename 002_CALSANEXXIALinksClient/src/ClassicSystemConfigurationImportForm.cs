@@ -281,7 +281,7 @@ namespace CALSANEX.XIA.Links.Client
                 // Set
                 if (CommitChanges)
                     {
-                    ServerConnection.Administration.SET_SectionXml(section.ToXml());
+                    ServerConnection.Administration.SET_SectionXml(new SectionPackage(section).ToXml());
                     }
                 }
             }
@@ -334,7 +334,7 @@ namespace CALSANEX.XIA.Links.Client
                     ImportClassicApplicationUserTargets(classicApplication, shortcut);
 
                     // Import type specific
-                    if (classicClientApplication.Type == ClassicApplicationType.StandardApplication)
+                    if (classicClientApplication.Type == ClassicApplicationType.StandardFileOrApplication)
                         {
                         // This cast matches the instance because CreateFromClassicApplicationType
                         // chose the shortcut class from this same Type value.
@@ -346,7 +346,7 @@ namespace CALSANEX.XIA.Links.Client
                         ImportWebApplication(classicClientApplication, (WebShortcut)shortcut);
                         }
 
-                    if (classicClientApplication.Type == ClassicApplicationType.DirectoryExplorer)
+                    if (classicClientApplication.Type == ClassicApplicationType.Directory)
                         {
                         ImportDirectoryApplication(classicClientApplication, (DirectoryShortcut)shortcut);
                         }
@@ -410,7 +410,7 @@ namespace CALSANEX.XIA.Links.Client
             {
             foreach (ClassicApplicationTarget classicTarget in classicApplication.ApplicationTargets.Items)
                 {
-                if (classicTarget.ApplicationTargetType != ClassicApplicationTargetType.Computer)
+                if (classicTarget.ApplicationTargetType != ClassicApplicationTargetType.MachineName)
                     {
                     continue;
                     }
@@ -436,7 +436,7 @@ namespace CALSANEX.XIA.Links.Client
             shortcut.Security.Inherit = false;
             foreach (ClassicApplicationTarget classicTarget in classicApplication.ApplicationTargets.Items)
                 {
-                if (classicTarget.ApplicationTargetType != ClassicApplicationTargetType.User)
+                if (classicTarget.ApplicationTargetType != ClassicApplicationTargetType.ActiveDirectoryUserGroup)
                     {
                     continue;
                     }
@@ -491,7 +491,7 @@ namespace CALSANEX.XIA.Links.Client
                         throw new System.IO.FileNotFoundException(string.Format(ClassicSystemConfigurationImport.SpecificIconPathNotFoundException, clientApplication.SpecificIconPath));
                         }
 
-                    shortcutPackage.Shortcut.Icon.IconSource = ShortcutIconSource.RawData;
+                    shortcutPackage.Shortcut.Icon.IconSource = ShortcutIconSource.Custom;
                     shortcutPackage.CustomIconData = IconSupport.ConvertToBinary(IconSupport.ExtractIcon(clientApplication.SpecificIconPath));
 
                     // Skips the unmanaged fallback below.
@@ -504,7 +504,7 @@ namespace CALSANEX.XIA.Links.Client
                 }
 
             // If we're here, an exception occurred or we didn't convert the icon. Just use unmanaged.
-            shortcutPackage.Shortcut.Icon.IconSource = ShortcutIconSource.Unmanaged;
+            shortcutPackage.Shortcut.Icon.IconSource = ShortcutIconSource.UnmanagedFile;
             // Reached when conversion is turned off, the file is missing or extraction fails. The
             // path is stored as given.
             shortcutPackage.Shortcut.Icon.UnmanagedFilePath = clientApplication.SpecificIconPath;
@@ -513,7 +513,7 @@ namespace CALSANEX.XIA.Links.Client
         private void ImportStandardFileOrApplication(ClassicClientApplication clientApplication, FileShortcut shortcut)
             {
             shortcut.File.CommandLineParameters = clientApplication.CommandLineParameters;
-            shortcut.File.ElevationMode = clientApplication.Elevate ? FileShortcutElevationMode.ElevateToAdministrator : FileShortcutElevationMode.Default;
+            shortcut.File.ElevationMode = clientApplication.Elevate ? FileShortcutElevationMode.RunAsAdministrator : FileShortcutElevationMode.CurrentUser;
             shortcut.File.SearchLocations = clientApplication.PossibleApplicationPaths.Clone();
             shortcut.File.WindowStyle = ConvertProcessWindowStyle(clientApplication.WindowStyle);
             shortcut.File.WorkingDirectory = clientApplication.WorkingDirectory;
@@ -570,13 +570,13 @@ namespace CALSANEX.XIA.Links.Client
         /// </summary>
         private ClientOperatingSystemArchitecture ConvertProcessWindowStyle(ClassicArchitectureType classicArchitectureType)
             {
-            if (classicArchitectureType == ClassicArchitectureType.OS32Bit)
+            if (classicArchitectureType == ClassicArchitectureType.x86)
                 {
-                return ClientOperatingSystemArchitecture.OS32Bit;
+                return ClientOperatingSystemArchitecture.x86;
                 }
-            if (classicArchitectureType == ClassicArchitectureType.OS64Bit)
+            if (classicArchitectureType == ClassicArchitectureType.x64)
                 {
-                return ClientOperatingSystemArchitecture.OS64Bit;
+                return ClientOperatingSystemArchitecture.x64;
                 }
 
             return ClientOperatingSystemArchitecture.Any;
@@ -584,11 +584,11 @@ namespace CALSANEX.XIA.Links.Client
 
         private BaseShortcut CreateFromClassicApplicationType(ClassicApplicationType classicApplicationType)
             {
-            if (classicApplicationType == ClassicApplicationType.DirectoryExplorer)
+            if (classicApplicationType == ClassicApplicationType.Directory)
                 {
                 return new DirectoryShortcut();
                 }
-            if (classicApplicationType == ClassicApplicationType.StandardApplication)
+            if (classicApplicationType == ClassicApplicationType.StandardFileOrApplication)
                 {
                 return new FileShortcut();
                 }

@@ -1,6 +1,4 @@
 using System;
-using CALSANEX.Support.Data;
-using CALSANEX.Windows.Forms;
 using CALSANEX.XIA.Links.Server.Model;
 
 namespace CALSANEX.XIA.Links.Client

@@ -171,7 +171,7 @@ namespace CALSANEX.XIA.Links.Client
 
         // Excluding the file existence check requires the icon to come from a specified file.
         if (fileLaunchSettingsUI.Settings.ExcludeFileExistenceCheck && iconSettingsUI
-          .Settings.IconSource != ShortcutIconSource.SpecifiedFile)
+          .Settings.IconSource != ShortcutIconSource.Custom)
         {
           // The icon tab is shown because the icon source is the setting to change.
           tabControl.SelectedTab = iconTab;

@@ -20,9 +20,9 @@ public partial class MainForm : Form
         var menu_item = (ToolStripMenuItem)sender;
 
         if (menu_item == viewLargeIconsContextMenu)
-            ViewMode = ClientViewMode.Large;
+            ViewMode = ClientViewMode.LargeIcons;
         if (menu_item == viewMediumIconsContextMenu)
-            ViewMode = ClientViewMode.Medium;
+            ViewMode = ClientViewMode.MediumIcons;
         if (menu_item == viewDetailsContextMenu)
             ViewMode = ClientViewMode.Details;
         if (menu_item == viewTilesContextMenu)
@@ -53,16 +53,16 @@ public partial class MainForm : Form
 
     private void ToggleViewMenuCheckedStates()
     {
-        viewLargeIconsMenu.Checked = ViewMode == ClientViewMode.Large;
-        viewMediumIconsMenu.Checked = ViewMode == ClientViewMode.Medium;
+        viewLargeIconsMenu.Checked = ViewMode == ClientViewMode.LargeIcons;
+        viewMediumIconsMenu.Checked = ViewMode == ClientViewMode.MediumIcons;
         viewDetailsMenu.Checked = ViewMode == ClientViewMode.Details;
         viewTilesMenu.Checked = ViewMode == ClientViewMode.Tiles;
     }
 
     private void ToggleViewContextMenuCheckedStates()
     {
-        viewLargeIconsContextMenu.Checked = ViewMode == ClientViewMode.Large;
-        viewMediumIconsContextMenu.Checked = ViewMode == ClientViewMode.Medium;
+        viewLargeIconsContextMenu.Checked = ViewMode == ClientViewMode.LargeIcons;
+        viewMediumIconsContextMenu.Checked = ViewMode == ClientViewMode.MediumIcons;
         viewDetailsContextMenu.Checked = ViewMode == ClientViewMode.Details;
         viewTilesContextMenu.Checked = ViewMode == ClientViewMode.Tiles;
     }
@@ -75,12 +75,12 @@ public partial class MainForm : Form
             ? new Padding(0, 0, 0, 0)
             : new Padding(10, 10, 1, 10);
 
-        if (ViewMode == ClientViewMode.Large)
+        if (ViewMode == ClientViewMode.LargeIcons)
         {
             shortcutsListView.View = View.LargeIcon;
             shortcutsListView.LargeImageList = largeImageList;
         }
-        if (ViewMode == ClientViewMode.Medium)
+        if (ViewMode == ClientViewMode.MediumIcons)
         {
             // Medium uses the same LargeIcon view as Large and differs only in which image list is
             // used; Tiles uses the medium images as well.
@@ -152,10 +152,10 @@ public partial class MainForm : Form
         favoritesListView.View = View.LargeIcon;
         // Only one favorites control is visible at a time, chosen by the favorites view mode; both
         // are docked to fill the panel.
-        favoritesListView.Visible = favorites.ViewMode == ClientFavoritesViewMode.Details;
+        favoritesListView.Visible = favorites.ViewMode == ClientFavoritesViewMode.LargeIcons;
 
         favoritesTreeView.Dock = DockStyle.Fill;
-        favoritesTreeView.Visible = favorites.ViewMode == ClientFavoritesViewMode.Tree;
+        favoritesTreeView.Visible = favorites.ViewMode == ClientFavoritesViewMode.SmallIcons;
     }
     #endregion
 

@@ -26,7 +26,7 @@ namespace CALSANEX.XIA.Links.Client
         // Any failure, including a missing custom section image, falls through to the catch. The
         // catch logs it and uses the client title image, so the title never stays without an
         // image.
-        if (section.Image.ImageSource == LSM.SectionImageSource.ClientImage)
+        if (section.Image.ImageSource == LSM.SectionImageSource.Default)
           titlePanelUI.TitleImageData = CurrentClientTitleImage.ImageData;
         else
         {
@@ -147,7 +147,7 @@ namespace CALSANEX.XIA.Links.Client
         info.UseShellExecute = true;
         info.WindowStyle = shortcut.WindowStyle;
         info.WorkingDirectory = shortcut.WorkingDirectory;
-        if (shortcut.ElevationMode == LCM.ProcessedShortcutElevationMode.RunAs)
+        if (shortcut.ElevationMode == LCM.ProcessedShortcutElevationMode.RunAsAdministrator)
           info.Verb = "runas";
         if (shortcut.ElevationMode == LCM.ProcessedShortcutElevationMode.RunAsUser)
           info.Verb = "runasuser";
@@ -375,19 +375,19 @@ namespace CALSANEX.XIA.Links.Client
         if (!IsSingleShortcutSelected || !LCS.ServerConnection.IsAdministrationConnected)
           return;
         Cursor.Current = Cursors.WaitCursor;
-        if (SelectedShortcut.ShortcutType == LCM.ProcessedShortcutType.Directory)
+        if (SelectedShortcut.ShortcutType == LCM.ProcessedShortcutType.DirectoryShortcut)
         {
           // Properties are read fresh from the server rather than from the processed copy, so the
           // form shows the stored definition and custom icon.
           var package = LSM.ShortcutPackage.FromXml(LCS.ServerConnection.Administration.GET_ShortcutXml(SelectedShortcut.Identifier));
           ShowDirectoryShortcut((LSM.DirectoryShortcut)package.Shortcut, package.CustomIconData);
         }
-        else if (SelectedShortcut.ShortcutType == LCM.ProcessedShortcutType.File)
+        else if (SelectedShortcut.ShortcutType == LCM.ProcessedShortcutType.FileShortcut)
         {
           var package = LSM.ShortcutPackage.FromXml(LCS.ServerConnection.Administration.GET_ShortcutXml(SelectedShortcut.Identifier));
           ShowFileShortcut((LSM.FileShortcut)package.Shortcut, package.CustomIconData);
         }
-        else if (SelectedShortcut.ShortcutType == LCM.ProcessedShortcutType.Web)
+        else if (SelectedShortcut.ShortcutType == LCM.ProcessedShortcutType.WebShortcut)
         {
           var package = LSM.ShortcutPackage.FromXml(LCS.ServerConnection.Administration.GET_ShortcutXml(SelectedShortcut.Identifier));
           ShowWebShortcut((LSM.WebShortcut)package.Shortcut, package.CustomIconData);
@@ -522,19 +522,19 @@ namespace CALSANEX.XIA.Links.Client
         if (!LCS.ServerConnection.IsAdministrationConnected || !shortcutsListView.IsSingleItemSelected)
           return;
         Cursor.Current = Cursors.WaitCursor;
-        if (SelectedShortcut.ShortcutType == LCM.ProcessedShortcutType.Directory)
+        if (SelectedShortcut.ShortcutType == LCM.ProcessedShortcutType.DirectoryShortcut)
         {
           var package = LSM.ShortcutPackage.FromXml(LCS.ServerConnection.Administration.GET_ShortcutXml(SelectedShortcut.Identifier));
           // Duplicate() produces a copy that is edited in the normal properties form. Nothing
           // reaches the server unless that form ends with OK.
           ShowDirectoryShortcut(((LSM.DirectoryShortcut)package.Shortcut).Duplicate(), package.CustomIconData);
         }
-        else if (SelectedShortcut.ShortcutType == LCM.ProcessedShortcutType.File)
+        else if (SelectedShortcut.ShortcutType == LCM.ProcessedShortcutType.FileShortcut)
         {
           var package = LSM.ShortcutPackage.FromXml(LCS.ServerConnection.Administration.GET_ShortcutXml(SelectedShortcut.Identifier));
           ShowFileShortcut(((LSM.FileShortcut)package.Shortcut).Duplicate(), package.CustomIconData);
         }
-        else if (SelectedShortcut.ShortcutType == LCM.ProcessedShortcutType.Web)
+        else if (SelectedShortcut.ShortcutType == LCM.ProcessedShortcutType.WebShortcut)
         {
           var package = LSM.ShortcutPackage.FromXml(LCS.ServerConnection.Administration.GET_ShortcutXml(SelectedShortcut.Identifier));
           ShowWebShortcut(((LSM.WebShortcut)package.Shortcut).Duplicate(), package.CustomIconData);

@@ -258,10 +258,10 @@ namespace CALSANEX.XIA.Links.Client
 
         // "runas" requests elevation as administrator. "runasuser" lets the user run the command
         // under another account.
-        if (SelectedShortcut.RepairElevationMode == ProcessedShortcutElevationMode.Administrator)
+        if (SelectedShortcut.RepairElevationMode == ProcessedShortcutElevationMode.RunAsAdministrator)
           startInfo.Verb = "runas";
 
-        if (SelectedShortcut.RepairElevationMode == ProcessedShortcutElevationMode.User)
+        if (SelectedShortcut.RepairElevationMode == ProcessedShortcutElevationMode.RunAsUser)
           startInfo.Verb = "runasuser";
 
         System.Diagnostics.Process.Start(startInfo);

@@ -625,7 +625,7 @@ namespace CALSANEX.XIA.Links.Client
 		{
 			SaveWindowSize();
 			this.Dispose();
-			StartupFormMode mode = ServerConnection.IsClientAccessConnected ? StartupFormMode.AutomaticReConnection : StartupFormMode.ForceManualConnection;
+			StartupFormMode mode = ServerConnection.IsClientAccessConnected ? StartupFormMode.Refresh : StartupFormMode.ForceManualConnection;
 			StartupForm startup = new StartupForm();
 			startup.Mode = mode;
 			startup.Show();

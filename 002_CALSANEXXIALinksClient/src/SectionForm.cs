@@ -6,7 +6,6 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using CALSANEX.Support;
 using CALSANEX.Windows.UI;
-using CALSANEX.Windows.UI.SupportClasses;
 using CALSANEX.XIA.Links.Client.Model;
 using CALSANEX.XIA.Links.Client.Resources;
 using CALSANEX.XIA.Links.Client.Support;

@@ -55,8 +55,8 @@ namespace CALSANEX.XIA.Links.Client
       keyNameTextBox.Text = settings.KeyName;
       valueNameTextBox.Text = settings.ValueName;
       validationTypeExistsRadioButton.Checked = settings.ValueValidationType == RegistryValueValidationType.Exists;
-      validationTypeNumericRadioButton.Checked = settings.ValueValidationType == RegistryValueValidationType.REG_DWORD;
-      validationTypeStringRadioButton.Checked = settings.ValueValidationType == RegistryValueValidationType.REG_SZ;
+      validationTypeNumericRadioButton.Checked = settings.ValueValidationType == RegistryValueValidationType.Numeric;
+      validationTypeStringRadioButton.Checked = settings.ValueValidationType == RegistryValueValidationType.String;
       minimumValueTextBox.Value = settings.MinimumValue;
       maximumValueTextBox.Value = settings.MaximumValue;
       regularExpressionTextBox.Text = settings.RegularExpression;
@@ -70,8 +70,8 @@ namespace CALSANEX.XIA.Links.Client
       settings.KeyName = keyNameTextBox.Text;
       settings.ValueName = valueNameTextBox.Text;
       if (validationTypeExistsRadioButton.Checked) settings.ValueValidationType = RegistryValueValidationType.Exists;
-      if (validationTypeNumericRadioButton.Checked) settings.ValueValidationType = RegistryValueValidationType.REG_DWORD;
-      if (validationTypeStringRadioButton.Checked) settings.ValueValidationType = RegistryValueValidationType.REG_SZ;
+      if (validationTypeNumericRadioButton.Checked) settings.ValueValidationType = RegistryValueValidationType.Numeric;
+      if (validationTypeStringRadioButton.Checked) settings.ValueValidationType = RegistryValueValidationType.String;
       // The range and pattern are kept whatever type is selected, so switching types does not lose
       // them.
       settings.MinimumValue = minimumValueTextBox.Value;

@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using CALSANEX.Support.Data;
-using CALSANEX.Windows.Forms;
 using CALSANEX.XIA.Links.Client.Support;
 using CALSANEX.XIA.Links.Server.Model;
 

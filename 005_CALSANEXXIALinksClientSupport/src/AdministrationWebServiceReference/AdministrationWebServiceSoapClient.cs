@@ -37,6 +37,10 @@ namespace CALSANEX.XIA.Links.Client.Support.AdministrationWebServiceReference {
                 base(binding, remoteAddress) {
         }
         
+        protected override AdministrationWebServiceSoap CreateChannel() {
+            return SynchronizationContextFreeChannel<AdministrationWebServiceSoap>.Wrap(base.CreateChannel());
+        }
+        
         public string GET_AuthenticatedUserName() {
             return base.Channel.GET_AuthenticatedUserName();
         }

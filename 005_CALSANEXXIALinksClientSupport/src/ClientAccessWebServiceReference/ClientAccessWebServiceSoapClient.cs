@@ -34,6 +34,10 @@ namespace CALSANEX.XIA.Links.Client.Support.ClientAccessWebServiceReference {
                 base(binding, remoteAddress) {
         }
         
+        protected override ClientAccessWebServiceSoap CreateChannel() {
+            return SynchronizationContextFreeChannel<ClientAccessWebServiceSoap>.Wrap(base.CreateChannel());
+        }
+        
         public string GET_AuthenticatedUserName() {
             return base.Channel.GET_AuthenticatedUserName();
         }
