@@ -161,7 +161,7 @@ namespace CALSANEX.Windows.UI
         {
             // Images move 5 pixels right; width and height stay the same.
             Rectangle imgRect = new Rectangle(e.ImageRectangle.X + 5, e.ImageRectangle.Y, e.ImageRectangle.Width, e.ImageRectangle.Height);
-            ToolStripItemImageRenderEventArgs e1 = new ToolStripItemImageRenderEventArgs(e.Graphics, e.Item, imgRect);
+            ToolStripItemImageRenderEventArgs e1 = new ToolStripItemImageRenderEventArgs(e.Graphics, e.Item, e.Image, imgRect);
             base.OnRenderItemImage(e1);
         }
 

@@ -219,7 +219,7 @@ namespace CALSANEX.Windows.UI
                     e.ImageRectangle.Width,
                     e.ImageRectangle.Height);
 
-                var args = new ToolStripItemImageRenderEventArgs(e.Graphics, e.Item, r);
+                var args = new ToolStripItemImageRenderEventArgs(e.Graphics, e.Item, e.Image, r);
 
                 base.OnRenderItemImage(args);
             }
