@@ -1,0 +1,54 @@
+using System.Drawing;
+using System.Windows.Forms;
+using Xunit;
+
+namespace CALSANEX.Windows.UI.Tests
+{
+    /// <summary>
+    /// Menus paint their items' images through the controls' renderer. The controls need a display: run under xvfb-run.
+    /// </summary>
+    public class MenuPaintingTests
+    {
+        private static ToolStripMenuItem ItemWithImage(string text)
+        {
+            Bitmap image = new Bitmap(16, 16);
+            using (Graphics graphics = Graphics.FromImage(image)) graphics.Clear(Color.Red);
+            return new ToolStripMenuItem(text, image);
+        }
+
+        /// <summary>Paints the shown strip as a paint message does; painting an item's image must not throw.</summary>
+        private static void Paint(ToolStrip strip)
+        {
+            using (Bitmap bitmap = new Bitmap(strip.Width, strip.Height))
+            {
+                strip.DrawToBitmap(bitmap, new Rectangle(Point.Empty, strip.Size));
+            }
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void AMenuDropDownAndAContextMenuPaintTheirImages()
+        {
+            using (Form form = new Form())
+            using (AdvancedMenuStrip menu = new AdvancedMenuStrip())
+            using (AdvancedContextMenuStrip contextMenu = new AdvancedContextMenuStrip())
+            {
+                ToolStripMenuItem file = new ToolStripMenuItem("File");
+                file.DropDownItems.Add(ItemWithImage("Connect"));
+                file.DropDownItems.Add(ItemWithImage("Exit"));
+                menu.Items.Add(file);
+                form.Controls.Add(menu);
+                contextMenu.Items.Add(ItemWithImage("Open"));
+                form.Show();
+
+                Paint(menu);
+                file.ShowDropDown();
+                Paint(file.DropDown);
+                file.HideDropDown();
+                contextMenu.Show(form, new Point(10, 40));
+                Paint(contextMenu);
+                contextMenu.Close();
+            }
+        }
+    }
+}
