@@ -79,7 +79,10 @@ namespace CALSANEX.XIA.Links.Client {
         private void MainForm_FormClosing(object sender, FormClosingEventArgs e) {
             this.SaveWindowSize();
             // Closing the main form ends the whole application, including any other open forms.
-            Application.Exit();
+            // Application.Exit closes this form too; under Mono that raises FormClosing again, which must not exit again.
+            if(e.CloseReason != CloseReason.ApplicationExitCall) {
+                Application.Exit();
+            }
         }
         private void SaveWindowSize() {
             try {

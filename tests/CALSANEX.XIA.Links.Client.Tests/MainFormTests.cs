@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using CALSANEX.Windows.UI;
+using CALSANEX.XIA.Links.Client.Model;
 using CALSANEX.XIA.Links.Client.Support;
 using CALSANEX.XIA.Links.Server.Model;
 using Xunit;
@@ -145,6 +146,25 @@ namespace CALSANEX.XIA.Links.Client.Tests
 				Assert.Same(Field<ImageList>(form, "mediumImageList"), listView.LargeImageList);
 				Assert.True(Field<ToolStripMenuItem>(form, "viewMediumIconsMenu").Checked);
 				Assert.False(Field<ToolStripMenuItem>(form, "viewLargeIconsMenu").Checked);
+			});
+		}
+
+		[Fact]
+		public void ClosingTheWindowEndsItAndSavesItsSize()
+		{
+			Run(() =>
+			{
+				MainForm form = StartOnline();
+				form.CurrentClientSettings.Window.SaveWindowSize = true;
+				form.Size = new Size(700, 500);
+
+				// The close button's path: a close message, then FormClosing, whose Application.Exit closes the form again.
+				form.Close();
+				Application.DoEvents();
+
+				Assert.True(form.IsDisposed);
+				ClientRegistrySettings saved = ClientRegistry.LoadSettings();
+				Assert.Equal(new Size(700, 500), new Size(saved.WindowWidth, saved.WindowHeight));
 			});
 		}
 
