@@ -310,10 +310,10 @@ namespace CALSANEX.XIA.Links.Client.Support
       string path = Path.IsPathRooted(Environment.ExpandEnvironmentVariables(clientRequirement.File.Path)) ?
          Environment.ExpandEnvironmentVariables(clientRequirement.File.Path) : Path.Combine(Path.GetDirectoryName(filename), Environment.ExpandEnvironmentVariables(clientRequirement.File.Path));
 
-      if (clientRequirement.File.ValidationType == ShortcutClientFileValidationType.Exists)
+      if (clientRequirement.File.ValidationType == ShortcutClientFileValidationType.NotExists)
       {
-        // With validation type Exists, the requirement is met only when the file is absent. Every
-        // other validation type requires the file to be present.
+        // With validation type NotExists, the requirement is met only when the file is absent;
+        // Exists requires the file to be present, within its version bounds.
         return !File.Exists(path);
       }
 

@@ -18,7 +18,7 @@ namespace CALSANEX.XIA.Links.Server.Model
 		private string _Path = string.Empty;
 		/// <summary>
 		/// Both versions default to a new SerializableVersion. The getters below substitute a fresh
-		/// one whenever the validation type is Exists.
+		/// one whenever the validation type is NotExists.
 		/// </summary>
 		private SerializableVersion _MinimumVersion = new SerializableVersion();
 		private SerializableVersion _MaximumVersion = new SerializableVersion();
@@ -87,10 +87,10 @@ namespace CALSANEX.XIA.Links.Server.Model
 		{
 			get
 			{
-				// In Exists mode the stored minimum is hidden but kept, so switching the
+				// In NotExists mode the stored minimum is hidden but kept, so switching the
 				// validation type back restores it. Each read returns a new instance, so changes
 				// made through the returned object are lost.
-				if(ValidationType == ShortcutClientFileValidationType.Exists)
+				if(ValidationType == ShortcutClientFileValidationType.NotExists)
 				{
 					return new SerializableVersion();
 				}
@@ -111,9 +111,9 @@ namespace CALSANEX.XIA.Links.Server.Model
 		{
 			get
 			{
-				// This matches the minimum: with Exists, no maximum version is applied, and the
+				// This matches the minimum: with NotExists, no maximum version is applied, and the
 				// stored value stays hidden.
-				if(ValidationType == ShortcutClientFileValidationType.Exists)
+				if(ValidationType == ShortcutClientFileValidationType.NotExists)
 				{
 					return new SerializableVersion();
 				}
