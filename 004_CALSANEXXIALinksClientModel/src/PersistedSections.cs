@@ -438,7 +438,7 @@ namespace CALSANEX.XIA.Links.Client.Model
 		[System.ComponentModel.ReadOnly(true)]
 		public string StatusString
 		{
-			get { return StringSupport.ResolveString(Resources.ProcessedShortcuts.ResourceManager, this.Status); }
+			get { return string.Format(StringSupport.ResolveString(Resources.ProcessedShortcuts.ResourceManager, this.Status), this.DisplayName); }
 			set { }
 		}
 		#endregion
