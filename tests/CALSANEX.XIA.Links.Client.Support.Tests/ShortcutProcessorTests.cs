@@ -72,6 +72,39 @@ namespace CALSANEX.XIA.Links.Client.Support.Tests
 			Assert.Equal(ProcessedShortcutStatus.NotAvailableOnComputer, processor.ProcessShortcut(denied).Status);
 		}
 
+		[Fact]
+		public void ProcessShortcut_ExistsRequiresTheFileAndNotExistsItsAbsence()
+		{
+			string existingFile = Path.GetTempFileName();
+			ShortcutProcessor processor = new ShortcutProcessor();
+
+			Assert.Equal(ProcessedShortcutStatus.Available, processor.ProcessShortcut(Requiring(existingFile, existingFile, ShortcutClientFileValidationType.Exists)).Status);
+			Assert.Equal(ProcessedShortcutStatus.ClientRequirementsNotMet, processor.ProcessShortcut(Requiring(existingFile, existingFile + ".missing", ShortcutClientFileValidationType.Exists)).Status);
+			Assert.Equal(ProcessedShortcutStatus.Available, processor.ProcessShortcut(Requiring(existingFile, existingFile + ".missing", ShortcutClientFileValidationType.NotExists)).Status);
+			Assert.Equal(ProcessedShortcutStatus.ClientRequirementsNotMet, processor.ProcessShortcut(Requiring(existingFile, existingFile, ShortcutClientFileValidationType.NotExists)).Status);
+		}
+
+		[Fact]
+		public void ProcessShortcut_StatusOfAnUnavailableShortcutNamesIt()
+		{
+			FileShortcut shortcut = NewFileShortcut("Payroll", Path.GetTempFileName());
+			shortcut.Computers.AllComputers = false;
+			shortcut.Computers.AllowedComputers.Add("NO-SUCH-COMPUTER");
+
+			Assert.Equal("The shortcut \"Payroll\" is not available because the shortcut is not available on this computer.", new ShortcutProcessor().ProcessShortcut(shortcut).StatusString);
+		}
+
+		private static FileShortcut Requiring(string target, string requiredFile, ShortcutClientFileValidationType validationType)
+		{
+			FileShortcut shortcut = NewFileShortcut("Requiring", target);
+			ShortcutClientFileRequirement requirement = new ShortcutClientFileRequirement();
+			requirement.General.DisplayName = "Required file";
+			requirement.File.Path = requiredFile;
+			requirement.File.ValidationType = validationType;
+			shortcut.ClientRequirements.Items.Add(requirement);
+			return shortcut;
+		}
+
 		private static FileShortcut NewFileShortcut(string displayName, string path)
 		{
 			FileShortcut shortcut = new FileShortcut();
