@@ -237,7 +237,7 @@ namespace CALSANEX.XIA.Links.Client {
                 this.DisplayShortcuts();
             }
             catch(Exception ex) {
-                this.HandleException(ex, Resources.MainForm.ShowGroupPolicyTemplatesTitle);
+                this.HandleException(ex, Resources.MainForm.ShortcutsUsageDataTitle);
             }
         }
         private void ViewShowNavigationMenu_Click(object sender, EventArgs e) {
