@@ -215,55 +215,51 @@ namespace CALSANEX.XIA.Links.Server.Support
         // get current shortcuts
         Shortcuts shortcuts = SystemConfiguration.Current.Shortcuts;
 
-        // process directories
-        foreach(string directoryPath1 in Directory.GetDirectories(DirectoryRootPath))
+        // process every user's favourites file, at any depth under the root (an account name
+        // with a domain is one folder deeper)
+        foreach (string filePath in Directory.GetFiles(DirectoryRootPath, "UserFavorites.xml", SearchOption.AllDirectories))
         {
-          foreach (string directoryPath2 in Directory.GetDirectories(directoryPath1))
+          try
           {
             // initialize
-            string filePath = Path.Combine(directoryPath2, "UserFavorites.xml");
-            try
+            SerializableGuidCollection orphanedUserFavorites = new SerializableGuidCollection();
+            UserFavorites userFavorites = UserFavorites.LoadXml(filePath);
+
+            // build list of orphaned user favorites
+            foreach (UserFavorite userFavorite in userFavorites.Items)
             {
-              // initialize
-              SerializableGuidCollection orphanedUserFavorites = new SerializableGuidCollection();
-              UserFavorites userFavorites = UserFavorites.LoadXml(filePath);
-
-              // build list of orphaned user favorites
-              foreach (UserFavorite userFavorite in userFavorites.Items)
+              // A favourite is orphaned when its shortcut is no longer in the full
+              // configuration, whatever the user's permissions.
+              if (shortcuts.Items.Exists(userFavorite.ShortcutIdentifier))
               {
-                // A favourite is orphaned when its shortcut is no longer in the full
-                // configuration, whatever the user's permissions.
-                if (shortcuts.Items.Exists(userFavorite.ShortcutIdentifier))
-                {
-                  continue;
-                }
-                DiagnosticsSupport.Log(string.Format(Resources.UserFavoritesSupport.RemoveOrphanedUserFavorite, userFavorite.ShortcutIdentifier, userFavorites.AccountName));
-                orphanedUserFavorites.Add(userFavorite.ShortcutIdentifier);
+                continue;
               }
-
-              // remove orphans
-              foreach (Guid item in orphanedUserFavorites)
-              {
-                userFavorites.Items.RemoveByShortcutIdentifier(item);
-              }
-
-              // update
-              if (!userFavorites.Items.HasValues)
-              {
-                File.Delete(filePath);
-                Directory.Delete(directoryPath2);
-              }
-              else
-              {
-                userFavorites.SaveAs(filePath);
-              }
+              DiagnosticsSupport.Log(string.Format(Resources.UserFavoritesSupport.RemoveOrphanedUserFavorite, userFavorite.ShortcutIdentifier, userFavorites.AccountName));
+              orphanedUserFavorites.Add(userFavorite.ShortcutIdentifier);
             }
-            catch(Exception ex)
+
+            // remove orphans
+            foreach (Guid item in orphanedUserFavorites)
             {
-              // The first unreadable file stops the whole pass, and the outer catch wraps it
-              // again.
-              throw new UserFavoritesSupportException(string.Format(Resources.UserFavoritesSupport.RemoveOrphanedUserFavoritesFileException, filePath, ex.Message), ex);
+              userFavorites.Items.RemoveByShortcutIdentifier(item);
             }
+
+            // update
+            if (!userFavorites.Items.HasValues)
+            {
+              File.Delete(filePath);
+              Directory.Delete(Path.GetDirectoryName(filePath));
+            }
+            else
+            {
+              userFavorites.SaveAs(filePath);
+            }
+          }
+          catch(Exception ex)
+          {
+            // The first unreadable file stops the whole pass, and the outer catch wraps it
+            // again.
+            throw new UserFavoritesSupportException(string.Format(Resources.UserFavoritesSupport.RemoveOrphanedUserFavoritesFileException, filePath, ex.Message), ex);
           }
         }
       }

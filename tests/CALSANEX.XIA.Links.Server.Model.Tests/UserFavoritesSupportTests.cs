@@ -44,6 +44,20 @@ namespace CALSANEX.XIA.Links.Server.Model.Tests
 		}
 
 		[Fact]
+		public void AnAdministratorRemovesAFavoriteWhoseShortcutIsGone()
+		{
+			UserFavoritesSupport.AddUserFavorite(visible.Identifier);
+			configuration.Shortcuts.Items.Remove(visible.Identifier);
+			configuration.Server.Security.SystemAdministrators.Items.Add(TestServer.Account("Admins"));
+			TestServer.Install(configuration);
+			TestServer.SignIn("dave", "Admins");
+
+			UserFavoritesSupport.RemoveOrphanedUserFavorites();
+
+			Assert.False(Directory.Exists(Path.Combine(UserFavoritesSupport.DirectoryRootPath, "carol")));
+		}
+
+		[Fact]
 		public void ShortcutTheUserCannotSeeIsNotAdded()
 		{
 			Assert.Throws<UserFavoritesSupportException>(() => UserFavoritesSupport.AddUserFavorite(hidden.Identifier));
