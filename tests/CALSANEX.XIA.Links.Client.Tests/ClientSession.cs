@@ -6,7 +6,6 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
-using System.Security.Cryptography;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -142,13 +141,6 @@ namespace CALSANEX.XIA.Links.Client.Tests
 
 		static ClientSession()
 		{
-			// The offline data is signed, and the source holds the signing key only as a placeholder:
-			// the tests sign and check it with a key pair of their own.
-			using (RSACryptoServiceProvider rsa = new RSACryptoServiceProvider(1024))
-			{
-				XmlSerializationSupport.PrivateKey = rsa.ToXmlString(true);
-				XmlSerializationSupport.PublicKey = rsa.ToXmlString(false);
-			}
 			thread = new Thread(() =>
 			{
 				SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
