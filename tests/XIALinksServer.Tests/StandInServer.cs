@@ -35,6 +35,7 @@ namespace XIALinksServer.Tests
 				StartInfo = new ProcessStartInfo("mono", string.Format("\"{0}\" {1} \"{2}\"", exe, port, DataFolder))
 				{
 					UseShellExecute = false,
+					RedirectStandardInput = true,
 					RedirectStandardOutput = true,
 					RedirectStandardError = true
 				}

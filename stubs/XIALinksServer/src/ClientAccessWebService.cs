@@ -1,4 +1,5 @@
 using System;
+using System.Web.Configuration;
 using System.Web.Services;
 
 using CALSANEX.Support;
@@ -21,8 +22,8 @@ namespace XIALinksServer
 		/// <summary>Contract namespace of the client's ClientAccessWebServiceSoap; SOAP actions are Namespace/Operation.</summary>
 		public const string Namespace = "https://linksvendor.example/xialinks/XiaLinksWebService";
 
-		/// <summary>The server settings hold no minimum client version, so none is required.</summary>
-		internal static SerializableVersion MinimumClientVersion => SerializableVersion.FromVersion(new Version(0, 0, 0, 0));
+		/// <summary>The server settings hold no minimum client version: the site's appSetting MinimumClientVersion gives it (0.0.0.0 when unset).</summary>
+		internal static SerializableVersion MinimumClientVersion => SerializableVersion.FromVersion(new Version(WebConfigurationManager.AppSettings["MinimumClientVersion"] ?? "0.0.0.0"));
 
 		#region Connection
 

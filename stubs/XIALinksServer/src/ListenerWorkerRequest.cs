@@ -73,14 +73,17 @@ namespace XIALinksServer
 		public override bool IsEntireEntityBodyIsPreloaded() => true;
 		public override int ReadEntityBody(byte[] buffer, int size) => 0;
 
-		public override string MapPath(string virtualPath)
+		public override string MapPath(string virtualPath) => MapPath(virtualPath, _DataFolder);
+
+		/// <summary>Maps a virtual path of the site, with ~/App_Data in the data folder.</summary>
+		internal static string MapPath(string virtualPath, string dataFolder)
 		{
 			// ASP.NET hands "~/x", "/x" or, for "~/x" from the application root, "//x".
 			string path = "/" + virtualPath.TrimStart('~', '/');
 			const string appData = "/App_Data";
 			if (path.StartsWith(appData, StringComparison.OrdinalIgnoreCase) && (path.Length == appData.Length || path[appData.Length] == '/'))
 			{
-				return Path.Combine(_DataFolder, path.Substring(appData.Length).TrimStart('/'));
+				return Path.Combine(dataFolder, path.Substring(appData.Length).TrimStart('/'));
 			}
 			return Path.Combine(HttpRuntime.AppDomainAppPath, path.TrimStart('/'));
 		}

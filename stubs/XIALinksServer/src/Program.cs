@@ -1,6 +1,9 @@
 using System;
 using System.IO;
+using System.Threading;
 using System.Web.Hosting;
+using Mono.Unix;
+using Mono.Unix.Native;
 
 using CALSANEX.XIA.Links.Server.Model;
 
@@ -13,6 +16,7 @@ namespace XIALinksServer
 	/// Sign-in is a stand-in too: the HTTP Basic account name is taken as the user WITHOUT A PASSWORD CHECK
 	/// (BasicSignInModule).
 	/// Usage: XIALinksServer.exe PORT DATAFOLDER (the data folder stands for the site's App_Data).
+	/// Ctrl+C, SIGTERM or the end of standard input stop it in order, saving what ASP.NET's cache holds.
 	/// </summary>
 	public static class Program
 	{
@@ -26,6 +30,7 @@ namespace XIALinksServer
 
 			string dataFolder = Path.GetFullPath(args[1]);
 			Directory.CreateDirectory(dataFolder);
+			Directory.CreateDirectory(Path.Combine(dataFolder, "Shortcuts Usage Data"));
 
 			// A data folder without a configuration starts a new one as the server model makes it.
 			string configurationPath = Path.Combine(dataFolder, "SystemConfiguration.xml");
@@ -35,7 +40,12 @@ namespace XIALinksServer
 			}
 
 			Host host = (Host)ApplicationHost.CreateApplicationHost(typeof(Host), "/", AppDomain.CurrentDomain.BaseDirectory);
+			UnixSignal[] signals = { new UnixSignal(Signum.SIGINT), new UnixSignal(Signum.SIGTERM) };
+			new Thread(() => { UnixSignal.WaitAny(signals); host.Stop(); }) { IsBackground = true }.Start();
+			new Thread(() => { using (Stream input = Console.OpenStandardInput()) while (input.Read(new byte[256], 0, 256) > 0) { } host.Stop(); }) { IsBackground = true }.Start();
 			host.Run(port, dataFolder);
+			// Run ends by shutting ASP.NET down: wait until its application domain has gone.
+			try { while (true) { Thread.Sleep(100); host.ToString(); } } catch (AppDomainUnloadedException) { }
 			return 0;
 		}
 
