@@ -31,7 +31,12 @@ namespace CALSANEX.XIA.Links.Client.Tests
 
 		private readonly Process process;
 
-		public StandInServer()
+		public StandInServer() : this(null)
+		{
+		}
+
+		/// <summary>A stand-in whose web.config sets MinimumClientVersion: it runs from a copy of its site, which holds that file.</summary>
+		internal StandInServer(string minimumClientVersion)
 		{
 			Folder = Path.Combine(Path.GetTempPath(), "CALSANEX.XIA.Links.Client.Tests." + Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(Folder);
@@ -58,7 +63,16 @@ namespace CALSANEX.XIA.Links.Client.Tests
 			Url = "http://127.0.0.1:" + port;
 
 			string server = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(StandInServer).Assembly.Location), "..", "..", "..", "..", "stubs", "XIALinksServer", "bin", "Debug", "XIALinksServer.exe"));
-			process = Process.Start(new ProcessStartInfo("mono", "\"" + server + "\" " + port + " \"" + data + "\"") { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
+			if (minimumClientVersion != null)
+			{
+				string site = Path.Combine(Folder, "site");
+				Process.Start("cp", "-r \"" + Path.GetDirectoryName(server) + "\" \"" + site + "\"").WaitForExit();
+				server = Path.Combine(site, "XIALinksServer.exe");
+				string webConfig = Path.Combine(site, "web.config");
+				File.WriteAllText(webConfig, File.ReadAllText(webConfig).Replace("<appSettings>", "<appSettings><add key=\"MinimumClientVersion\" value=\"" + minimumClientVersion + "\" />"));
+			}
+			// The stand-in stops at the end of its standard input: it is kept open.
+			process = Process.Start(new ProcessStartInfo("mono", "\"" + server + "\" " + port + " \"" + data + "\"") { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true });
 			process.OutputDataReceived += (sender, e) => { };
 			process.BeginOutputReadLine();
 			StringBuilder errors = new StringBuilder();
