@@ -3,6 +3,7 @@ using System;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Text;
+using WindowsShell;
 
 namespace CALSANEX.Support
 {
@@ -12,8 +13,8 @@ namespace CALSANEX.Support
     public class ShellLink : IDisposable
     {
         /// <summary>
-        /// Owned shell link COM object, cast to IPersistFile or IShellLinkW as needed; released in
-        /// Dispose.
+        /// Owned shell link object (stubs/ShellLink), cast to IPersistFile or IShellLinkW as needed;
+        /// dropped in Dispose.
         /// </summary>
         private NativeShellLink nativeShellLink;
         private string _FileName = string.Empty;
@@ -124,13 +125,8 @@ namespace CALSANEX.Support
         /// </summary>
         public void Dispose()
         {
-            // Releases the COM link before the cached item. Calling Dispose again does nothing for
-            // the link because the field is cleared.
-            if (nativeShellLink != null)
-            {
-                Marshal.ReleaseComObject(nativeShellLink);
-                nativeShellLink = null;
-            }
+            // Drops the link object (the stand-in's, not a COM object) before the cached item.
+            nativeShellLink = null;
 
             if (_Shellitem != null)
             {
