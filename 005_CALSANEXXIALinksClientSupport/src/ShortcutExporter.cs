@@ -53,6 +53,7 @@ namespace CALSANEX.XIA.Links.Client.Support
 
                 switch (shortcut.ShortcutType)
                 {
+                    case ProcessedShortcutType.DirectoryShortcut:
                     case ProcessedShortcutType.FileShortcut:
 
                         return ExportToLinkFile(shortcut, path);

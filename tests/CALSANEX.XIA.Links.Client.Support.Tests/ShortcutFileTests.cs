@@ -61,11 +61,40 @@ namespace CALSANEX.XIA.Links.Client.Support.Tests
 		}
 
 		[Fact]
-		public void Export_DirectoryShortcut_ThrowsExporterException()
+		public void Export_DirectoryShortcut_WritesLinkFileThatImportsBack()
 		{
 			ProcessedShortcut processedShortcut = new ProcessedShortcut { DisplayName = "Folder", FileName = folder, ShortcutType = ProcessedShortcutType.DirectoryShortcut };
 
-			Assert.Throws<ShortcutExporterException>(() => ShortcutExporter.Export(processedShortcut, folder));
+			string path = ShortcutExporter.Export(processedShortcut, folder);
+
+			Assert.Equal(".lnk", Path.GetExtension(path));
+			DirectoryShortcut shortcut = Assert.IsType<DirectoryShortcut>(ShortcutImporter.Import(path).Shortcut);
+			Assert.Equal(folder, shortcut.Directory.Path);
+		}
+
+		[Fact]
+		public void Export_FileShortcut_WritesLinkFileThatImportsBack()
+		{
+			string target = Path.Combine(folder, "tool.sh");
+			ProcessedShortcut processedShortcut = new ProcessedShortcut
+			{
+				DisplayName = "Tool",
+				Description = "Runs the tool",
+				FileName = target,
+				CommandLineParameters = "--all \"a b\"",
+				WorkingDirectory = folder,
+				WindowStyle = System.Diagnostics.ProcessWindowStyle.Maximized,
+				ShortcutType = ProcessedShortcutType.FileShortcut,
+			};
+
+			FileShortcut shortcut = Assert.IsType<FileShortcut>(ShortcutImporter.Import(ShortcutExporter.Export(processedShortcut, folder)).Shortcut);
+
+			Assert.Equal(target, Assert.Single(shortcut.File.SearchLocations));
+			Assert.Equal("--all \"a b\"", shortcut.File.CommandLineParameters);
+			Assert.Equal(folder, shortcut.File.WorkingDirectory);
+			Assert.Equal(ShortcutWindowStyle.Maximized, shortcut.File.WindowStyle);
+			Assert.Equal("Runs the tool", shortcut.General.Description);
+			Assert.Equal(FileShortcutElevationMode.CurrentUser, shortcut.File.ElevationMode);
 		}
 	}
 }
