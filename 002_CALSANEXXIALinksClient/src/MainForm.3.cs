@@ -151,6 +151,10 @@ namespace CALSANEX.XIA.Links.Client
           info.Verb = "runas";
         if (shortcut.ElevationMode == LCM.ProcessedShortcutElevationMode.RunAsUser)
           info.Verb = "runasuser";
+        // Mono's shell execute finds xdg-open but never runs it, so on Unix a folder or web
+        // address is handed to xdg-open itself.
+        if (Environment.OSVersion.Platform == PlatformID.Unix && shortcut.ShortcutType != LCM.ProcessedShortcutType.FileShortcut)
+          info = new System.Diagnostics.ProcessStartInfo("xdg-open", "\"" + shortcut.FileName + "\"") { UseShellExecute = false };
         //
         System.Diagnostics.Process.Start(info);
         //

@@ -170,7 +170,13 @@ namespace CALSANEX.XIA.Links.Client {
         }
         private void ShowLoggingDirectoryMenu_Click(object sender, EventArgs e) {
             try {
-                Process.Start(DiagnosticsSupport.TraceDirectory);
+                // Mono's shell execute finds xdg-open but never runs it; on Unix the folder goes to xdg-open itself.
+                if(Environment.OSVersion.Platform == PlatformID.Unix) {
+                    Process.Start("xdg-open", "\"" + DiagnosticsSupport.TraceDirectory + "\"");
+                }
+                else {
+                    Process.Start(DiagnosticsSupport.TraceDirectory);
+                }
             }
             catch(Exception ex) {
                 this.HandleException(ex, Resources.MainForm.ShowLoggingDirectoryTitle);
@@ -225,7 +231,14 @@ namespace CALSANEX.XIA.Links.Client {
         private void GroupPolicyTemplatesMenu_Click(object sender, EventArgs e) {
             try {
                 // Opens the template folder that sits beside the executing assembly in the shell.
-                Process.Start(Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Group Policy Templates"));
+                string folder = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Group Policy Templates");
+                // As above: on Unix xdg-open is started with the folder.
+                if(Environment.OSVersion.Platform == PlatformID.Unix) {
+                    Process.Start("xdg-open", "\"" + folder + "\"");
+                }
+                else {
+                    Process.Start(folder);
+                }
             }
             catch(Exception ex) {
                 this.HandleException(ex, Resources.MainForm.ShowGroupPolicyTemplatesTitle);

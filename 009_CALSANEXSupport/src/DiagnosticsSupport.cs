@@ -79,7 +79,7 @@ namespace CALSANEX.Support
 					{
 						// Running on .NET 5+
 						string osBaseDirectory = Path.GetDirectoryName(Assembly.GetEntryAssembly().Location);
-						DiagnosticsSupport._TraceDirectory = string.Format(@"{0}\Logs\Trace", osBaseDirectory);
+						DiagnosticsSupport._TraceDirectory = Path.Combine(osBaseDirectory, "Logs", "Trace");
 						return DiagnosticsSupport._TraceDirectory;
 					}
 					else
@@ -94,7 +94,7 @@ namespace CALSANEX.Support
 						//
 						// We use XCOPY deployment so we need to check for usage of HostingEnvironment			
 						string osBaseDirectory = HostingEnvironmentSupport.IsHosted ? HostingEnvironmentSupport.MapPath("~/app_data") : Path.GetDirectoryName(Assembly.GetEntryAssembly().Location);
-						DiagnosticsSupport._TraceDirectory = string.Format(@"{0}\Logs\Trace", osBaseDirectory);
+						DiagnosticsSupport._TraceDirectory = Path.Combine(osBaseDirectory, "Logs", "Trace");
 					}
 				}
 				return DiagnosticsSupport._TraceDirectory;
@@ -164,7 +164,7 @@ namespace CALSANEX.Support
 			// Clearing the listeners first also drops the default listener, so trace output goes
 			// only to this file. Append keeps earlier entries, and FileShare.Read lets the log be
 			// read while tracing runs.
-			AdvancedTextWriterTraceListener listener = new AdvancedTextWriterTraceListener(new StreamWriter(new FileStream(string.Format(@"{0}\{1}", DiagnosticsSupport.TraceDirectory, DiagnosticsSupport.TraceLogName), FileMode.Append, FileAccess.Write, FileShare.Read), Encoding.UTF8));
+			AdvancedTextWriterTraceListener listener = new AdvancedTextWriterTraceListener(new StreamWriter(new FileStream(Path.Combine(DiagnosticsSupport.TraceDirectory, DiagnosticsSupport.TraceLogName), FileMode.Append, FileAccess.Write, FileShare.Read), Encoding.UTF8));
 			Trace.Listeners.Add(listener);
 			// Each line reaches the file at once instead of waiting in the writer's buffer.
 			Trace.AutoFlush = true;
