@@ -24,7 +24,8 @@ namespace CALSANEX.XIA.Links.Client.Tests
 	/// <summary>
 	/// The server stand-in (stubs/XIALinksServer) on a free local port, with a configuration of two sections
 	/// that the user "alice" may see: Tools (Local page, Team site) and Reference (Handbook, the one shortcut
-	/// available offline). Local page points at a small script that leaves a marker file when it runs.
+	/// available offline). A web shortcut opens through xdg-open on Unix: the one first on the PATH here writes the
+	/// address it is given to a marker file.
 	/// </summary>
 	public sealed class StandInServer : IDisposable
 	{
@@ -37,15 +38,16 @@ namespace CALSANEX.XIA.Links.Client.Tests
 			Folder = Path.Combine(Path.GetTempPath(), "CALSANEX.XIA.Links.Client.Tests." + Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(Folder);
 			MarkerPath = Path.Combine(Folder, "opened");
-			string script = Path.Combine(Folder, "open.sh");
-			File.WriteAllText(script, "#!/bin/sh\ntouch '" + MarkerPath + "'\n");
+			string script = Path.Combine(Folder, "xdg-open");
+			File.WriteAllText(script, "#!/bin/sh\necho \"$1\" > '" + MarkerPath + "'\n");
 			Process.Start("chmod", "+x \"" + script + "\"").WaitForExit();
+			Environment.SetEnvironmentVariable("PATH", Folder + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
 
 			SystemConfiguration configuration = new SystemConfiguration();
 			configuration.Clients.Items.Add(ClientsSettings.CreateDefaultUserSettings("Example"));
 			Section tools = AddSection(configuration, "Tools");
 			Section reference = AddSection(configuration, "Reference");
-			AddShortcut(configuration, "Local page", script, tools, false);
+			AddShortcut(configuration, "Local page", "http://intranet.example/local", tools, false);
 			AddShortcut(configuration, "Team site", "http://intranet.example/team", tools, false);
 			Handbook = AddShortcut(configuration, "Handbook", "http://intranet.example/handbook", reference, true);
 			string data = Path.Combine(Folder, "App_Data");

@@ -98,7 +98,8 @@ namespace CALSANEX.XIA.Links.Client.Tests
 
 				ClickContextMenu(form, "openContextMenu");
 
-				WaitFor(() => File.Exists(server.MarkerPath), "the shortcut's target has run");
+				WaitFor(() => File.Exists(server.MarkerPath) && File.ReadAllText(server.MarkerPath).Length > 0, "xdg-open has run");
+				Assert.Equal("http://intranet.example/local\n", File.ReadAllText(server.MarkerPath));
 			});
 		}
 
