@@ -149,14 +149,14 @@ namespace CALSANEX.XIA.Links.Client
 
                 // Returning from inside the try still runs the finally block, so the controls are
                 // re-enabled after a refusal.
-                if (CommitChanges && MessageBox.Show(ClassicSystemConfigurationImport.ClassicSystemConfigurationImportConfirmation,
+                if (CommitChanges && MessageBox.Show(string.Format(ClassicSystemConfigurationImport.ClassicSystemConfigurationImportConfirmation, ((ClassicSystemConfiguration)propertyGrid.SelectedObject).Applications.Items.Count, ServerConnection.ClientAccessUrl),
                                                      ClassicSystemConfigurationImport.ClassicSystemConfigurationImportTitle, MessageBoxButtons.YesNo,
                                                      MessageBoxIcon.Hand) != DialogResult.Yes)
                     {
                     return;
                     }
 
-                if (!CommitChanges && MessageBox.Show(ClassicSystemConfigurationImport.ClassicSystemConfigurationTestImportConfirmation,
+                if (!CommitChanges && MessageBox.Show(string.Format(ClassicSystemConfigurationImport.ClassicSystemConfigurationTestImportConfirmation, ((ClassicSystemConfiguration)propertyGrid.SelectedObject).Applications.Items.Count, ServerConnection.ClientAccessUrl),
                                                       ClassicSystemConfigurationImport.ClassicSystemConfigurationTestImportTitle,
                                                       MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
                     {
