@@ -62,7 +62,7 @@ namespace CALSANEX.Windows.UI
             {
                 // GetMonthName accepts only 1 to 13, so every other Month member must convert to a
                 // number in that range.
-                if (month == Month.None) continue;
+                if (month == Month.Unknown) continue;
                 var control = CreateCheckBoxControl(System.Globalization.CultureInfo.CurrentUICulture.DateTimeFormat.GetMonthName((int)month), month);
                 monthsFlowLayoutPanel.Controls.Add(control);
             }

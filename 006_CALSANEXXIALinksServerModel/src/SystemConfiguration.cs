@@ -76,7 +76,7 @@ namespace CALSANEX.XIA.Links.Server.Model
 				if (HostingEnvironment.IsHosted)
 					return HostingEnvironment.MapPath("~/App_Data/SystemConfiguration.xml");
 				else
-					return System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), "SystemConfiguration.xml");
+					return string.Format("{0}\\SystemConfiguration.xml", System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location));
 			}
 		}
 

@@ -8,7 +8,6 @@ namespace CALSANEX.Support
 {
     [Serializable]
     [XmlRoot("Connection")]
-    [GlobalizedClass("CALSANEX.Support.Resources.PowerShell.SerializablePowerShellConnectionSettings")]
     public class SerializablePowerShellConnectionSettings : GlobalSerializableBase
     {
         #region Private Fields
@@ -31,6 +30,7 @@ namespace CALSANEX.Support
 
         public SerializablePowerShellConnectionSettings()
         {
+            ResourceManagers.Add(global::CALSANEX.Support.Resources.PowerShell.SerializablePowerShellConnectionSettings.ResourceManager);
         }
 
         #endregion
