@@ -13,14 +13,6 @@ namespace CALSANEX.Support
         private SerializableCredentials _Credentials = new SerializableCredentials();
 
         /// <summary>
-        /// Gets the instance from the XML data specified.
-        /// </summary>
-        public static SerializableSmtpSettings FromXml(string xml)
-        {
-            return (SerializableSmtpSettings)XmlSerializationSupport.FromXml(xml, typeof(SerializableSmtpSettings));
-        }
-
-        /// <summary>
         /// Gets or sets whether mail is sent.
         /// </summary>
         [XmlAttribute]

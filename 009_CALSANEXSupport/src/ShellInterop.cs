@@ -39,16 +39,7 @@ namespace CALSANEX.Support
     [Flags]
     public enum SFGAO : uint
     {
-        CANCOPY = 0x00000001,
-        CANMOVE = 0x00000002,
-        CANLINK = 0x00000004,
-        LINK = 0x00010000,
-        SHARE = 0x00020000,
-        READONLY = 0x00040000,
-        HIDDEN = 0x00080000,
-        FILESYSANCESTOR = 0x10000000,
-        FOLDER = 0x20000000,
-        FILESYSTEM = 0x40000000
+        LINK = 0x00010000
     }
 
     /// <summary>
@@ -57,12 +48,7 @@ namespace CALSANEX.Support
     public enum SIGDN : uint
     {
         NORMALDISPLAY = 0,
-        PARENTRELATIVEPARSING = 0x80018001,
-        DESKTOPABSOLUTEPARSING = 0x80028000,
-        PARENTRELATIVEEDITING = 0x80031001,
-        DESKTOPABSOLUTEEDITING = 0x8004c000,
-        FILESYSPATH = 0x80058000,
-        URL = 0x80068000
+        DESKTOPABSOLUTEPARSING = 0x80028000
     }
 
     /// <summary>

@@ -205,20 +205,14 @@ namespace Xceed.FileSystem {
 
 	/// <summary>
 	/// Marks a batch of changes to a zip archive. This stand-in writes every change to the archive's
-	/// host at once, so the batch only holds the archive until it is disposed.
+	/// host at once, so the batch has nothing to do.
 	/// </summary>
 	public sealed class AutoBatchUpdate : IDisposable {
 		/// <summary>
 		/// Initializes a new instance of the <see cref="AutoBatchUpdate"/> class for <paramref name="archive"/>.
 		/// </summary>
 		public AutoBatchUpdate(Xceed.Zip.ZipArchive archive) {
-			Archive = archive ?? throw new ArgumentNullException(nameof(archive));
 		}
-
-		/// <summary>
-		/// Gets the archive of the batch.
-		/// </summary>
-		public Xceed.Zip.ZipArchive Archive { get; }
 
 		public void Dispose() {
 		}

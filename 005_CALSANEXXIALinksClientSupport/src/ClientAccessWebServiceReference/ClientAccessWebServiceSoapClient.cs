@@ -15,21 +15,6 @@ namespace CALSANEX.XIA.Links.Client.Support.ClientAccessWebServiceReference {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     public class ClientAccessWebServiceSoapClient : System.ServiceModel.ClientBase<ClientAccessWebServiceSoap>, ClientAccessWebServiceSoap {
         
-        public ClientAccessWebServiceSoapClient() {
-        }
-        
-        public ClientAccessWebServiceSoapClient(string endpointConfigurationName) : 
-                base(endpointConfigurationName) {
-        }
-        
-        public ClientAccessWebServiceSoapClient(string endpointConfigurationName, string remoteAddress) : 
-                base(endpointConfigurationName, remoteAddress) {
-        }
-        
-        public ClientAccessWebServiceSoapClient(string endpointConfigurationName, System.ServiceModel.EndpointAddress remoteAddress) : 
-                base(endpointConfigurationName, remoteAddress) {
-        }
-        
         public ClientAccessWebServiceSoapClient(System.ServiceModel.Channels.Binding binding, System.ServiceModel.EndpointAddress remoteAddress) : 
                 base(binding, remoteAddress) {
         }

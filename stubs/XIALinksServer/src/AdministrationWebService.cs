@@ -31,12 +31,6 @@ namespace XIALinksServer
 			return SecuritySupport.CurrentPrincipal.Identity.Name;
 		}
 
-		[WebMethod]
-		public bool GET_IsAuthenticated()
-		{
-			return SecuritySupport.CurrentPrincipal.Identity.IsAuthenticated;
-		}
-
 		/// <summary>The server settings hold no minimum client version, so none is required.</summary>
 		[WebMethod]
 		public string GET_MinimumClientVersionXml()
