@@ -8,4 +8,6 @@ using CALSANEX.XIA.Links.Client.InstallActions;
 
 var installer = new ClientInstaller { Context = new InstallContext() };
 foreach (string name in new[] { "ClientRootPath", "IconFilePath", "RunAtStartup", "ShortcutName" }) installer.Context.Parameters[name] = Environment.GetEnvironmentVariable(name);
-if (Environment.GetEnvironmentVariable("Action") == "Uninstall") installer.Uninstall(null); else installer.Install(new Hashtable());
+// csharp reports an exception but still ends with exit code 0, so a failure ends the script with 1.
+try { if (Environment.GetEnvironmentVariable("Action") == "Uninstall") installer.Uninstall(null); else installer.Install(new Hashtable()); }
+catch (Exception e) { Console.Error.WriteLine(e); Environment.Exit(1); }
