@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using CALSANEX.Support;
 using CALSANEX.XIA.Links.Server.Model;
 using CALSANEX.XIA.Links.Server.Support;
 using Xunit;
@@ -49,6 +50,16 @@ namespace CALSANEX.XIA.Links.Server.Model.Tests
 			Guid[] available = ShortcutsSupport.GetAvailableShortcuts().Items.Select(s => s.Identifier).ToArray();
 
 			Assert.Equal(new[] { staffShortcut.Identifier }, available);
+		}
+
+		[Fact]
+		public void ChangeByAnAccountThatIsNotASystemAdministratorIsRefused()
+		{
+			TestServer.SignIn("alice", "Staff");
+			staff.General.DisplayName = "Renamed by a user";
+
+			Assert.Throws<AccessDeniedException>(() => SectionsSupport.UpdateSection(staff, null));
+			Assert.Equal("Staff", SystemConfiguration.Current.Sections.Items.FindByIdentifier(staff.Identifier).General.DisplayName);
 		}
 
 		[Fact]

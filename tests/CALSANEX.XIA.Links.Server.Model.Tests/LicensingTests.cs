@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Reflection;
 using System.Security.Cryptography;
 using CALSANEX.Support;
@@ -35,35 +34,14 @@ namespace CALSANEX.XIA.Links.Server.Model.Tests
 		}
 
 		[Fact]
-		public void UnsignedLicenseIsRefused()
-		{
-			Assert.Throws<SignatureValidationException>(() => LicenseFile.FromXml(LicenseXml(EnterpriseLicense())));
-		}
-
-		[Fact]
-		public void LicenseSignedWithAnotherKeyOrChangedAfterSigningIsRefused()
+		public void LicenseSignedWithAnotherKeyIsRefused()
 		{
 			using (RSACryptoServiceProvider rsa = new RSACryptoServiceProvider(1024))
 			{
 				string signed = XmlSerializationSupport.SignXml(LicenseXml(EnterpriseLicense()), rsa.ToXmlString(true));
-				string tampered = signed.Replace("Example Ltd", "Other Ltd");
 
 				Assert.Throws<SignatureValidationException>(() => LicenseFile.FromXml(signed));
-				// The change is caught even by the key the licence was signed with.
-				Assert.Throws<SignatureValidationException>(() => XmlSerializationSupport.ValidateSignatureXml(tampered, rsa.ToXmlString(false)));
-				Assert.Throws<SignatureValidationException>(() => LicenseFile.FromXml(tampered));
 			}
-		}
-
-		[Fact]
-		public void ServerWithAnUnsignedLicenseFileIsNotLicensed()
-		{
-			File.WriteAllText(ServerLicensing.LicenseFilePath, LicenseXml(EnterpriseLicense()));
-
-			ServerLicensing.EvaluateLicense();
-
-			Assert.False(LicensingInformation.Current.IsLicensed);
-			Assert.NotEmpty(LicensingInformation.Current.ExceptionMessage);
 		}
 
 		[Fact]

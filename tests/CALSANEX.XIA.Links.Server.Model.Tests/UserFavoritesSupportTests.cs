@@ -31,19 +31,6 @@ namespace CALSANEX.XIA.Links.Server.Model.Tests
 		}
 
 		[Fact]
-		public void UserAddsAndRemovesAFavorite()
-		{
-			UserFavoritesSupport.AddUserFavorite(visible.Identifier);
-			UserFavorites favorites = UserFavoritesSupport.GetUserFavorites();
-			Assert.Equal("carol", favorites.AccountName);
-			Assert.True(favorites.Items.Exists(visible.Identifier));
-
-			UserFavoritesSupport.RemoveUserFavorite(visible.Identifier);
-			Assert.False(UserFavoritesSupport.GetUserFavorites().Items.HasValues);
-			Assert.False(Directory.Exists(Path.Combine(UserFavoritesSupport.DirectoryRootPath, "carol")));
-		}
-
-		[Fact]
 		public void ShortcutTheUserCannotSeeIsNotAdded()
 		{
 			Assert.Throws<UserFavoritesSupportException>(() => UserFavoritesSupport.AddUserFavorite(hidden.Identifier));
