@@ -185,6 +185,7 @@ namespace CALSANEX.XIA.Links.Client.Tests
 					watchdog.Tick += (sender, e) => AnswerMessageBox();
 					unexpectedMessage = null;
 					expectedAnswers = 0;
+					LastAnswered = null;
 					watchdog.Start();
 					try { body(); }
 					catch (TargetInvocationException ex) { failure = ex.InnerException; }
@@ -216,6 +217,7 @@ namespace CALSANEX.XIA.Links.Client.Tests
 			if (expectedAnswers > 0)
 			{
 				expectedAnswers--;
+				LastAnswered = Convert.ToString(box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
 				box.DialogResult = DialogResult.Yes;
 				return;
 			}
@@ -223,6 +225,9 @@ namespace CALSANEX.XIA.Links.Client.Tests
 			unexpectedMessage = unexpectedMessage ?? "Message box: " + box.Text + " - " + (text == null ? string.Empty : Convert.ToString(text.GetValue(box)));
 			box.DialogResult = DialogResult.Cancel;
 		}
+
+		/// <summary>The text of the last message box answered with Yes.</summary>
+		public static string LastAnswered { get; private set; }
 
 		/// <summary>Answers the next message box with Yes, as a user confirming.</summary>
 		public static void AnswerYes()
