@@ -8,6 +8,7 @@ namespace CALSANEX.Support
 {
     [Serializable]
     [XmlRoot("Connection")]
+    [GlobalizedClass("CALSANEX.Support.Resources.PowerShell.SerializablePowerShellConnectionSettings")]
     public class SerializablePowerShellConnectionSettings : GlobalSerializableBase
     {
         #region Private Fields
