@@ -31,6 +31,7 @@ namespace CALSANEX.Support
 
         public SerializablePowerShellConnectionSettings()
         {
+            ResourceManagers.Add(global::CALSANEX.Support.Resources.PowerShell.SerializablePowerShellConnectionSettings.ResourceManager);
         }
 
         #endregion
