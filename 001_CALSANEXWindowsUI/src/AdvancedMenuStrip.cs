@@ -38,8 +38,10 @@ namespace CALSANEX.Windows.UI {
       /// 5). Drop-down items are handled recursively.
       /// </summary>
       private void RecurseSetPadding(ToolStripItemCollection items) {
+         Padding padding = new Padding(0, ItemPadding, 0, ItemPadding);
          foreach (ToolStripItem item in items) {
-            if (!IsTopLevel(item)) { item.Padding = new Padding(0, ItemPadding, 0, ItemPadding); }
+            // Mono's Padding setter lays out and repaints even for an equal value, and the renderer reads Items while painting.
+            if (!IsTopLevel(item) && item.Padding != padding) { item.Padding = padding; }
             if (item is ToolStripMenuItem) { RecurseSetPadding(((ToolStripMenuItem)item).DropDownItems); }
          }
       }

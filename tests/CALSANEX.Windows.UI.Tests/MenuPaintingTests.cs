@@ -26,6 +26,15 @@ namespace CALSANEX.Windows.UI.Tests
             Application.DoEvents();
         }
 
+        /// <summary>Draws the strip once, with no message loop to run a repaint it asks for.</summary>
+        private static void Draw(ToolStrip strip)
+        {
+            using (Bitmap bitmap = new Bitmap(strip.Width, strip.Height))
+            {
+                strip.DrawToBitmap(bitmap, new Rectangle(Point.Empty, strip.Size));
+            }
+        }
+
         [Fact]
         public void AMenuDropDownAndAContextMenuPaintTheirImages()
         {
@@ -48,6 +57,33 @@ namespace CALSANEX.Windows.UI.Tests
                 contextMenu.Show(form, new Point(10, 40));
                 Paint(contextMenu);
                 contextMenu.Close();
+            }
+        }
+
+        [Fact]
+        public void PaintingAMenuLeavesItsOpenSubmenuAlone()
+        {
+            using (Form form = new Form())
+            using (AdvancedMenuStrip menu = new AdvancedMenuStrip())
+            {
+                // Items are added as the designer adds them, so the drop-downs take the menu's renderer.
+                ToolStripMenuItem view = new ToolStripMenuItem("View");
+                ToolStripMenuItem viewMode = ItemWithImage("View Mode");
+                menu.Items.Add(view);
+                view.DropDownItems.Add(viewMode);
+                viewMode.DropDownItems.Add("Large Icons");
+                form.Controls.Add(menu);
+                form.Show();
+                view.ShowDropDown();
+                viewMode.ShowDropDown();
+                Draw(view.DropDown);
+
+                // Painting the menu again must not repaint the open submenu: under Mono that went on without end.
+                int invalidations = 0;
+                viewMode.DropDown.Invalidated += (sender, e) => invalidations++;
+                Draw(view.DropDown);
+                Assert.Equal(0, invalidations);
+                view.HideDropDown();
             }
         }
     }
