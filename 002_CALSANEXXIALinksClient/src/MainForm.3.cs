@@ -735,6 +735,9 @@ namespace CALSANEX.XIA.Links.Client
       }
       else
         e.Effect = DragDropEffects.None;
+      // Mono's X11 drag and drop delivers no drop answered with Link; on Unix the files are taken as a copy.
+      if (e.Effect == DragDropEffects.Link && Environment.OSVersion.Platform == PlatformID.Unix)
+        e.Effect = DragDropEffects.Copy;
     }
     #endregion
   }
