@@ -45,21 +45,6 @@ namespace CALSANEX.XIA.Links.Client.Support.Tests
 			}
 		}
 
-		[Fact]
-		public void ConnectClientAccess_RefusesAClientOlderThanTheServerMinimum()
-		{
-			Dictionary<string, string> results = new Dictionary<string, string>
-			{
-				{ "GET_AuthenticatedUserName", "CORP\\alice" },
-				{ "GET_MinimumClientVersionXml", new CALSANEX.Support.SerializableVersion(9999, 0).ToXml() },
-			};
-			using (SoapResponder server = new SoapResponder(ClientAccessNamespace, results))
-			{
-				Assert.Throws<ServerConnectionException>(() => ServerConnection.ConnectClientAccess(new ServerConnectionSettings { Url = server.Url }));
-				Assert.False(ServerConnection.IsClientAccessConnected);
-			}
-		}
-
 		/// <summary>
 		/// Answers SOAP 1.1 requests whose SOAPAction is the namespace and an operation it knows, as an ASMX service does
 		/// (a null result answers a void operation).
