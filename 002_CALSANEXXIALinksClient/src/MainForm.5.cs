@@ -173,16 +173,20 @@ namespace CALSANEX.XIA.Links.Client {
         }
         private void ShowLoggingDirectoryMenu_Click(object sender, EventArgs e) {
             try {
-                // Mono's shell execute finds xdg-open but never runs it; on Unix the folder goes to xdg-open itself.
-                if(Environment.OSVersion.Platform == PlatformID.Unix) {
-                    Process.Start("xdg-open", "\"" + DiagnosticsSupport.TraceDirectory + "\"");
-                }
-                else {
-                    Process.Start(DiagnosticsSupport.TraceDirectory);
-                }
+                OpenFolder(DiagnosticsSupport.TraceDirectory);
             }
             catch(Exception ex) {
                 this.HandleException(ex, Resources.MainForm.ShowLoggingDirectoryTitle);
+            }
+        }
+        /// <summary>Opens a folder in the shell. Mono's shell execute finds xdg-open but never runs it, so on Unix
+        /// xdg-open is started with the folder itself.</summary>
+        private static void OpenFolder(string folder) {
+            if(Environment.OSVersion.Platform == PlatformID.Unix) {
+                Process.Start("xdg-open", "\"" + folder + "\"");
+            }
+            else {
+                Process.Start(folder);
             }
         }
         private void FavoritesListView_DoubleClick(object sender, EventArgs e) {
@@ -234,14 +238,7 @@ namespace CALSANEX.XIA.Links.Client {
         private void GroupPolicyTemplatesMenu_Click(object sender, EventArgs e) {
             try {
                 // Opens the template folder that sits beside the executing assembly in the shell.
-                string folder = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Group Policy Templates");
-                // As above: on Unix xdg-open is started with the folder.
-                if(Environment.OSVersion.Platform == PlatformID.Unix) {
-                    Process.Start("xdg-open", "\"" + folder + "\"");
-                }
-                else {
-                    Process.Start(folder);
-                }
+                OpenFolder(Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Group Policy Templates"));
             }
             catch(Exception ex) {
                 this.HandleException(ex, Resources.MainForm.ShowGroupPolicyTemplatesTitle);
