@@ -32,6 +32,13 @@ namespace CALSANEX.XIA.Links.Client.Tests
 			ServerConnection.ConnectAdministration(settings);
 		}
 
+		/// <summary>Connects as the system administrator and shows the main window online.</summary>
+		public static MainForm StartAsAdministrator(StandInServer server)
+		{
+			ConnectAdministrator(server);
+			return ClientSession.StartOnline();
+		}
+
 		/// <summary>
 		/// Runs the action on the next dialog of type T once it is shown; the action fills it in and
 		/// closes it as the user would.

@@ -27,12 +27,6 @@ namespace CALSANEX.XIA.Links.Client.Tests
 			this.server = server;
 		}
 
-		private MainForm StartAsAdministrator()
-		{
-			ConnectAdministrator(server);
-			return StartOnline();
-		}
-
 		private static AdvancedTreeView Tree(MainForm form)
 		{
 			return Field<AdvancedTreeView>(form, "treeView");
@@ -68,7 +62,7 @@ namespace CALSANEX.XIA.Links.Client.Tests
 		{
 			Run(() =>
 			{
-				MainForm form = StartAsAdministrator();
+				MainForm form = StartAsAdministrator(server);
 				Guid[] before = ClientsSettings.FromXml(ServerConnection.Administration.GET_ClientsSettingsXml()).Items.Select(item => item.Identifier).ToArray();
 
 				OnDialog<ClientsSettingsForm>(dialog =>
@@ -95,7 +89,7 @@ namespace CALSANEX.XIA.Links.Client.Tests
 		{
 			Run(() =>
 			{
-				MainForm form = StartAsAdministrator();
+				MainForm form = StartAsAdministrator(server);
 				Tree(form).SelectedNode = Node(form, "Tools");
 				Guid tools = (Guid)Node(form, "Tools").Tag;
 
@@ -121,7 +115,7 @@ namespace CALSANEX.XIA.Links.Client.Tests
 		{
 			Run(() =>
 			{
-				MainForm form = StartAsAdministrator();
+				MainForm form = StartAsAdministrator(server);
 
 				// New Section on the tree's empty space makes a section at the top.
 				OnDialog<SectionForm>(dialog =>
@@ -159,7 +153,7 @@ namespace CALSANEX.XIA.Links.Client.Tests
 		{
 			Run(() =>
 			{
-				MainForm form = StartAsAdministrator();
+				MainForm form = StartAsAdministrator(server);
 				int sections = Sections.FromXml(ServerConnection.Administration.GET_SectionsXml()).Items.Count;
 				bool stayedOpen = false;
 
@@ -183,7 +177,7 @@ namespace CALSANEX.XIA.Links.Client.Tests
 		{
 			Run(() =>
 			{
-				MainForm form = StartAsAdministrator();
+				MainForm form = StartAsAdministrator(server);
 				Tree(form).SelectedNode = Node(form, "Tools");
 				foreach (ListViewItem item in Field<AdvancedListView>(form, "shortcutsListView").Items)
 					item.Selected = item.Text == "Team site";
@@ -225,7 +219,7 @@ namespace CALSANEX.XIA.Links.Client.Tests
 				string file = Path.Combine(server.Folder, "classic.xml");
 				File.WriteAllText(file, classic.ToXml());
 
-				MainForm form = StartAsAdministrator();
+				MainForm form = StartAsAdministrator(server);
 				OnDialog<ClassicSystemConfigurationImportForm>(dialog =>
 				{
 					OnFileDialog(file);
@@ -259,7 +253,7 @@ namespace CALSANEX.XIA.Links.Client.Tests
 				XiaLinksEnterpriseLicense terms = new XiaLinksEnterpriseLicense { CustomerName = "Example", CoverageType = LicenseCoverageType.MachineNetBiosName };
 				terms.CoverageValues.Add(Environment.MachineName);
 				File.WriteAllText(licence, new LicenseFile { License = terms }.ToXml());
-				MainForm form = StartAsAdministrator();
+				MainForm form = StartAsAdministrator(server);
 				bool usageEnabled = !ServerSettings.FromXml(ServerConnection.Administration.GET_ServerSettingsXml()).ShortcutUsageData.Enabled;
 				string status = null;
 
@@ -292,7 +286,7 @@ namespace CALSANEX.XIA.Links.Client.Tests
 			{
 				string folder = Path.Combine(server.Folder, "Drop box");
 				Directory.CreateDirectory(folder);
-				MainForm form = StartAsAdministrator();
+				MainForm form = StartAsAdministrator(server);
 				AdvancedListView list = Field<AdvancedListView>(form, "shortcutsListView");
 				Tree(form).SelectedNode = Node(form, "Tools");
 
@@ -332,7 +326,7 @@ namespace CALSANEX.XIA.Links.Client.Tests
 		{
 			Run(() =>
 			{
-				MainForm form = StartAsAdministrator();
+				MainForm form = StartAsAdministrator(server);
 				Tree(form).SelectedNode = Node(form, "Tools");
 				Guid identifier = Guid.Empty;
 				foreach (ListViewItem item in Field<AdvancedListView>(form, "shortcutsListView").Items)

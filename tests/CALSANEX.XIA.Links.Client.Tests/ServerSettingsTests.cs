@@ -21,12 +21,6 @@ namespace CALSANEX.XIA.Links.Client.Tests
 			this.server = server;
 		}
 
-		private MainForm StartAsAdministrator()
-		{
-			ConnectAdministrator(server);
-			return StartOnline();
-		}
-
 		private static bool ServerHasSection(string name)
 		{
 			return Sections.FromXml(ServerConnection.Administration.GET_SectionsXml()).Items.Cast<Section>().Any(section => section.General.DisplayName == name);
@@ -37,7 +31,7 @@ namespace CALSANEX.XIA.Links.Client.Tests
 		{
 			Run(() =>
 			{
-				MainForm form = StartAsAdministrator();
+				MainForm form = StartAsAdministrator(server);
 				// A change made to the file behind the server's back shows only once its cache is cleared.
 				string file = Path.Combine(server.Folder, "App_Data", "SystemConfiguration.xml");
 				SystemConfiguration configuration = SystemConfiguration.LoadFromFile(file);
@@ -65,7 +59,7 @@ namespace CALSANEX.XIA.Links.Client.Tests
 		{
 			Run(() =>
 			{
-				MainForm form = StartAsAdministrator();
+				MainForm form = StartAsAdministrator(server);
 				bool wasOn = true, switchedOn = false, switchedOff = true;
 
 				OnDialog<ServerSettingsForm>(dialog =>
