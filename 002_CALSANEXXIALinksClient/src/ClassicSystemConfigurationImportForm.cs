@@ -488,7 +488,7 @@ namespace CALSANEX.XIA.Links.Client
                     // Validate the icon path
                     if (!System.IO.File.Exists(clientApplication.SpecificIconPath))
                         {
-                        throw new System.IO.FileNotFoundException(string.Format(ClassicSystemConfigurationImport.SpecificIconPathNotFoundException, clientApplication.SpecificIconPath));
+                        throw new System.IO.FileNotFoundException(string.Format(ClassicSystemConfigurationImport.SpecificIconPathNotFoundException, clientApplication.ApplicationName, clientApplication.ApplicationID, clientApplication.SpecificIconPath, clientApplication.DirectoryPath));
                         }
 
                     shortcutPackage.Shortcut.Icon.IconSource = ShortcutIconSource.Custom;
@@ -500,7 +500,7 @@ namespace CALSANEX.XIA.Links.Client
                 }
             catch (Exception ex)
                 {
-                Log(string.Format(ClassicSystemConfigurationImport.ImportClassicApplicationIconException, ex.Message));
+                Log(string.Format(ClassicSystemConfigurationImport.ImportClassicApplicationIconException, clientApplication.ApplicationName, clientApplication.ApplicationID, ex.Message));
                 }
 
             // If we're here, an exception occurred or we didn't convert the icon. Just use unmanaged.

@@ -340,7 +340,7 @@ namespace CALSANEX.XIA.Links.Client
 			this.securitySettingsUI.Location = new System.Drawing.Point(12, 12);
 			this.securitySettingsUI.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
 			this.securitySettingsUI.Name = "securitySettingsUI";
-			this.securitySettingsUI.ShowResetSecurityInheritance = false;
+			this.securitySettingsUI.ShowResetSecurityInheritance = true;
 			this.securitySettingsUI.Size = new System.Drawing.Size(439, 462);
 			this.securitySettingsUI.TabIndex = 0;
 			// 

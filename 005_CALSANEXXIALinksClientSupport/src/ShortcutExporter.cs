@@ -19,7 +19,7 @@ namespace CALSANEX.XIA.Links.Client.Support
         {
             get
             {
-                return Environment.ExpandEnvironmentVariables(@"%TEMP%\CALSANEX Solutions\XIA Links Client\Shortcuts");
+                return Path.Combine(Environment.ExpandEnvironmentVariables("%TEMP%"), "CALSANEX Solutions", "XIA Links Client", "Shortcuts");
             }
         }
 
@@ -27,7 +27,7 @@ namespace CALSANEX.XIA.Links.Client.Support
         {
             get
             {
-                return Environment.ExpandEnvironmentVariables(@"%APPDATA%\CALSANEX Solutions\XIA Links Client\Exported Custom Icons");
+                return Path.Combine(Environment.ExpandEnvironmentVariables("%APPDATA%"), "CALSANEX Solutions", "XIA Links Client", "Exported Custom Icons");
             }
         }
 
@@ -193,7 +193,7 @@ namespace CALSANEX.XIA.Links.Client.Support
                     {
                         CreateExportedIconDirectory(ExportedIconDirectory);
 
-                        string iconFile = string.Format(@"{0}\{1}.ico", ExportedIconDirectory, shortcut.Identifier);
+                        string iconFile = Path.Combine(ExportedIconDirectory, string.Format("{0}.ico", shortcut.Identifier));
 
                         CALSANEX.Support.DiagnosticsSupport.Log(string.Format(CALSANEX.XIA.Links.Client.Support.Resources.ShortcutExporter.ExportLinkFileIcon, shortcut.DisplayName, shortcut.Identifier, iconFile));
 

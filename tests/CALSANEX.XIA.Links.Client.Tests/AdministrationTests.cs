@@ -216,16 +216,29 @@ namespace CALSANEX.XIA.Links.Client.Tests
 				application.ClientApplication.SectionID = 2;
 				application.ApplicationTargets.Items.Add(new ClassicApplicationTarget { ApplicationTargetType = ClassicApplicationTargetType.ActiveDirectoryUserGroup, Action = ClassicApplicationTargetAction.Allow, Path = StandInServer.UserName });
 				classic.Applications.Items.Add(application);
+				// A second web site whose icon file is missing keeps that path as an unmanaged icon.
+				ClassicApplication notes = new ClassicApplication();
+				notes.ClientApplication.ApplicationName = "Classic Notes";
+				notes.ClientApplication.ApplicationEnabled = true;
+				notes.ClientApplication.ExtractIcon = false;
+				notes.ClientApplication.Type = ClassicApplicationType.WebSite;
+				notes.ClientApplication.WebSiteURL = "http://intranet.example/notes";
+				notes.ClientApplication.SpecificIconPath = Path.Combine(server.Folder, "missing.ico");
+				notes.ClientApplication.SectionID = 2;
+				notes.ApplicationTargets.Items.Add(new ClassicApplicationTarget { ApplicationTargetType = ClassicApplicationTargetType.ActiveDirectoryUserGroup, Action = ClassicApplicationTargetAction.Allow, Path = StandInServer.UserName });
+				classic.Applications.Items.Add(notes);
 				string file = Path.Combine(server.Folder, "classic.xml");
 				File.WriteAllText(file, classic.ToXml());
 
 				MainForm form = StartAsAdministrator(server);
+				string log = null;
 				OnDialog<ClassicSystemConfigurationImportForm>(dialog =>
 				{
 					OnFileDialog(file);
 					Field<Button>(dialog, "openButton").PerformClick();
 					AnswerYes();
 					Field<Button>(dialog, "importButton").PerformClick();
+					log = Field<TextBox>(dialog, "statusTextBox").Text;
 					Field<Button>(dialog, "closeButton").PerformClick();
 				});
 				Field<ToolStripMenuItem>(form, "importClassicConfigurationMenu").PerformClick();
@@ -241,6 +254,11 @@ namespace CALSANEX.XIA.Links.Client.Tests
 				BaseShortcut wiki = Shortcuts.FromXml(ServerConnection.ClientAccess.GET_AvailableShortcutsXml()).Items.Cast<BaseShortcut>().Single(shortcut => shortcut.General.DisplayName == "Classic Wiki");
 				Assert.Equal(links.Identifier, wiki.ParentSectionIdentifier);
 				Assert.Equal("http://intranet.example/classic", ((WebShortcut)wiki).Web.Url);
+				BaseShortcut notesShortcut = Shortcuts.FromXml(ServerConnection.ClientAccess.GET_AvailableShortcutsXml()).Items.Cast<BaseShortcut>().Single(shortcut => shortcut.General.DisplayName == "Classic Notes");
+				Assert.Equal(ShortcutIconSource.UnmanagedFile, notesShortcut.Icon.IconSource);
+				Assert.Equal(notes.ClientApplication.SpecificIconPath, notesShortcut.Icon.UnmanagedFilePath);
+				Assert.Contains("Classic Notes", log);
+				Assert.Contains("missing.ico", log);
 			});
 		}
 
