@@ -42,10 +42,11 @@ namespace CALSANEX.Windows.UI.Tests
             using (AdvancedMenuStrip menu = new AdvancedMenuStrip())
             using (AdvancedContextMenuStrip contextMenu = new AdvancedContextMenuStrip())
             {
+                // File joins the menu before it gets its items, so its drop-down takes the menu's renderer.
                 ToolStripMenuItem file = new ToolStripMenuItem("File");
+                menu.Items.Add(file);
                 file.DropDownItems.Add(ItemWithImage("Connect"));
                 file.DropDownItems.Add(ItemWithImage("Exit"));
-                menu.Items.Add(file);
                 form.Controls.Add(menu);
                 contextMenu.Items.Add(ItemWithImage("Open"));
                 form.Show();
