@@ -59,24 +59,18 @@ namespace CALSANEX.XIA.Links.Client.Tests
 		}
 
 		[Fact]
-		public void AnAdministratorsStartStopsAtTheLicenceCheckAfterTheLicensingPage()
+		public void AnAdministratorsStartStopsAtTheLicenceCheckAfterServerSettings()
 		{
 			Run(() =>
 			{
 				// With current credentials the client connects as the account the stand-in runs under, its system administrator.
 				SaveSettings(server.Url, ClientAuthenticationMode.CurrentCredentials, string.Empty);
-				bool licensingShown = false;
-				OnDialog<ServerSettingsForm>(dialog =>
-				{
-					licensingShown = Field<TabControl>(dialog, "tabControl").SelectedTab == Field<TabPage>(dialog, "licensingTab");
-					Field<Button>(dialog, "cancelButton").PerformClick();
-				});
+				OnDialog<ServerSettingsForm>(dialog => Field<Button>(dialog, "cancelButton").PerformClick());
 				AnswerYes();
 				AnswerYes();
 
 				Start();
 
-				Assert.True(licensingShown);
 				Assert.Equal(messages.GetString("ServerNotLicensedSystemAdministratorException"), LastAnswered);
 			});
 		}
