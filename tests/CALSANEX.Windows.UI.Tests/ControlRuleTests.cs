@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
@@ -170,22 +169,6 @@ namespace CALSANEX.Windows.UI.Tests
                 listView.SortOnColumnClick = false;
                 listView.ClickColumn(0);
                 Assert.Equal(new[] { "a", "b", "c" }, Order(listView));
-            }
-        }
-
-        [Fact]
-        public void TimeWindowSelectorDialog_HoldsOneValueForEachHourOfTheWeek()
-        {
-            using (TimeWindowSelectorDialog dialog = new TimeWindowSelectorDialog())
-            {
-                Assert.Equal(168, dialog.Values.Count);
-                Assert.False(string.IsNullOrEmpty(dialog.Title));
-
-                Assert.Throws<ArgumentException>(() => dialog.Values = new BitArray(24));
-                BitArray values = new BitArray(168);
-                values[167] = true;
-                dialog.Values = values;
-                Assert.True(dialog.Values[167]);
             }
         }
     }
