@@ -207,26 +207,23 @@ namespace CALSANEX.XIA.Links.Client.Tests
 				ClassicSystemConfiguration classic = new ClassicSystemConfiguration();
 				classic.Sections.Items.Add(new ClassicSection { SectionID = 1, SectionName = "Classic Tools" });
 				classic.Sections.Items.Add(new ClassicSection { SectionID = 2, ParentSectionID = 1, SectionName = "Classic Links" });
-				ClassicApplication application = new ClassicApplication();
-				application.ClientApplication.ApplicationName = "Classic Wiki";
-				application.ClientApplication.ApplicationEnabled = true;
-				application.ClientApplication.ExtractIcon = true;
-				application.ClientApplication.Type = ClassicApplicationType.WebSite;
-				application.ClientApplication.WebSiteURL = "http://intranet.example/classic";
-				application.ClientApplication.SectionID = 2;
-				application.ApplicationTargets.Items.Add(new ClassicApplicationTarget { ApplicationTargetType = ClassicApplicationTargetType.ActiveDirectoryUserGroup, Action = ClassicApplicationTargetAction.Allow, Path = StandInServer.UserName });
-				classic.Applications.Items.Add(application);
+				ClassicApplication AddWebSite(string name, string url)
+				{
+					ClassicApplication application = new ClassicApplication();
+					application.ClientApplication.ApplicationName = name;
+					application.ClientApplication.ApplicationEnabled = true;
+					application.ClientApplication.Type = ClassicApplicationType.WebSite;
+					application.ClientApplication.WebSiteURL = url;
+					application.ClientApplication.SectionID = 2;
+					application.ApplicationTargets.Items.Add(new ClassicApplicationTarget { ApplicationTargetType = ClassicApplicationTargetType.ActiveDirectoryUserGroup, Action = ClassicApplicationTargetAction.Allow, Path = StandInServer.UserName });
+					classic.Applications.Items.Add(application);
+					return application;
+				}
+				AddWebSite("Classic Wiki", "http://intranet.example/classic").ClientApplication.ExtractIcon = true;
 				// A second web site whose icon file is missing keeps that path as an unmanaged icon.
-				ClassicApplication notes = new ClassicApplication();
-				notes.ClientApplication.ApplicationName = "Classic Notes";
-				notes.ClientApplication.ApplicationEnabled = true;
+				ClassicApplication notes = AddWebSite("Classic Notes", "http://intranet.example/notes");
 				notes.ClientApplication.ExtractIcon = false;
-				notes.ClientApplication.Type = ClassicApplicationType.WebSite;
-				notes.ClientApplication.WebSiteURL = "http://intranet.example/notes";
 				notes.ClientApplication.SpecificIconPath = Path.Combine(server.Folder, "missing.ico");
-				notes.ClientApplication.SectionID = 2;
-				notes.ApplicationTargets.Items.Add(new ClassicApplicationTarget { ApplicationTargetType = ClassicApplicationTargetType.ActiveDirectoryUserGroup, Action = ClassicApplicationTargetAction.Allow, Path = StandInServer.UserName });
-				classic.Applications.Items.Add(notes);
 				string file = Path.Combine(server.Folder, "classic.xml");
 				File.WriteAllText(file, classic.ToXml());
 
