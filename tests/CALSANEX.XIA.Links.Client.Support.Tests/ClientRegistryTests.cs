@@ -9,8 +9,8 @@ namespace CALSANEX.XIA.Links.Client.Support.Tests
 		[Fact]
 		public void SaveSettings_ThenLoadSettings_ReturnsThemAsLocalSettings()
 		{
-			// Mono keeps HKEY_CURRENT_USER under $HOME/.mono/registry; test.runsettings points HOME at a temp folder.
-			Assert.EndsWith(".Tests.home", Environment.GetFolderPath(Environment.SpecialFolder.Personal));
+			// Mono keeps HKEY_CURRENT_USER under $HOME/.mono/registry; tests/Directory.Build.targets points HOME at a new temp folder.
+			Assert.EndsWith(".home", Environment.GetFolderPath(Environment.SpecialFolder.Personal));
 			ClientRegistrySettings settings = new ClientRegistrySettings
 			{
 				Url = "http://links.example/xialinks",

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using CALSANEX.XIA.Links.Client.Model;
 using CALSANEX.XIA.Links.Server.Model;
@@ -61,13 +62,19 @@ namespace CALSANEX.XIA.Links.Client.Support.Tests
 		}
 
 		[Fact]
-		public void Export_DirectoryShortcut_WritesLinkFileThatImportsBack()
+		public void Export_DirectoryShortcut_WritesLinkFileAndIconIntoTheExportFoldersThatImportsBack()
 		{
-			ProcessedShortcut processedShortcut = new ProcessedShortcut { DisplayName = "Folder", FileName = folder, ShortcutType = ProcessedShortcutType.DirectoryShortcut };
+			ProcessedShortcut processedShortcut = new ProcessedShortcut { DisplayName = "Folder", FileName = folder, ShortcutType = ProcessedShortcutType.DirectoryShortcut, Identifier = Guid.NewGuid(), IconSource = ProcessedShortcutIconSource.Custom };
+			processedShortcut.SmallIcon = new Bitmap(16, 16);
+			processedShortcut.MediumIcon = new Bitmap(32, 32);
+			processedShortcut.ExtraLargeIcon = new Bitmap(48, 48);
 
-			string path = ShortcutExporter.Export(processedShortcut, folder);
+			// As a drag out of the list exports it: into the per-user folders under TEMP and APPDATA (set for the test run).
+			string path = ShortcutExporter.Export(processedShortcut);
 
-			Assert.Equal(".lnk", Path.GetExtension(path));
+			string clientFolder = Path.Combine("CALSANEX Solutions", "XIA Links Client");
+			Assert.Equal(Path.Combine(Environment.GetEnvironmentVariable("TEMP"), clientFolder, "Shortcuts", "Folder.lnk"), path);
+			Assert.True(File.Exists(Path.Combine(Environment.GetEnvironmentVariable("APPDATA"), clientFolder, "Exported Custom Icons", processedShortcut.Identifier + ".ico")));
 			DirectoryShortcut shortcut = Assert.IsType<DirectoryShortcut>(ShortcutImporter.Import(path).Shortcut);
 			Assert.Equal(folder, shortcut.Directory.Path);
 		}

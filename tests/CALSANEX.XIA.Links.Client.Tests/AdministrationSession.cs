@@ -13,8 +13,8 @@ namespace CALSANEX.XIA.Links.Client.Tests
 	/// </summary>
 	public static class AdministrationSession
 	{
-		/// <summary>Dialog handlers still waiting; a test that failed before its dialog showed leaves one.</summary>
-		private static readonly List<Timer> waiting = new List<Timer>();
+		/// <summary>Dialog handlers still waiting, with the dialog each waits for.</summary>
+		private static readonly Dictionary<Timer, string> waiting = new Dictionary<Timer, string>();
 
 		/// <summary>
 		/// Connects both web services with the current account, as the splash does for a system
@@ -23,8 +23,6 @@ namespace CALSANEX.XIA.Links.Client.Tests
 		/// </summary>
 		public static void ConnectAdministrator(StandInServer server)
 		{
-			waiting.ForEach(timer => timer.Dispose());
-			waiting.Clear();
 			ServerConnection.Disconnect();
 			ServerConnectionSettings settings = new ServerConnectionSettings();
 			settings.Url = server.Url;
@@ -45,7 +43,7 @@ namespace CALSANEX.XIA.Links.Client.Tests
 		/// </summary>
 		public static void OnDialog<T>(Action<T> action) where T : Form
 		{
-			When(() => Application.OpenForms.OfType<T>().FirstOrDefault(form => form.Visible && form.Modal), action);
+			When(typeof(T).Name, () => Application.OpenForms.OfType<T>().FirstOrDefault(form => form.Visible && form.Modal), action);
 		}
 
 		/// <summary>
@@ -54,7 +52,7 @@ namespace CALSANEX.XIA.Links.Client.Tests
 		/// </summary>
 		public static void OnFileDialog(string path)
 		{
-			When(() => Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Visible && form.GetType().Name == "DialogForm"), dialog =>
+			When("The open-file dialog", () => Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Visible && form.GetType().Name == "DialogForm"), dialog =>
 			{
 				dialog.Controls.OfType<ComboBox>().Single(box => box.GetType() == typeof(ComboBox) && box.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
 				dialog.Controls.OfType<Button>().Single(button => button.Text == "Open").PerformClick();
@@ -62,10 +60,10 @@ namespace CALSANEX.XIA.Links.Client.Tests
 		}
 
 		/// <summary>Runs the action once on the form, as soon as the message loop finds it.</summary>
-		private static void When<T>(Func<T> find, Action<T> action) where T : Form
+		private static void When<T>(string what, Func<T> find, Action<T> action) where T : Form
 		{
 			Timer timer = new Timer { Interval = 50 };
-			waiting.Add(timer);
+			waiting.Add(timer, what);
 			timer.Tick += (sender, e) =>
 			{
 				T dialog = find();
@@ -75,6 +73,15 @@ namespace CALSANEX.XIA.Links.Client.Tests
 				action(dialog);
 			};
 			timer.Start();
+		}
+
+		/// <summary>Stops the handlers still waiting at the end of a test and names the first dialog that never showed.</summary>
+		internal static string EndWaiting()
+		{
+			string missed = waiting.Values.Select(what => what + " never showed.").FirstOrDefault();
+			foreach (Timer timer in waiting.Keys) timer.Dispose();
+			waiting.Clear();
+			return missed;
 		}
 
 		/// <summary>Calls a form's event handler, as the control wired to it does.</summary>

@@ -117,10 +117,13 @@ namespace CALSANEX.XIA.Links.Client.Tests
 			{
 				MainForm form = StartAsAdministrator(server);
 
-				// New Section on the tree's empty space makes a section at the top.
+				// New Section on the tree's empty space makes a section at the top, here with its own security.
 				OnDialog<SectionForm>(dialog =>
 				{
 					Text(Field<SectionGeneralSettingsUI>(dialog, "generalSettingsUI"), "displayNameTextBox").Text = "Projects";
+					ShortcutSecuritySettingsUI security = Field<ShortcutSecuritySettingsUI>(dialog, "securitySettingsUI");
+					Field<CheckBox>(security, "inheritCheckBox").Checked = false;
+					Field<MultiValueTextBox>(Field<AccountsUI>(security, "allowedAccountsAccountsUI"), "accountNamesTextBox").Text = StandInServer.UserName;
 					Field<Button>(dialog, "okButton").PerformClick();
 				});
 				Field<ToolStripMenuItem>(form, "newSectionTreeViewContextMenu").PerformClick();
@@ -139,6 +142,29 @@ namespace CALSANEX.XIA.Links.Client.Tests
 				Raise(form, "TreeView_DragDrop", new DragEventArgs(new DataObject(node), 0, target.X, target.Y, DragDropEffects.Move, DragDropEffects.Move));
 				Assert.Equal(ServerSection("Reference").Identifier, ServerSection("Archive").ParentSectionIdentifier);
 				Assert.Same(reference, node.Parent);
+
+				// Reference's properties, with "Reset child security" ticked on its security tab, make its child
+				// section and its shortcut (given its own security here) inherit again, after the confirmation.
+				ShortcutPackage handbook = ShortcutPackage.FromXml(ServerConnection.Administration.GET_ShortcutXml(server.Handbook.Identifier));
+				handbook.Shortcut.Security.Inherit = false;
+				handbook.Shortcut.Security.Permissions.AllowedAccounts.Items.Add(new CALSANEX.Support.SerializableAccountReference { AccountName = StandInServer.UserName });
+				ServerConnection.Administration.SET_ShortcutXml(handbook.ToXml());
+				Assert.False(ServerSection("Archive").Security.Inherit);
+				Point inside = new Point(reference.Bounds.X + 2, reference.Bounds.Y + 2);
+				Raise(form, "TreeView_MouseDown", new MouseEventArgs(MouseButtons.Right, 1, inside.X, inside.Y, 0));
+				OnDialog<SectionForm>(dialog =>
+				{
+					Field<TabControl>(dialog, "tabControl").SelectedTab = Field<TabPage>(dialog, "securityTab");
+					CheckBox reset = Field<CheckBox>(Field<ShortcutSecuritySettingsUI>(dialog, "securitySettingsUI"), "resetSecurityInheritanceCheckBox");
+					// Only a box that shows can be ticked.
+					reset.Checked = reset.Visible;
+					AnswerYes();
+					Field<Button>(dialog, "okButton").PerformClick();
+				});
+				Field<ToolStripMenuItem>(form, "propertiesTreeViewContextMenu").PerformClick();
+				Field<ContextMenuStrip>(form, "treeViewContextMenu").Close();
+				Assert.True(ServerSection("Archive").Security.Inherit);
+				Assert.True(ShortcutPackage.FromXml(ServerConnection.Administration.GET_ShortcutXml(server.Handbook.Identifier)).Shortcut.Security.Inherit);
 
 				Tree(form).SelectedNode = node;
 				AnswerYes();
@@ -179,8 +205,12 @@ namespace CALSANEX.XIA.Links.Client.Tests
 			{
 				MainForm form = StartAsAdministrator(server);
 				Tree(form).SelectedNode = Node(form, "Tools");
+				Guid teamSite = Guid.Empty;
 				foreach (ListViewItem item in Field<AdvancedListView>(form, "shortcutsListView").Items)
+				{
 					item.Selected = item.Text == "Team site";
+					if (item.Selected) teamSite = (Guid)item.Tag;
+				}
 
 				OnDialog<WebShortcutForm>(dialog =>
 				{
@@ -191,6 +221,9 @@ namespace CALSANEX.XIA.Links.Client.Tests
 				});
 				Field<ToolStripMenuItem>(form, "propertiesContextMenu").PerformClick();
 
+				// The form refuses an account both allowed and denied, so the saved denial itself is checked too.
+				BaseShortcut saved = ShortcutPackage.FromXml(ServerConnection.Administration.GET_ShortcutXml(teamSite)).Shortcut;
+				Assert.Equal(new[] { StandInServer.UserName }, saved.Security.Permissions.DeniedAccounts.ToAccountNames());
 				server.Connect();
 				string[] available = Shortcuts.FromXml(ServerConnection.ClientAccess.GET_AvailableShortcutsXml()).Items.Cast<BaseShortcut>().Select(shortcut => shortcut.General.DisplayName).ToArray();
 				Assert.DoesNotContain("Team site", available);
@@ -306,9 +339,20 @@ namespace CALSANEX.XIA.Links.Client.Tests
 				Tree(form).SelectedNode = Node(form, "Tools");
 
 				// A folder dropped on the list becomes a directory shortcut of the selected section.
+				DragEventArgs entered = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { folder }), 0, 0, 0, DragDropEffects.Copy | DragDropEffects.Link, DragDropEffects.None);
+				Raise(form, "ShortcutsListView_DragEnter", entered);
+				Assert.NotEqual(DragDropEffects.None, entered.Effect);
 				AnswerYes();
 				Raise(form, "ShortcutsListView_DragDrop", new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { folder }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
 				ListViewItem item = list.Items.Cast<ListViewItem>().Single(listItem => listItem.Text == "Drop box");
+
+				// Dragged out of the list, it is exported to the exporter's folder; a drop from there is refused.
+				foreach (ListViewItem listItem in list.Items)
+					listItem.Selected = listItem == item;
+				string exported = ShortcutExporter.Export(form.SelectedShortcuts.Items.Single());
+				DragEventArgs back = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { exported }), 0, 0, 0, DragDropEffects.Copy | DragDropEffects.Link, DragDropEffects.Copy);
+				Raise(form, "ShortcutsListView_DragEnter", back);
+				Assert.Equal(DragDropEffects.None, back.Effect);
 				Guid identifier = (Guid)item.Tag;
 				Func<BaseShortcut> saved = () => ShortcutPackage.FromXml(ServerConnection.Administration.GET_ShortcutXml(identifier)).Shortcut;
 				Assert.Equal(folder, ((DirectoryShortcut)saved()).Directory.Path);

@@ -201,6 +201,8 @@ namespace CALSANEX.XIA.Links.Client.Tests
 					finally
 					{
 						watchdog.Dispose();
+						string missed = AdministrationSession.EndWaiting();
+						if (failure == null && missed != null) failure = new InvalidOperationException(missed);
 						foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) form.Dispose();
 						ServerConnection.Disconnect();
 						done.Set();
