@@ -47,6 +47,18 @@ namespace CALSANEX.XIA.Links.Client.Tests
 			return Field<AdvancedListView>(form, "shortcutsListView").Items.Cast<ListViewItem>().Select(item => item.Text).ToArray();
 		}
 
+		/// <summary>Selects the listed shortcut of that name alone, as a click does, and gives its identifier.</summary>
+		private static Guid SelectShortcut(MainForm form, string name)
+		{
+			Guid identifier = Guid.Empty;
+			foreach (ListViewItem item in Field<AdvancedListView>(form, "shortcutsListView").Items)
+			{
+				item.Selected = item.Text == name;
+				if (item.Selected) identifier = (Guid)item.Tag;
+			}
+			return identifier;
+		}
+
 		private static Section ServerSection(string name)
 		{
 			return Sections.FromXml(ServerConnection.Administration.GET_SectionsXml()).Items.Cast<Section>().SingleOrDefault(section => section.General.DisplayName == name);
@@ -205,12 +217,7 @@ namespace CALSANEX.XIA.Links.Client.Tests
 			{
 				MainForm form = StartAsAdministrator(server);
 				Tree(form).SelectedNode = Node(form, "Tools");
-				Guid teamSite = Guid.Empty;
-				foreach (ListViewItem item in Field<AdvancedListView>(form, "shortcutsListView").Items)
-				{
-					item.Selected = item.Text == "Team site";
-					if (item.Selected) teamSite = (Guid)item.Tag;
-				}
+				Guid teamSite = SelectShortcut(form, "Team site");
 
 				OnDialog<WebShortcutForm>(dialog =>
 				{
@@ -345,18 +352,17 @@ namespace CALSANEX.XIA.Links.Client.Tests
 				AnswerYes();
 				Raise(form, "ShortcutsListView_DragDrop", new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { folder }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
 				ListViewItem item = list.Items.Cast<ListViewItem>().Single(listItem => listItem.Text == "Drop box");
-
-				// Dragged out of the list, it is exported to the exporter's folder; a drop from there is refused.
-				foreach (ListViewItem listItem in list.Items)
-					listItem.Selected = listItem == item;
-				string exported = ShortcutExporter.Export(form.SelectedShortcuts.Items.Single());
-				DragEventArgs back = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { exported }), 0, 0, 0, DragDropEffects.Copy | DragDropEffects.Link, DragDropEffects.Copy);
-				Raise(form, "ShortcutsListView_DragEnter", back);
-				Assert.Equal(DragDropEffects.None, back.Effect);
 				Guid identifier = (Guid)item.Tag;
 				Func<BaseShortcut> saved = () => ShortcutPackage.FromXml(ServerConnection.Administration.GET_ShortcutXml(identifier)).Shortcut;
 				Assert.Equal(folder, ((DirectoryShortcut)saved()).Directory.Path);
 				Assert.Equal(Node(form, "Tools").Tag, saved().ParentSectionIdentifier);
+
+				// Dragged out of the list, it is exported to the exporter's folder; a drop from there is refused.
+				SelectShortcut(form, "Drop box");
+				string exported = ShortcutExporter.Export(form.SelectedShortcuts.Items.Single());
+				DragEventArgs back = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { exported }), 0, 0, 0, DragDropEffects.Copy | DragDropEffects.Link, DragDropEffects.Copy);
+				Raise(form, "ShortcutsListView_DragEnter", back);
+				Assert.Equal(DragDropEffects.None, back.Effect);
 
 				Raise(form, "ShortcutsListView_AfterLabelEdit", new LabelEditEventArgs(item.Index, "Shared folder"));
 				Assert.Equal("Shared folder", saved().General.DisplayName);
@@ -387,12 +393,7 @@ namespace CALSANEX.XIA.Links.Client.Tests
 			{
 				MainForm form = StartAsAdministrator(server);
 				Tree(form).SelectedNode = Node(form, "Tools");
-				Guid identifier = Guid.Empty;
-				foreach (ListViewItem item in Field<AdvancedListView>(form, "shortcutsListView").Items)
-				{
-					item.Selected = item.Text == "Local page";
-					if (item.Selected) identifier = (Guid)item.Tag;
-				}
+				Guid identifier = SelectShortcut(form, "Local page");
 
 				OnDialog<WebShortcutForm>(dialog =>
 				{
