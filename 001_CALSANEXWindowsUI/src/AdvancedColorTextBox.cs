@@ -28,9 +28,9 @@ namespace CALSANEX.Windows.UI {
       [Description("The selected color.")]
       public Color Color {
          get {
-            // The colour is parsed from the text, not taken from colorButton.BackColor, so it
-            // reflects whatever the box currently holds.
-            return ColorTranslator.FromHtml(textBox.Text);
+            // The colour is taken from colorButton.BackColor, which is updated from the text on
+            // every change, so it reflects whatever the box currently holds.
+            return colorButton.BackColor;
          }
          set {
             colorButton.BackColor = value;
