@@ -97,8 +97,8 @@ namespace CALSANEX.Windows.UI
                 return;
             }            
 
-            // overwrite a placeholder value with whatever key is typed in
-            if (IsPlaceholder) {
+            // overwrite a placeholder value with whatever printable character is typed in
+            if (IsPlaceholder && !char.IsControl(e.KeyChar)) {
                 // Clearing before the character is inserted makes it the first character of the
                 // new value.
                 this.Clear();
