@@ -4,6 +4,7 @@ namespace CALSANEX.Windows.UI {
     using System.Media;
     using System.Windows.Forms;
     using System.Net;
+    using System.Net.Sockets;
     using System.ComponentModel;
     using CALSANEX.Support;
 
@@ -93,6 +94,9 @@ namespace CALSANEX.Windows.UI {
 
         /// <summary>Commits the changes from the text boxes to a <see cref="IPAddress"/> object.</summary>
         private void CommitSettings() {
+            if (string.IsNullOrEmpty(this.firstOctetTextBox.Text))
+                this.firstOctetTextBox.Text = "0";
+
             // Must run before formatting, so "192.168" with the last two octets blank parses as
             // 192.168.0.0.
             AutocompleteAddress(); // Ensure address is complete.
@@ -266,7 +270,8 @@ namespace CALSANEX.Windows.UI {
             IPAddress pastedIPAddress;
             // Only text that parses as an address is accepted. Otherwise the control beeps and all
             // four fields stay unchanged.
-            bool isValidIP = IPAddress.TryParse(Clipboard.GetText(), out pastedIPAddress);
+            bool isValidIP = IPAddress.TryParse(Clipboard.GetText(), out pastedIPAddress)
+                && pastedIPAddress.AddressFamily == AddressFamily.InterNetwork;
 
             if (isValidIP == false) {
                 SystemSounds.Exclamation.Play();
