@@ -75,6 +75,14 @@ namespace CALSANEX.Windows.UI.Navigation
             }
             set
             {
+                // -1 clears the selection and the highlight.
+                if (value == -1)
+                {
+                    this._SelectedItem = null;
+                    this.ResetButtons();
+                    return;
+                }
+
                 // Goes through SelectedItem, so it highlights the button and raises ItemSelected.
                 this.SelectedItem = this.Items[value];
             }
