@@ -121,6 +121,8 @@ namespace CALSANEX.Windows.UI
         /// </summary>
         protected override void OnKeyPress(KeyPressEventArgs e)
         {
+            base.OnKeyPress(e);
+
             // validate the keypress when Key Down already executed
             if (!this.isValidKeyPress) e.Handled = true;
             
@@ -144,6 +146,7 @@ namespace CALSANEX.Windows.UI
         {
             // validate the keypress when Key Down executed
             this.isValidKeyPress = this.ValidateKeyPress(e);
+            base.OnKeyDown(e);
         }
 
         /// <summary>
