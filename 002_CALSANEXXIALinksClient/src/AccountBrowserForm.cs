@@ -44,7 +44,7 @@ namespace CALSANEX.XIA.Links.Client
 				Cursor.Current = Cursors.WaitCursor;
 
 				AccountSources sources = ServerConnection.Administration.GET_AccountSources();
-				foreach (AccountSource source in sources.AccountSource)
+				foreach (AccountSource source in sources.AccountSource ?? new AccountSource[0])
 				{
 					ComboBoxItem item = sourceComboBox.Items.Add(source.Name, source);
 					// A Windows source is preselected only when it is the sole source. A Metabase
@@ -186,7 +186,7 @@ namespace CALSANEX.XIA.Links.Client
 		{
 			this.accountsListView.Items.Clear();
 
-			bool applyDisable = ((AccountSource)this.sourceComboBox.SelectedItem.Value).SourceType == AccountSourceType.Windows;
+			bool applyDisable = (this.sourceComboBox.SelectedItem == null) || (((AccountSource)this.sourceComboBox.SelectedItem.Value).SourceType == AccountSourceType.Windows);
 
 			this.searchFilterTextBox.Enabled = !applyDisable;
 			this.filterTypeComboBox.Enabled = !applyDisable;
