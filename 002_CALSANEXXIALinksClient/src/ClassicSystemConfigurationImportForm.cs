@@ -60,6 +60,10 @@ namespace CALSANEX.XIA.Links.Client
 
         private void FileExitMenu_Click(object sender, EventArgs e)
             {
+            if (!closeButton.Enabled)
+                {
+                return;
+                }
             Dispose();
             }
 
@@ -70,6 +74,10 @@ namespace CALSANEX.XIA.Links.Client
 
         private void FileOpenMenu_Click(object sender, EventArgs e)
             {
+            if (!openButton.Enabled)
+                {
+                return;
+                }
             OpenFile();
             }
 
