@@ -156,7 +156,7 @@ public class ClientOfflineModeSettingsUI : UserControl
         {
             // The interval must lie between 30 and 86400 seconds, which is one day. The five-digit
             // box accepts up to 99999, so the upper bound needs checking here.
-            if (autoReconnectIntervalTextBox.Value < 30 || autoReconnectIntervalTextBox.Value > 86400) return false;
+            if (enabledCheckBox.Checked && autoReconnectCheckBox.Checked && (autoReconnectIntervalTextBox.Value < 30 || autoReconnectIntervalTextBox.Value > 86400)) return false;
             // Data validity is in days and must be at least 1. The three-digit box caps it at 999.
             if (maximumAgeTextBox.Value < 1) return false;
             return true;
@@ -168,7 +168,7 @@ public class ClientOfflineModeSettingsUI : UserControl
     /// </summary>
     public void ValidateForm()
     {
-        if (autoReconnectIntervalTextBox.Value < 30 || autoReconnectIntervalTextBox.Value > 86400)
+        if (enabledCheckBox.Checked && autoReconnectCheckBox.Checked && (autoReconnectIntervalTextBox.Value < 30 || autoReconnectIntervalTextBox.Value > 86400))
         {
             // Checks run in order, so only the first failing box gets focus and a message.
             autoReconnectIntervalTextBox.Focus();
