@@ -24,6 +24,9 @@ namespace CALSANEX.XIA.Links.Client
 
          // Select the first item in the elevation mode combo box.
          elevationModeComboBox.SelectedIndex = 0;
+
+         // Select the window style held by the default settings object.
+         windowStyleComboBox.SelectedIndex = (int)settings.WindowStyle;
       }
 
       #endregion
