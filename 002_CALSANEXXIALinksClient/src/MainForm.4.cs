@@ -562,41 +562,52 @@ namespace CALSANEX.XIA.Links.Client
 
     private void ShowSection()
     {
-      if (!ServerConnection.IsAdministrationConnected)
-        return;
-
-      // A right-click on empty space leaves rightClickedNode null. That case edits the server-wide
-      // default shortcut permissions instead of a section.
-      if (rightClickedNode == null)
+      try
       {
-        ServerSettings settings = ServerSettings.FromXml(ServerConnection.Administration.GET_ServerSettingsXml());
+        if (!ServerConnection.IsAdministrationConnected)
+          return;
 
-        using (DefaultShortcutSecurityPermissionsForm form = new DefaultShortcutSecurityPermissionsForm())
+        // A right-click on empty space leaves rightClickedNode null. That case edits the server-wide
+        // default shortcut permissions instead of a section.
+        if (rightClickedNode == null)
         {
-          form.Settings = settings.Security.DefaultPermissions;
+          ServerSettings settings = ServerSettings.FromXml(ServerConnection.Administration.GET_ServerSettingsXml());
 
-          if (form.ShowDialog() == DialogResult.OK)
+          using (DefaultShortcutSecurityPermissionsForm form = new DefaultShortcutSecurityPermissionsForm())
           {
-            settings.Security.DefaultPermissions = form.Settings;
+            form.Settings = settings.Security.DefaultPermissions;
 
-            // The whole settings document is written back, with only DefaultPermissions replaced.
-            ServerConnection.Administration.SET_ServerSettingsXml(settings.ToXml());
+            if (form.ShowDialog() == DialogResult.OK)
+            {
+              settings.Security.DefaultPermissions = form.Settings;
+
+              // The whole settings document is written back, with only DefaultPermissions replaced.
+              ServerConnection.Administration.SET_ServerSettingsXml(settings.ToXml());
+            }
           }
+
+          return;
         }
 
-        return;
+        Guid sectionIdentifier = rightClickedNode == null ? Guid.Empty : (Guid) rightClickedNode.Tag;
+
+        if (sectionIdentifier == Guid.Empty || WellKnownIdentifiers.IsWellKnown(sectionIdentifier))
+          return;
+
+        Cursor.Current = Cursors.WaitCursor;
+
+        SectionPackage sectionPackage = SectionPackage.FromXml(ServerConnection.Administration.GET_SectionXml(sectionIdentifier));
+
+        ShowSection(sectionPackage);
       }
-
-      Guid sectionIdentifier = rightClickedNode == null ? Guid.Empty : (Guid) rightClickedNode.Tag;
-
-      if (sectionIdentifier == Guid.Empty || WellKnownIdentifiers.IsWellKnown(sectionIdentifier))
-        return;
-
-      Cursor.Current = Cursors.WaitCursor;
-
-      SectionPackage sectionPackage = SectionPackage.FromXml(ServerConnection.Administration.GET_SectionXml(sectionIdentifier));
-
-      ShowSection(sectionPackage);
+      catch (Exception ex)
+      {
+        this.HandleException(ex, Client.Resources.MainForm.ShowSectionPropertiesTitle);
+      }
+      finally
+      {
+        Cursor.Current = Cursors.Default;
+      }
     }
     private void ShowSection(SectionPackage sectionPackage)
     {
