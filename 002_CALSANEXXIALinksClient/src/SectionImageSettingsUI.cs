@@ -67,7 +67,7 @@ namespace CALSANEX.XIA.Links.Client
                     // for the image's lifetime.
                     using (Bitmap bitmap = (Bitmap)Image.FromFile(dialog.FileName))
                     using (Bitmap resizedImage = ImageSupport.ResizeImage(bitmap, 200, 140))
-                        _CustomImageData = ImageSupport.ConvertToBinary(bitmap, ImageFormat.Png, false);
+                        _CustomImageData = ImageSupport.ConvertToBinary(resizedImage, ImageFormat.Png, false);
 
                     PreviewCustomImage();
                 }
@@ -181,7 +181,7 @@ namespace CALSANEX.XIA.Links.Client
             set
             {
                 _CustomImageData = value;
-                PreviewCustomImage();
+                ToggleControls();
             }
         }
 
