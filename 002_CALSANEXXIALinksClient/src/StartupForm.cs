@@ -35,6 +35,7 @@ namespace CALSANEX.XIA.Links.Client
         private ShortcutProcessor shortcutProcessor;
         private ShortcutUsageDataSettings shortcutUsageDataSettings;
         private bool automationConnectUnauthorized = false;
+        private bool offlineDataLoadFailed = false;
         private UserFavorites userFavorites;
         #endregion
 
@@ -100,6 +101,9 @@ namespace CALSANEX.XIA.Links.Client
                 // instead of the server.
                 if (!ServerConnection.IsClientAccessConnected)
                     LoadOfflineData();
+
+                // A failed offline load has already shown its error and requested exit.
+                if (offlineDataLoadFailed) return;
 
                 // Licensing is checked first, so an unlicensed server stops startup before any
                 // download. GetClientSettings must run before UpdateOfflineData, which reads
@@ -410,6 +414,7 @@ namespace CALSANEX.XIA.Links.Client
             {
                 DiagnosticsSupport.Log(string.Format(info.StartupForm.LoadOfflineDataException, exception.Message));
                 MessageBox.Show(string.Format(info.StartupForm.LoadOfflineDataFatalException, exception.Message), info.StartupForm.LoadOfflineDataTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                offlineDataLoadFailed = true;
                 Application.Exit();
             }
         }
