@@ -165,7 +165,7 @@ namespace CALSANEX.XIA.Links.Server.Model
             // An unknown parent ID does not throw: the section keeps the depth counted so far.
             if (parentSection == null) return depth;
 
-            if (parentSection.ParentSectionID == 0) return depth;
+            if (parentSection.ParentSectionID == 0 || parentSection.ParentSectionID == parentSection.SectionID) return depth;
 
             // Each step adds one level, for example section 5 with parent 3, whose parent is 1
             // with parent 0, gives depth 2. A parent chain that loops back without reaching zero
