@@ -77,7 +77,7 @@ namespace CALSANEX.XIA.Support
             {
                 DiagnosticsSupport.Log(ex.ToString());
                 // On failure the client receives the exception text in place of the file.
-                response.Write(ex.Message);
+                response.Write(HttpUtility.HtmlEncode(ex.Message));
             }
         }
 
