@@ -163,7 +163,7 @@ namespace CALSANEX.XIA.Support
     /// </summary>
     private bool IsChecksumMatch(object sourceValue, object destinationValue)
     {
-      if (!(sourceValue is IDataComparable))
+      if (!(sourceValue is IDataComparable) || !(destinationValue is IDataComparable))
       {
         return (false);
       }
@@ -226,7 +226,7 @@ namespace CALSANEX.XIA.Support
               OnStatusChanged(string.Format(Resources.DataComparer.PropertyBypassed, displayName, source.GetType().Name));
             }
           }
-          else if (IgnoreType(GetPropertyValue(source, property).GetType()))
+          else if (GetPropertyValue(source, property) != null && IgnoreType(GetPropertyValue(source, property).GetType()))
           {
             continue;
           }
@@ -239,11 +239,11 @@ namespace CALSANEX.XIA.Support
             object rawSourceValue = GetPropertyValue(source, property);
             object rawDestinationValue = GetPropertyValue(destination, property);
             // CompareAsString is applied first, and the IsHtml conversion works on its result.
-            // Both rely on non-null values.
+            // The IsHtml conversion relies on non-null values.
             if (attribute.CompareAsString)
             {
-              rawSourceValue = rawSourceValue.ToString();
-              rawDestinationValue = rawDestinationValue.ToString();
+              rawSourceValue = rawSourceValue?.ToString();
+              rawDestinationValue = rawDestinationValue?.ToString();
             }
             if (attribute.IsHtml)
             {
@@ -260,7 +260,7 @@ namespace CALSANEX.XIA.Support
             }
             else if (sourceValue is string)
             {
-              if (!StringSupport.Equals((string)sourceValue, (string)destinationValue))
+              if (!StringSupport.Equals((string)sourceValue, Convert.ToString(destinationValue)))
               {
                 DataComparerResult result = this.ComparisonResults.Results.Add(path, property.Name, displayName, sourceValue, destinationValue);
                 OnStatusChanged(result.ToString());
@@ -319,6 +319,12 @@ namespace CALSANEX.XIA.Support
               if (Debug)
               {
                 OnStatusChanged(string.Format(Resources.DataComparer.RecursingPath, newPath));
+              }
+              if (rawDestinationValue == null)
+              {
+                DataComparerResult result = this.ComparisonResults.Results.Add(path, property.Name, displayName, sourceValue, destinationValue);
+                OnStatusChanged(result.ToString());
+                continue;
               }
               this.Compare(newPath, rawSourceValue, rawDestinationValue);
             }
@@ -668,11 +674,14 @@ namespace CALSANEX.XIA.Support
     {
       try
       {
-        // The cast to object[] works only for reference-type arrays. A value-type array fails and
-        // is wrapped in the catch.
         if (Value.GetType().IsArray)
         {
-          return (new List<object>((object[])Value));
+          List<object> items = new List<object>();
+          foreach (object item in (Array)Value)
+          {
+            items.Add(item);
+          }
+          return (items);
         }
         else
         {
