@@ -287,6 +287,7 @@ namespace CALSANEX.XIA.Support
     {
       // Clearing first removes the default listener and any configured listeners, which leaves
       // this file as the only trace target.
+      foreach (TraceListener Listener in Trace.Listeners) Listener.Close();
       Trace.Listeners.Clear();
       Directory.CreateDirectory(TraceDirectory);
       Trace.Listeners.Add(new TextWriterTraceListener(string.Format(@"{0}\{1}", TraceDirectory, TraceLogName)));
@@ -306,6 +307,7 @@ namespace CALSANEX.XIA.Support
       // The disable message is written before the listeners are cleared so that it still reaches
       // the trace file.
       Log(Support.Resources.Diagnostics.TraceDisabled);
+      foreach (TraceListener Listener in Trace.Listeners) Listener.Close();
       Trace.Listeners.Clear();
     }
     #endregion
