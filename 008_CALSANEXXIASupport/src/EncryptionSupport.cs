@@ -83,8 +83,8 @@ public static class EncryptionSupport {
     }
 
     /// <summary>
-    /// Does nothing when both files exist. If only one file exists, a new pair is made and only the
-    /// missing file is written, which leaves two halves that do not match.
+    /// Does nothing when both files exist. If only the private key file exists, the public key is
+    /// written from it; if only the public key file exists, a new pair replaces it.
     /// </summary>
     public static void GenerateKeys() {
         try {
@@ -112,7 +112,13 @@ public static class EncryptionSupport {
 
                 var rsaProvider = new RSACryptoServiceProvider(2048, cspParameters);
 
-                if (!File.Exists(PrivateKeyPath)) {
+                var privateKeyExisted = File.Exists(PrivateKeyPath);
+
+                if (privateKeyExisted) {
+                    rsaProvider.FromXmlString(File.ReadAllText(PrivateKeyPath));
+                }
+
+                if (!privateKeyExisted) {
                     OnStatusChange(string.Format(EncryptionSupportResources.GeneratingPrivateKey, PrivateKeyPath));
 
                     using (var writer = new StreamWriter(PrivateKeyPath)) {
@@ -120,7 +126,7 @@ public static class EncryptionSupport {
                     }
                 }
 
-                if (!File.Exists(PublicKeyPath)) {
+                if (!File.Exists(PublicKeyPath) || !privateKeyExisted) {
                     OnStatusChange(string.Format(EncryptionSupportResources.GeneratingPublicKey, PublicKeyPath));
 
                     using (var writer = new StreamWriter(PublicKeyPath)) {
