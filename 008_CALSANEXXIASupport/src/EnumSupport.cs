@@ -303,9 +303,9 @@ namespace CALSANEX.XIA.Support
 			{
 				return value;
 			}
-			// Addition equals a bitwise OR only when none of flagValue's bits is already set. For
-			// example, value 1 with flag 3 passes the check above but gives 4, not 3.
-			return value += flagValue;
+			// A bitwise OR sets the missing bits without disturbing the others. For example,
+			// value 1 with flag 3 passes the check above and gives 3.
+			return value | flagValue;
 		}
 
 		/// <summary>
