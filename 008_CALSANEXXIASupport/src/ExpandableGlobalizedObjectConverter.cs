@@ -54,7 +54,7 @@ namespace CALSANEX.XIA.Support
 	    {
 	        // A top-level object with no descriptor can always be expanded; a read-only property
 	        // cannot.
-	        if (context.PropertyDescriptor == null)
+	        if (context?.PropertyDescriptor == null)
 	        {
 	            return true;
 	        }
