@@ -65,8 +65,8 @@ namespace CALSANEX.XIA.Support
 			else
 			{
 				// Outside hosting, a rooted path is returned unchanged; a path starting with "/"
-				// counts as rooted here and is returned as is.
-				if (Path.IsPathRooted(path))
+				// is treated as virtual and resolved against the application folder below.
+				if (Path.IsPathRooted(path) && !path.StartsWith("/", StringComparison.Ordinal))
 				{
 					return path;
 				}
