@@ -136,6 +136,26 @@ namespace CALSANEX.XIA.Support
 		///   </param>
 		private static void CopyDirectoryInternal(string sourcePath, string destinationPath, bool overwrite)
 		{
+			CopyDirectoryInternal(sourcePath, destinationPath, overwrite, Path.GetFullPath(destinationPath).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar));
+		}
+
+		/// <summary>
+		///   Copies a directory and all its object to a target path using recursion, skipping the top-level destination.
+		/// </summary>
+		/// <param name="sourcePath">
+		///   The path of the source directory.
+		///   </param>
+		/// <param name="destinationPath">
+		///   The path to copy the directory to.
+		///   </param>
+		/// <param name="overwrite">
+		///   True to overwrite existing files in the destination path; false otherwise.
+		///   </param>
+		/// <param name="excludedPath">
+		///   The full path of the top-level destination directory, which is never copied.
+		///   </param>
+		private static void CopyDirectoryInternal(string sourcePath, string destinationPath, bool overwrite, string excludedPath)
+		{
 
 			// Check if the destination directory exists.
 			if (!Directory.Exists(destinationPath))
@@ -156,8 +176,12 @@ namespace CALSANEX.XIA.Support
 			foreach (string directory in Directory.GetDirectories(sourcePath))
 			{
 				// Each subdirectory keeps its own name under the destination. A destination inside
-				// the source would be copied into itself again.
-				CopyDirectoryInternal(directory, Path.Combine(destinationPath, Path.GetFileName(directory)), overwrite);
+				// the source is skipped so it is not copied into itself.
+				if (StringSupport.Equals(Path.GetFullPath(directory), excludedPath))
+				{
+					continue;
+				}
+				CopyDirectoryInternal(directory, Path.Combine(destinationPath, Path.GetFileName(directory)), overwrite, excludedPath);
 			}
 		}
 
