@@ -27,8 +27,8 @@ namespace CALSANEX.XIA.Support
         private ResourceManager _SecondaryResourceManager = GlobalizedObjectClassicResource.ResourceManager;
 
         /// <summary>
-        /// Cached on first call to GetProperties and never rebuilt, so later changes to the
-        /// resource managers or the attribute filter have no effect on this instance.
+        /// Cached on first unfiltered call to GetProperties and never rebuilt, so later changes to
+        /// the resource managers have no effect on this instance.
         /// </summary>
         [NonSerialized]
         private PropertyDescriptorCollection GlobalisedProps;
@@ -197,9 +197,8 @@ namespace CALSANEX.XIA.Support
 
         public PropertyDescriptorCollection GetProperties(Attribute[] attributes)
         {
-            // The first attribute filter used is cached and returned for every later call,
-            // whatever attributes are passed then.
-            if (GlobalisedProps != null)
+            // Only an empty filter may use the unfiltered cache; filtered results are built per call.
+            if (GlobalisedProps != null && (attributes == null || attributes.Length == 0))
             {
                 return GlobalisedProps;
             }
@@ -207,14 +206,14 @@ namespace CALSANEX.XIA.Support
             // Passing true skips this custom descriptor, which would otherwise make this call
             // recurse forever.
             PropertyDescriptorCollection orgProps = TypeDescriptor.GetProperties(this, attributes, true);
-            GlobalisedProps = new PropertyDescriptorCollection(null);
+            PropertyDescriptorCollection props = new PropertyDescriptorCollection(null);
 
             foreach (PropertyDescriptor oPD in orgProps)
             {
                 // Reading the properties here may lazily rebuild the resource managers.
-                GlobalisedProps.Add(new GlobalizedPropertyClassicDescriptor(oPD, ResourceManager, SecondaryResourceManager));
+                props.Add(new GlobalizedPropertyClassicDescriptor(oPD, ResourceManager, SecondaryResourceManager));
             }
-            return GlobalisedProps;
+            return props;
         }
 
         public PropertyDescriptorCollection GetProperties()
