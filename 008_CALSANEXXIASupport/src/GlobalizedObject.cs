@@ -142,24 +142,26 @@ namespace CALSANEX.XIA.Support
 	    }
 		
 	    /// <summary>
-	    /// Cached on first call and never rebuilt, so later calls with other attribute filters
-	    /// still get the first result.
+	    /// Cached per attribute filter; rebuilt when a call passes a different filter.
 	    /// </summary>
 	    [NonSerialized]
 	    private PropertyDescriptorCollection localizedProperties;
+	    [NonSerialized]
+	    private Attribute[] localizedPropertiesFilter;
 	    public PropertyDescriptorCollection GetProperties()
 		{
 	        return GetProperties(null);
 		}
 		public PropertyDescriptorCollection GetProperties(Attribute[] attributes)
 		{
-			if (localizedProperties != null)
+			if (localizedProperties != null && SameFilter(attributes, localizedPropertiesFilter))
 			{
 				return localizedProperties;
 			}
 
 			PropertyDescriptorCollection baseProperties = TypeDescriptor.GetProperties(this, attributes, true);
 			localizedProperties = new PropertyDescriptorCollection(null);
+			localizedPropertiesFilter = (Attribute[])attributes?.Clone();
 
 			foreach (PropertyDescriptor property in baseProperties)
 			{
@@ -184,6 +186,29 @@ namespace CALSANEX.XIA.Support
 
 			return localizedProperties;
 		}
+
+	    private static bool SameFilter(Attribute[] first, Attribute[] second)
+	    {
+	        if (first == null || second == null)
+	        {
+	            return first == second;
+	        }
+
+	        if (first.Length != second.Length)
+	        {
+	            return false;
+	        }
+
+	        for (int i = 0; i < first.Length; i++)
+	        {
+	            if (!Equals(first[i], second[i]))
+	            {
+	                return false;
+	            }
+	        }
+
+	        return true;
+	    }
 
 	    private string GetDisplayName(PropertyDescriptor property, GlobalizedPropertyAttribute attribute)
 	    {
