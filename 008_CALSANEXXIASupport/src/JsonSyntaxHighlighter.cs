@@ -114,7 +114,7 @@ namespace CALSANEX.XIA.Support
                     }
 
                     // Check for unquoted bracket after a colon
-                    if (StringSupport.Equals(character, "]") && currentLocation == JsonSyntaxHighlighterLocationType.BeforeValue)
+                    if (StringSupport.Equals(character, "]") && currentLocation != JsonSyntaxHighlighterLocationType.Value && currentLocation != JsonSyntaxHighlighterLocationType.Title)
                     {
                         inArray = false;
                         currentLocation = JsonSyntaxHighlighterLocationType.None;
@@ -154,10 +154,10 @@ namespace CALSANEX.XIA.Support
                                 WriteStartValue(builder);
                                 break;
                             case JsonSyntaxHighlighterLocationType.Value:
-                                // Inside an array, a finished value leaves InArrayValue, which no
-                                // case above handles. A following quote is therefore written as
-                                // plain text, not coloured.
-                                currentLocation = inArray ? JsonSyntaxHighlighterLocationType.InArrayValue : JsonSyntaxHighlighterLocationType.None;
+                                // Inside an array, a finished value returns to BeforeValue, so the
+                                // next quoted element is coloured as a value and a closing bracket
+                                // leaves the array.
+                                currentLocation = inArray ? JsonSyntaxHighlighterLocationType.BeforeValue : JsonSyntaxHighlighterLocationType.None;
                                 AppendCharacter(builder, character);
                                 WriteEndValue(builder);
                                 continue;
@@ -171,14 +171,14 @@ namespace CALSANEX.XIA.Support
                     }
 
                     // Start an indented newline for braces
-                    if (StringSupport.Equals(character, "{") && !StringSupport.Equals(nextCharacter, "}") && currentLocation != JsonSyntaxHighlighterLocationType.Value)
+                    if (StringSupport.Equals(character, "{") && !StringSupport.Equals(nextCharacter, "}") && currentLocation != JsonSyntaxHighlighterLocationType.Value && currentLocation != JsonSyntaxHighlighterLocationType.Title)
                     {
                         indentCounter++;
                         AppendCharacter(builder, character);
                         builder.Append(Environment.NewLine);
                         AppendIndent(builder, indentCounter);
                     }
-                    else if (StringSupport.Equals(character, "}") && !StringSupport.Equals(previousCharacter, "{") && currentLocation != JsonSyntaxHighlighterLocationType.Value)
+                    else if (StringSupport.Equals(character, "}") && !StringSupport.Equals(previousCharacter, "{") && currentLocation != JsonSyntaxHighlighterLocationType.Value && currentLocation != JsonSyntaxHighlighterLocationType.Title)
                     {
                         // Unbalanced input can take indentCounter below zero. PadLeft then throws
                         // ArgumentOutOfRangeException.
@@ -189,14 +189,14 @@ namespace CALSANEX.XIA.Support
                     }
 
                     // Start an indented newline for brackets
-                    else if (StringSupport.Equals(character, "[") && !StringSupport.Equals(nextCharacter, "]") && currentLocation != JsonSyntaxHighlighterLocationType.Value)
+                    else if (StringSupport.Equals(character, "[") && !StringSupport.Equals(nextCharacter, "]") && currentLocation != JsonSyntaxHighlighterLocationType.Value && currentLocation != JsonSyntaxHighlighterLocationType.Title)
                     {
                         indentCounter++;
                         AppendCharacter(builder, character);
                         builder.Append(Environment.NewLine);
                         AppendIndent(builder, indentCounter);
                     }
-                    else if (StringSupport.Equals(character, "]") && !StringSupport.Equals(previousCharacter, "[") && currentLocation != JsonSyntaxHighlighterLocationType.Value)
+                    else if (StringSupport.Equals(character, "]") && !StringSupport.Equals(previousCharacter, "[") && currentLocation != JsonSyntaxHighlighterLocationType.Value && currentLocation != JsonSyntaxHighlighterLocationType.Title)
                     {
                         indentCounter--;
                         builder.Append(Environment.NewLine);
@@ -205,7 +205,7 @@ namespace CALSANEX.XIA.Support
                     }
 
                     // Start an indented newline for comma
-                    else if (StringSupport.Equals(character, ",") && currentLocation != JsonSyntaxHighlighterLocationType.Value)
+                    else if (StringSupport.Equals(character, ",") && currentLocation != JsonSyntaxHighlighterLocationType.Value && currentLocation != JsonSyntaxHighlighterLocationType.Title)
                     {
                         AppendCharacter(builder, character);
                         builder.Append(Environment.NewLine);
@@ -213,7 +213,7 @@ namespace CALSANEX.XIA.Support
                     }
 
                     // Space out the colon
-                    else if (StringSupport.Equals(character, ":") && currentLocation != JsonSyntaxHighlighterLocationType.Value)
+                    else if (StringSupport.Equals(character, ":") && currentLocation != JsonSyntaxHighlighterLocationType.Value && currentLocation != JsonSyntaxHighlighterLocationType.Title)
                     {
                         AppendCharacter(builder, character);
                         builder.Append(" ");

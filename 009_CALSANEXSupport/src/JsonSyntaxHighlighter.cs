@@ -74,8 +74,8 @@ namespace CALSANEX.Support
             JsonSyntaxHighlighterLocationType locationType  = JsonSyntaxHighlighterLocationType.None;
             JsonSyntaxHighlighterEscapeType escapeType      = JsonSyntaxHighlighterEscapeType.None;
             Int32 lineCount                                 = 0;
-            // SET BY A "[" THAT FOLLOWS A NAME; CLEARED AGAIN BY A "{" OR "]" IN THAT SAME
-            // POSITION.
+            // SET BY A "[" THAT FOLLOWS A NAME; CLEARED AGAIN BY A "{" IN THAT SAME POSITION OR BY
+            // ANY "]" OUTSIDE A STRING.
             Boolean arrayValue                              = false;
             // CURRENT NESTING DEPTH, ONE TAB PER LEVEL. THE INPUT MUST BE BALANCED: A NEGATIVE
             // DEPTH MAKES PadLeft THROW ArgumentOutOfRangeException.
@@ -132,7 +132,7 @@ namespace CALSANEX.Support
                         // COLOURED AS A VALUE.
                         arrayValue                          = true;
                     }
-                    if (StringSupport.Equals(currentCharacter, "]") && locationType == JsonSyntaxHighlighterLocationType.BeforeValue)
+                    if (StringSupport.Equals(currentCharacter, "]") && locationType != JsonSyntaxHighlighterLocationType.Value && locationType != JsonSyntaxHighlighterLocationType.Title)
                     {
                         arrayValue                          = false;
                         locationType                        = JsonSyntaxHighlighterLocationType.None;
