@@ -890,13 +890,10 @@ namespace CALSANEX.XIA.Support
             // Walk the address bits starting at the most significant bit.
             foreach (var b in address.GetAddressBytes())
             {
-                // Break it down into bits...
-                var bArray = new BitArray(BinarySupport.GetBigEndian(new byte[] { b }));
-
-                // The order of bits within each byte depends on BinarySupport.GetBigEndian and on
-                // how BitArray indexes bits.
-                foreach (var bit in bArray)
+                // The bits within each byte are walked from the most significant to the least.
+                for (var i = 7; i >= 0; i--)
                 {
+                    var bit = (b & (1 << i)) != 0;
                     // Once we encounter a zero bit all subsequent bits must be zero.
                     if (Convert.ToBoolean(bit) && isZeroBit)
                     {
