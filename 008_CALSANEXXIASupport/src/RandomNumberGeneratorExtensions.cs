@@ -12,8 +12,8 @@ namespace CALSANEX.XIA.Support
         public static Int32 Next(this RandomNumberGenerator generator, Int32 min, Int32 max)
         {
             Byte[] buffer = new Byte[4];
-            // Non-zero bytes leave out any raw value that has a zero byte.
-            generator.GetNonZeroBytes(buffer);
+            // Every byte value is allowed, so each raw value can occur.
+            generator.GetBytes(buffer);
 
             Int32 range = max - min + 1;
             return ((BitConverter.ToInt32(buffer, 0) - min) % range + range) % range + min;
