@@ -66,11 +66,11 @@ public class SerializableIPAddress : GlobalSerializableClassicBase, IComparable<
             return true;
         }
 
-        if (int.TryParse(subnetMaskString, out var subnetMask)) {
-            return true;
+        if (!int.TryParse(subnetMaskString, out var subnetMask)) {
+            return false;
         }
 
-        return subnetMask is > 0 and < 32;
+        return subnetMask is >= 0 and <= 32;
     }
 
     [XmlAttribute]
