@@ -87,6 +87,10 @@ public class SerializableIPAddressCollection : System.Collections.ObjectModel.Co
 
             var splitOn = new[] { @"\", "/", " " };
             var parts = source.Split(splitOn, StringSplitOptions.RemoveEmptyEntries);
+            if (parts.Length == 0) {
+                continue;
+            }
+
             var ip = parts[0];
             var subnetMask = parts.Length > 1 ? parts[1] : string.Empty;
 
