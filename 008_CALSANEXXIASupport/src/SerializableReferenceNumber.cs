@@ -467,7 +467,7 @@ namespace CALSANEX.XIA.Support
 
     public override bool Equals(object obj)
     {
-      return base.Equals(obj);
+      return this.Equals(obj as SerializableReferenceNumber);
     }
 
     public override int GetHashCode()
