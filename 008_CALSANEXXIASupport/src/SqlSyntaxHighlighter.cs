@@ -181,6 +181,7 @@ namespace CALSANEX.XIA.Support
                         // A single dash is written plain at first, because it is only a comment if
                         // the next character is also a dash.
                         currentLocation = SqlSyntaxLocationType.StartCommentLine;
+                        FlushWordBuffer(builder, wordBuilder);
                         AppendCharacter(builder, character);
                         continue;
                     }
@@ -215,6 +216,7 @@ namespace CALSANEX.XIA.Support
                     if (IsForwardSlash(character) && currentLocation == SqlSyntaxLocationType.None)
                     {
                         currentLocation = SqlSyntaxLocationType.StartCommentBlock;
+                        FlushWordBuffer(builder, wordBuilder);
                         AppendCharacter(builder, character);
                         continue;
                     }
@@ -270,6 +272,7 @@ namespace CALSANEX.XIA.Support
                     if (IsSingleQuote(character) && currentLocation == SqlSyntaxLocationType.None)
                     {
                         currentLocation = SqlSyntaxLocationType.InLiteralString;
+                        FlushWordBuffer(builder, wordBuilder);
                         WriteStartLiteralString(builder);
 
                         AppendCharacter(builder, character);
@@ -296,6 +299,7 @@ namespace CALSANEX.XIA.Support
                     if (IsOpeningSquareBracket(character) && currentLocation == SqlSyntaxLocationType.None)
                     {
                         currentLocation = SqlSyntaxLocationType.InDelimitedIdentifier;
+                        FlushWordBuffer(builder, wordBuilder);
                         WriteStartDelimitedIdentifier(builder);
 
                         AppendCharacter(builder, character);
