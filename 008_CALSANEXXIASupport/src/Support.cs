@@ -933,7 +933,8 @@ namespace CALSANEX.XIA.Support
             // The directory is created first because the StreamWriter below throws if the folder
             // does not exist. The append argument is false, so an existing log file is overwritten
             // each time the listener is built.
-            Directory.CreateDirectory(Path.GetDirectoryName(fileName));
+            String directoryName = Path.GetDirectoryName(fileName);
+            if (!String.IsNullOrEmpty(directoryName)) { Directory.CreateDirectory(directoryName); }
             Writer = new StreamWriter(fileName, false);
         }
 
