@@ -16,7 +16,7 @@ namespace CALSANEX.Support
         WindowsServer2012,
         WindowsServer2012R2,
         WindowsServer2016,
-        WindowsServer2025,
+        WindowsServer2025 = 10,
         /// <summary>
         /// Unknown comes last, so it is not a valid numeric forest level.
         /// </summary>
