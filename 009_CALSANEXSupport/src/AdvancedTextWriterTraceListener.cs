@@ -30,7 +30,9 @@ namespace CALSANEX.Support
         {
             if (HostingEnvironmentSupport.IsHosted && fileName.StartsWith("~"))
                 fileName = HostingEnvironmentSupport.MapPath(fileName);
-            Directory.CreateDirectory(Path.GetDirectoryName(fileName));
+            string directoryName = Path.GetDirectoryName(fileName);
+            if (!string.IsNullOrEmpty(directoryName))
+                Directory.CreateDirectory(directoryName);
             Writer = new StreamWriter(fileName, false);
         }
         #endregion
