@@ -65,13 +65,15 @@ namespace CALSANEX.Support
 			foreach (DataRow row in dataTable.Rows)
 			{
 				StringBuilder rowBuffer = new StringBuilder();
+				bool firstField = true;
 				foreach (DataColumn column in dataTable.Columns)
 				{
 					if (ignoreColumns.Contains(column.ColumnName))
 						continue;
 
-					if (rowBuffer.ToString().Length != 0)
+					if (!firstField)
 						rowBuffer.Append(delimiter);
+					firstField = false;
 
 					string buffer = String.Empty;
 
