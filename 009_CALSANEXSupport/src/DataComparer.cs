@@ -95,7 +95,7 @@ namespace CALSANEX.Support
       continue;
      }
 
-     if ( IgnoreType ( GetPropertyValue ( source, property ).GetType() )) continue;
+     if ( IgnoreType ( GetPropertyValue ( source, property )?.GetType() )) continue;
 
      if ( Debug ) OnStatusChanged ( string.Format ( Resources.DataComparer.ReadingProperty, displayName ) ) ;
 
@@ -104,8 +104,8 @@ namespace CALSANEX.Support
 
      if ( propertyAttribute.CompareAsString )
      {
-      sourceValue = sourceValue.ToString();
-      destinationValue = destinationValue.ToString();
+      sourceValue = sourceValue?.ToString();
+      destinationValue = destinationValue?.ToString();
      }
 
      if ( propertyAttribute.IsHtml )
@@ -122,7 +122,7 @@ namespace CALSANEX.Support
 
      if ( sourceComparableValue is string )
      {
-      if ( ! StringSupport.Equals (( string ) sourceComparableValue, ( string ) destinationComparableValue ) )
+      if ( ! StringSupport.Equals (( string ) sourceComparableValue, Convert.ToString ( destinationComparableValue ) ) )
       {
        DataComparerResult result = ComparisonResults.Results.Add ( path, property.Name, displayName, sourceComparableValue, destinationComparableValue );
        OnStatusChanged ( result.ToString());
@@ -172,6 +172,13 @@ namespace CALSANEX.Support
 
      if ( Debug ) OnStatusChanged ( string.Format ( Resources.DataComparer.RecursingPath, newPath ));
 
+     if ( destinationValue == null )
+     {
+      DataComparerResult result = ComparisonResults.Results.Add ( path, property.Name, displayName, sourceComparableValue, destinationComparableValue );
+      OnStatusChanged ( result.ToString());
+      continue;
+     }
+
      Compare ( newPath, sourceValue, destinationValue );
     }
     catch ( Exception exception )
@@ -215,7 +222,7 @@ namespace CALSANEX.Support
 
   private bool IsChecksumMatch ( object sourceValue, object destinationValue )
   {
-   if ( !(sourceValue is IDataComparable))
+   if ( !(sourceValue is IDataComparable) || !(destinationValue is IDataComparable))
     return false;
    
    var checksum1 = ((IDataComparable)sourceValue).CheckSum;
