@@ -41,7 +41,7 @@ namespace CALSANEX.Support
   {
    try
    {
-    if ( Value.GetType().IsArray ) return new List<object>((object[])Value);
+    if ( Value.GetType().IsArray ) { List<object> items = new List<object> ( ); foreach ( object item in (Array) Value ) items.Add ( item ); return items; }
 
     List<object> list = new List<object> ( );
     var count = (int) Value.GetType().GetProperty ( "Count" ).GetValue ( Value, null ) ;
