@@ -161,8 +161,8 @@ namespace CALSANEX.Support
                     {
                         throw new ArgumentException(Resources.EncryptionSupport.EncryptionDirectoryNotConfigured);
                     }
-                    // Returns only when both files exist; if only one exists, a new pair is
-                    // generated and only the missing file is written.
+                    // Returns only when both files exist; if only one exists, the written files
+                    // are made to match as one pair.
                     if (PrivateKeyExists && PublicKeyExists)
                     {
                         OnStatusChange(Resources.EncryptionSupport.EncryptionKeysExist);
@@ -177,9 +177,15 @@ namespace CALSANEX.Support
                     // such as under an application pool identity.
                     parameters.Flags = CspProviderFlags.UseMachineKeyStore;
                     RSACryptoServiceProvider rsa = new RSACryptoServiceProvider(2048, parameters);
+                    bool privateKeyExisted = PrivateKeyExists;
+                    if (privateKeyExisted)
+                    {
+                        // The public key is derived from the existing private key so the pair matches.
+                        rsa.FromXmlString(File.ReadAllText(PrivateKeyPath));
+                    }
                     
-                    // If only one file existed, the file written here comes from a new pair and
-                    // will not match the other one.
+                    // When the private key is written here, the public key is rewritten from the
+                    // same pair.
                     if (!File.Exists(PrivateKeyPath))
                     {
                         OnStatusChange(string.Format(Resources.EncryptionSupport.GeneratingPrivateKey, PrivateKeyPath));
@@ -190,7 +196,7 @@ namespace CALSANEX.Support
                             sw.Write(rsa.ToXmlString(true));
                         }
                     }
-                    if (!File.Exists(PublicKeyPath))
+                    if (!File.Exists(PublicKeyPath) || !privateKeyExisted)
                     {
                         OnStatusChange(string.Format(Resources.EncryptionSupport.GeneratingPublicKey, PublicKeyPath));
                         using (StreamWriter sw = new StreamWriter(PublicKeyPath))
