@@ -134,7 +134,7 @@ namespace CALSANEX.Support
 			if(IsBitSet(value, flagValue)) return value;
 
 			// Apply the flag...
-			return value = value + flagValue;
+			return value = value | flagValue;
 		}
 		public static int UnsetBit(int value, int flagValue)
 		{
