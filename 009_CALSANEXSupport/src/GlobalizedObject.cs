@@ -340,22 +340,22 @@ namespace CALSANEX.Support
     /// the specified attributes for this object.</returns>
     public PropertyDescriptorCollection GetProperties(Attribute[] attributes)
     {
-      // The first call's result is cached and returned for every later call regardless of the
-      // attributes filter passed.
-      if (localizedProperties != null)
+      // The unfiltered result is cached and returned for later unfiltered calls; filtered calls
+      // are built each time.
+      if (attributes == null && localizedProperties != null)
       {
         return localizedProperties;
       }
 
       PropertyDescriptorCollection properties = TypeDescriptor.GetProperties(this, attributes, true);
-      localizedProperties = new PropertyDescriptorCollection(null);
+      PropertyDescriptorCollection result = new PropertyDescriptorCollection(null);
       foreach (PropertyDescriptor property in properties)
       {
         // Non-browsable properties are kept unchanged so that hidden properties still resolve
         // without resource lookups.
         if (property.IsBrowsable == false)
         {
-          localizedProperties.Add(property);
+          result.Add(property);
           continue;
         }
 
@@ -363,9 +363,13 @@ namespace CALSANEX.Support
         string displayName = this.GetDisplayName(property, attribute);
         string description = this.GetDescription(property, attribute);
         string category = this.GetCategory(property, attribute);
-        localizedProperties.Add(new GlobalizedPropertyDescriptor(property, displayName, description, category));
+        result.Add(new GlobalizedPropertyDescriptor(property, displayName, description, category));
       }
-      return localizedProperties;
+      if (attributes == null)
+      {
+        localizedProperties = result;
+      }
+      return result;
     }
     /// <summary>
     /// Not serialized, so copies rebuild the localized descriptors in the current UI culture.
