@@ -170,9 +170,9 @@ namespace CALSANEX.Support
                         }
                         else if (locationType == JsonSyntaxHighlighterLocationType.Value)
                         {
-                            // AFTER A STRING INSIDE AN ARRAY THE STATE IS BeforeTitle, SO THE NEXT
-                            // QUOTED ITEM IS COLOURED AS A NAME.
-                            locationType                    = (arrayValue == true ? JsonSyntaxHighlighterLocationType.BeforeTitle : JsonSyntaxHighlighterLocationType.None);
+                            // AFTER A STRING INSIDE AN ARRAY THE STATE IS BeforeValue, SO THE NEXT
+                            // QUOTED ITEM IS COLOURED AS A VALUE.
+                            locationType                    = (arrayValue == true ? JsonSyntaxHighlighterLocationType.BeforeValue : JsonSyntaxHighlighterLocationType.None);
                             AppendCharacter(builder, currentCharacter);
                             WriteEndValue(builder);
                             continue;
@@ -188,43 +188,43 @@ namespace CALSANEX.Support
                     }
 
                     // TEST FOR INDENT
-                    if (StringSupport.Equals(currentCharacter, "{") && StringSupport.Equals(nextCharacter, "}") == false && locationType != JsonSyntaxHighlighterLocationType.Value)
+                    if (StringSupport.Equals(currentCharacter, "{") && StringSupport.Equals(nextCharacter, "}") == false && locationType != JsonSyntaxHighlighterLocationType.Value && locationType != JsonSyntaxHighlighterLocationType.Title)
                     {
-                        // BRACES AND BRACKETS INSIDE A VALUE STRING ARE COPIED AS TEXT, NOT
+                        // BRACES AND BRACKETS INSIDE A NAME OR VALUE STRING ARE COPIED AS TEXT, NOT
                         // INDENTED. "{}" WITH NOTHING BETWEEN STAYS ON ONE LINE.
                         indentCount                         += 1;
                         AppendCharacter(builder, currentCharacter);
                         builder.Append(Environment.NewLine);
                         AppendIndent(builder, indentCount);
                     }
-                    else if (StringSupport.Equals(currentCharacter, "}") && StringSupport.Equals(previousCharacter, "{") == false && locationType != JsonSyntaxHighlighterLocationType.Value)
+                    else if (StringSupport.Equals(currentCharacter, "}") && StringSupport.Equals(previousCharacter, "{") == false && locationType != JsonSyntaxHighlighterLocationType.Value && locationType != JsonSyntaxHighlighterLocationType.Title)
                     {
                         indentCount                         -= 1;
                         builder.Append(Environment.NewLine);
                         AppendIndent(builder, indentCount);
                         AppendCharacter(builder, currentCharacter);
                     }
-                    else if (StringSupport.Equals(currentCharacter, "[") && StringSupport.Equals(nextCharacter, "]") == false && locationType != JsonSyntaxHighlighterLocationType.Value)
+                    else if (StringSupport.Equals(currentCharacter, "[") && StringSupport.Equals(nextCharacter, "]") == false && locationType != JsonSyntaxHighlighterLocationType.Value && locationType != JsonSyntaxHighlighterLocationType.Title)
                     {
                         indentCount                         += 1;
                         AppendCharacter(builder, currentCharacter);
                         builder.Append(Environment.NewLine);
                         AppendIndent(builder, indentCount);
                     }
-                    else if (StringSupport.Equals(currentCharacter, "]") && StringSupport.Equals(previousCharacter, "[") == false && locationType != JsonSyntaxHighlighterLocationType.Value)
+                    else if (StringSupport.Equals(currentCharacter, "]") && StringSupport.Equals(previousCharacter, "[") == false && locationType != JsonSyntaxHighlighterLocationType.Value && locationType != JsonSyntaxHighlighterLocationType.Title)
                     {
                         indentCount                         -= 1;
                         builder.Append(Environment.NewLine);
                         AppendIndent(builder, indentCount);
                         AppendCharacter(builder, currentCharacter);
                     }
-                    else if (StringSupport.Equals(currentCharacter, ",") && locationType != JsonSyntaxHighlighterLocationType.Value)
+                    else if (StringSupport.Equals(currentCharacter, ",") && locationType != JsonSyntaxHighlighterLocationType.Value && locationType != JsonSyntaxHighlighterLocationType.Title)
                     {
                         AppendCharacter(builder, currentCharacter);
                         builder.Append(Environment.NewLine);
                         AppendIndent(builder, indentCount);
                     }
-                    else if (StringSupport.Equals(currentCharacter, ":") && locationType != JsonSyntaxHighlighterLocationType.Value)
+                    else if (StringSupport.Equals(currentCharacter, ":") && locationType != JsonSyntaxHighlighterLocationType.Value && locationType != JsonSyntaxHighlighterLocationType.Title)
                     {
                         AppendCharacter(builder, currentCharacter);
                         // ONE SPACE AFTER EACH COLON; THE INPUT'S OWN SPACING IS DROPPED BY THE
@@ -233,7 +233,7 @@ namespace CALSANEX.Support
                     }
 
                     // APPEND CHARACTER IF NOT EMPTY OR VALUE
-                    else if (Char.IsWhiteSpace(character) == false || locationType == JsonSyntaxHighlighterLocationType.Value)
+                    else if (Char.IsWhiteSpace(character) == false || locationType == JsonSyntaxHighlighterLocationType.Value || locationType == JsonSyntaxHighlighterLocationType.Title)
                     {
                         AppendCharacter(builder, currentCharacter);
                     }
