@@ -112,6 +112,8 @@ namespace CALSANEX.Support
 					return String.Empty;
 
 				string[] parts = _ResourceIdentifier.Split(new string[] { "/" }, StringSplitOptions.RemoveEmptyEntries);
+				if (parts.Length < 4)
+					return String.Empty;
 
 				// Expects "/providers/Microsoft.Management/managementGroups/{name}", where the
 				// fourth segment is the group name.
