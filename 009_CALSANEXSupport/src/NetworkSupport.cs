@@ -647,11 +647,11 @@ namespace CALSANEX.Support
             System.Boolean hasFalse = false;
             foreach (System.Byte addressByte in address.GetAddressBytes())
             {
-                // The bit order within each byte depends on BinarySupport.GetBigEndian together
-                // with BitArray, which enumerates bits from least significant upward within each
-                // byte.
-                foreach (System.Boolean bitValue in new BitArray(BinarySupport.GetBigEndian(new System.Byte[] { addressByte })))
+                // Bits are read from the most significant downward within each byte, so a set
+                // bit after any cleared bit marks a non-contiguous mask.
+                for (System.Int32 bit = 7; bit >= 0; bit--)
                 {
+                    System.Boolean bitValue = ((addressByte >> bit) & 1) == 1;
                     if (bitValue & hasFalse)
                     {
                         return false;
