@@ -160,9 +160,9 @@ namespace CALSANEX.Support
             // Returns 0 for a zero value before dividing, so GetPercentage(0, 0) gives 0 rather
             // than NaN.
             if (value == 0) return 0;
-            // Multiplying by 1d makes the division floating point, but 100 * value is computed as
-            // int first and can overflow for values over about 21 million.
-            var raw = (100 * value * 1d) / (total);
+            // Using 100d makes the multiplication and division floating point, so large values
+            // do not overflow.
+            var raw = (100d * value) / (total);
             if (rounding == NumericSupportRoundingMethod.RoundUp)
             {
                 // A nonzero value over a zero total gives infinity, and the cast to int then
