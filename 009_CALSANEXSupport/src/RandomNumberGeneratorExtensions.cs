@@ -19,7 +19,7 @@ namespace CALSANEX.Support
         {
             var randomValue = new byte[4];
 
-            generator.GetNonZeroBytes(randomValue);
+            generator.GetBytes(randomValue);
 
             return ((BitConverter.ToInt32(randomValue, 0) - min) % (max - min + 1) + (max - min + 1)) % (max - min + 1) + min;
         }
