@@ -139,8 +139,8 @@ namespace CALSANEX.Support
 			if (extension == null)
 				return result;
 
-			// Format(true) writes one name per line, e.g. "DNS Name=host.example" or "Other Name:
-			// Principal Name=user@x".
+			// Format(true) writes one name per line, e.g. "DNS Name=host.example"; a principal name
+			// has its own line under "Other Name:", e.g. "     Principal Name=user@x".
 			byte[] rawData																																	= extension.RawData;
 
 			if (rawData == null)
@@ -159,9 +159,10 @@ namespace CALSANEX.Support
 					continue;
 				
 				// With whitespace removed, "DNS Name=" is already "DNSName=", which this strips;
-				// the second pattern keeps its spaces, so it never matches after the removal.
+				// the second pattern is likewise written without spaces, with or without the
+				// "OtherName:" of a one-line form.
 				string second																																= System.Text.RegularExpressions.Regex.Replace(first, @"DNSName=", string.Empty);
-				second																																		= System.Text.RegularExpressions.Regex.Replace(second, @"Other Name: Principal Name=", string.Empty);
+				second																																		= System.Text.RegularExpressions.Regex.Replace(second, @"(OtherName:)?PrincipalName=", string.Empty);
 				if (!string.IsNullOrEmpty(second))
 					result.Add(second);
 			}
