@@ -74,8 +74,8 @@ namespace CALSANEX.Support
 		}
 		/// <summary>
 		/// Checked in order: empty gives Black, "none" gives Transparent, then percentage rgb(),
-		/// then rgb()/rgba(). Anything else goes to ColorTranslator.FromHtml, which handles hex and
-		/// named colours.
+		/// then rgb()/rgba(), then "#RRGGBBAA" with alpha last as written by ToHexString. Anything
+		/// else goes to ColorTranslator.FromHtml, which handles hex and named colours.
 		/// </summary>
 		public static Color ParseColor(string stringValue)
 		{
@@ -111,6 +111,13 @@ namespace CALSANEX.Support
 				// colour is opaque (255).
 				int a = (int)((match.Groups[4].Success ? float.Parse(match.Groups[4].Value, System.Globalization.CultureInfo.InvariantCulture) : 1.0) * 255);
 				return Color.FromArgb(a, r, g, b);
+			}
+
+			// Detect #RRGGBBAA, the form ToHexString writes for colours that are not opaque
+			if(Regex.IsMatch(stringValue, @"^#[0-9A-Fa-f]{8}$"))
+			{
+				uint rgba = Convert.ToUInt32(stringValue.Substring(1), 16);
+				return Color.FromArgb((int)(rgba & 0xFF), (int)((rgba >> 24) & 0xFF), (int)((rgba >> 16) & 0xFF), (int)((rgba >> 8) & 0xFF));
 			}
 
 			return ColorTranslator.FromHtml(stringValue);
