@@ -199,15 +199,15 @@ namespace CALSANEX.Support
 
 				if (cleaned.Contains(@"@"))
 				{
-					// Empty parts are removed before indexing, so input with nothing on one side
-					// of the separator throws IndexOutOfRangeException.
-					Username													= cleaned.Split(new string[] { @"@" }, StringSplitOptions.RemoveEmptyEntries)[0];
-					Domain														= cleaned.Split(new string[] { @"@" }, StringSplitOptions.RemoveEmptyEntries)[1];
+					// Empty parts are kept before indexing, so input with nothing on one side
+					// of the separator gives an empty part.
+					Username													= cleaned.Split(new string[] { @"@" }, StringSplitOptions.None)[0];
+					Domain														= cleaned.Split(new string[] { @"@" }, StringSplitOptions.None)[1];
 				}
 				else if (cleaned.Contains(@"\"))
 				{
-					Username													= cleaned.Split(new string[] { @"\" }, StringSplitOptions.RemoveEmptyEntries)[1];
-					Domain														= cleaned.Split(new string[] { @"\" }, StringSplitOptions.RemoveEmptyEntries)[0];
+					Username													= cleaned.Split(new string[] { @"\" }, StringSplitOptions.None)[1];
+					Domain														= cleaned.Split(new string[] { @"\" }, StringSplitOptions.None)[0];
 				}
 				else
 				{
