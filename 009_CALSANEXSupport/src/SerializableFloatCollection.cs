@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Xml.Serialization;
 using System.Collections.ObjectModel;
 using System.Drawing.Design;
+using System.Globalization;
 
 namespace CALSANEX.Support
 {
@@ -385,6 +386,7 @@ namespace CALSANEX.Support
         public string ToString(string delimiter)
         {
             StringBuilder stringBuilder = new StringBuilder();
+            IFormatProvider provider = GetFormatProvider(delimiter);
 
 			foreach(float current in this.InnerList)
             {
@@ -393,9 +395,9 @@ namespace CALSANEX.Support
 					stringBuilder.Append(delimiter);
 				}
 
-				// Values are written in the current culture, so a comma decimal separator can
-				// clash with a comma delimiter and not parse back the same way.
-				stringBuilder.Append(current.ToString());
+				// Values are written in the current culture, unless its decimal separator would
+				// clash with the delimiter, in which case the invariant culture is used.
+				stringBuilder.Append(current.ToString(provider));
             }
 
 			return stringBuilder.ToString();
@@ -410,6 +412,23 @@ namespace CALSANEX.Support
             // The CSV uses ", " while FromCsv splits on "," only; the leftover leading spaces are
             // accepted by float parsing.
             return ToString(", ");
+        }
+
+        /// <summary>
+        /// Gets the culture used for values with the specified delimiter.
+        /// </summary>
+        /// <param name="delimiter">The delimiter.</param>
+        /// <returns></returns>
+        private static IFormatProvider GetFormatProvider(string delimiter)
+        {
+            string decimalSeparator = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
+
+            if (!string.IsNullOrEmpty(delimiter) && delimiter.Contains(decimalSeparator))
+            {
+                return CultureInfo.InvariantCulture;
+            }
+
+            return CultureInfo.CurrentCulture;
         }
         #endregion
 
@@ -503,9 +522,9 @@ namespace CALSANEX.Support
 
                 float value = 0;
 
-                // Parsing uses the current culture; any part that does not parse is skipped
-                // without an error.
-                if (float.TryParse(line, out value))
+                // Parsing uses the same culture as writing; any part that does not parse is
+                // skipped without an error.
+                if (float.TryParse(line, NumberStyles.Float | NumberStyles.AllowThousands, GetFormatProvider(delimiter), out value))
                 {
                     // Add passes through InsertItem, so the zero and duplicate filters apply to
                     // parsed values.
