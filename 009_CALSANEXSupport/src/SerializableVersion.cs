@@ -459,7 +459,7 @@ namespace CALSANEX.Support
 
         public override Boolean Equals(Object obj)
         {
-            return base.Equals(obj);
+            return Equals(obj as SerializableVersion);
         }
         
         #endregion
