@@ -37,7 +37,7 @@ namespace CALSANEX.Support
 
         int GetAttributes(CALSANEX.Support.SFGAO sfgaoMask, out CALSANEX.Support.SFGAO psfgaoAttribs);
 
-        int Compare(CALSANEX.Support.IShellItem psi, uint hint);
+        int Compare(CALSANEX.Support.IShellItem psi, uint hint, out int piOrder);
     }
 
     /// <summary>
@@ -56,7 +56,7 @@ namespace CALSANEX.Support
 
         new int GetAttributes(CALSANEX.Support.SFGAO sfgaoMask, out CALSANEX.Support.SFGAO psfgaoAttribs);
 
-        new int Compare(CALSANEX.Support.IShellItem psi, uint hint);
+        new int Compare(CALSANEX.Support.IShellItem psi, uint hint, out int piOrder);
 
         /// <summary>
         /// Everything from here on extends the vtable after the five inherited slots, in native
