@@ -146,6 +146,7 @@ namespace CALSANEX.Support
                         // A SINGLE DASH IS WRITTEN AS PLAIN TEXT FOR NOW; ONLY A SECOND DASH TURNS
                         // THE PAIR INTO A COMMENT.
                         locationType                        = SqlSyntaxLocationType.StartCommentLine;
+                        FlushWordBuffer(builder, wordBuilder);
                         AppendCharacter(builder, currentCharacter);
                     }
                     // TEST IF TWO DASHES CONTINUE A COMMENT LINE
@@ -176,10 +177,17 @@ namespace CALSANEX.Support
                             locationType                    = SqlSyntaxLocationType.None;
                         }
 
+                        // A SLASH FOLLOWED BY ANY CHARACTER OTHER THAN AN ASTERISK WAS A DIVISION SIGN.
+                        if (IsAsterisk(currentCharacter) == false && locationType == SqlSyntaxLocationType.StartCommentBlock)
+                        {
+                            locationType                    = SqlSyntaxLocationType.None;
+                        }
+
                         // TEST IF FORWARD SLASH AND ASTERISK START A COMMENT BLOCK
                         if (IsForwardSlash(currentCharacter) == true && locationType == SqlSyntaxLocationType.None)
                         {
                             locationType                    = SqlSyntaxLocationType.StartCommentBlock;
+                            FlushWordBuffer(builder, wordBuilder);
                             AppendCharacter(builder, currentCharacter);
                         }
                         // TEST IF FORWARD SLASH AND ASTERISK CONTINUE A COMMENT BLOCK
@@ -227,6 +235,7 @@ namespace CALSANEX.Support
                                 // TWO QUOTES IN A ROW CLOSE ONE SPAN AND OPEN THE NEXT, SO A
                                 // DOUBLED QUOTE AS IN 'IT''S' STILL SHOWS AS ONE RED STRING.
                                 locationType                = SqlSyntaxLocationType.InLiteralString;
+                                FlushWordBuffer(builder, wordBuilder);
                                 WriteStartLiteralString(builder);
                                 AppendCharacter(builder, currentCharacter);
                             }
@@ -246,6 +255,7 @@ namespace CALSANEX.Support
                             else if (IsOpeningSquareBracket(currentCharacter) == true && locationType == SqlSyntaxLocationType.None)
                             {
                                 locationType                = SqlSyntaxLocationType.InDelimitedIdentifier;
+                                FlushWordBuffer(builder, wordBuilder);
                                 WriteStartDelimitedIdentifier(builder);
                                 AppendCharacter(builder, currentCharacter);
                             }
