@@ -224,9 +224,10 @@ namespace CALSANEX.Support.Compression {
         public static SerializableStringCollection Unzip(string filename) {
             // By default, files are extracted into the folder that contains the zip file, with no
             // password.
+            string directory = Path.GetDirectoryName(filename);
             return Unzip(
                 filename,
-                Path.GetDirectoryName(filename),
+                string.IsNullOrEmpty(directory) ? "." : directory,
                 string.Empty);
         }
 
