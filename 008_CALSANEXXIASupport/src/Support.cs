@@ -482,11 +482,13 @@ namespace CALSANEX.XIA.Support
             foreach (DataRow row in dataTable.Rows)
             {
                 StringBuilder rowValues = new StringBuilder();
+                bool firstField = true;
                 foreach (DataColumn column in dataTable.Columns)
                 {
                     if (ignoreColumns.Contains(column.ColumnName)) { continue; }
 
-                    if (rowValues.ToString().Length != 0) { rowValues.Append(delimiter); }
+                    if (!firstField) { rowValues.Append(delimiter); }
+                    firstField = false;
 
                     String columnValue = String.Empty;
                     columnValue = CsvSupport.PrepareValue(StringSupport.GetDisplayValue(row[column.ColumnName]), delimiter, preserveWhiteSpace);
