@@ -39,9 +39,9 @@ public class NumericSupport {
 
     /// <summary>
     /// Gives 0 whenever value is 0, even if total is 0. Otherwise a total of 0 gives NaN cast to
-    /// int. For example, 1 out of 3 gives 33, and 100 * value overflows above about 21 million.
+    /// int. For example, 1 out of 3 gives 33.
     /// </summary>
-    public static int GetPercentage(int value, int total) => value == 0 ? 0 : (int)Math.Floor((double)(100 * value) / total);
+    public static int GetPercentage(int value, int total) => value == 0 ? 0 : (int)Math.Floor(100d * value / total);
 
     public static decimal GetDecimalPart(decimal value) => value - Math.Truncate(value);
 
