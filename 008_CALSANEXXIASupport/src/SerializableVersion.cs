@@ -497,7 +497,7 @@ namespace CALSANEX.XIA.Support
 
         public override bool Equals(object obj)
         {
-            return base.Equals(obj);
+            return Equals(obj as SerializableVersion);
         }
 
         public override int GetHashCode()
