@@ -442,7 +442,7 @@ namespace CALSANEX.Support
 
 
         /// <summary>
-        /// Tests whether the value is empty, or can be parsed by <see cref="IPAddress.TryParse"/> or as an integer
+        /// Tests whether the value is empty, or can be parsed by <see cref="IPAddress.TryParse"/> or as an integer from 0 to 32
         /// </summary>
         /// <param name="subnetMaskString"></param>
         public static bool CanParseSubnetMask(string subnetMaskString)
@@ -460,11 +460,11 @@ namespace CALSANEX.Support
                 {
                     return true;
                 }
-                else if (int.TryParse(subnetMaskString, out cidrMask))
+                else if (!int.TryParse(subnetMaskString, out cidrMask))
                 {
-                    return true;
+                    return false;
                 }
-                return (cidrMask > 0 && cidrMask < 32);
+                return (cidrMask >= 0 && cidrMask <= 32);
             }
         }
 
