@@ -913,14 +913,12 @@ namespace CALSANEX.Support
         }
 
         /// <summary>
-        /// Returns the base equality comparison of this instance and another object.
+        /// Returns the level comparison of this instance and another object.
         /// </summary>
         public override bool Equals(object obj)
         {
-            // Calls typed as object use the base comparison, not the level comparison above.
-            // Generic collections that use EqualityComparer<T>.Default call the IEquatable
-            // overload instead.
-            return base.Equals(obj);
+            // Calls typed as object use the same level comparison as the typed overload.
+            return Equals(obj as SerializableReferenceNumber);
         }
 
         /// <summary>
