@@ -1,9 +1,11 @@
 using System;
 using System.ComponentModel;
 using System.Data;
+using System.Drawing;
 using System.Globalization;
 using System.IO;
 using System.Net;
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace CALSANEX.Support.Tests
@@ -59,6 +61,15 @@ namespace CALSANEX.Support.Tests
 			Assert.Equal("P@ss w0rd", network.Password);
 			Assert.True(credentials.Password.DecryptPasswordSecure().IsReadOnly());
 		}
+
+		[Fact]
+		public void KeysAreMadeAgainAsOnePairWhenOneFileIsMissing()
+		{
+			File.Delete(EncryptionSupport.PublicKeyPath);
+			EncryptionSupport.GenerateKeys();
+			EncryptionSupport.ClearKeys();
+			Assert.Equal("secret text", EncryptionSupport.Decrypt(EncryptionSupport.Encrypt("secret text")));
+		}
 	}
 
 	public class SupportTests
@@ -75,6 +86,39 @@ namespace CALSANEX.Support.Tests
 
 			ArgumentException refused = Assert.Throws<ArgumentException>(() => CsvDataTableSupport.ToDataTable("Name" + nl + "a" + nl + "b,c", true, ","));
 			Assert.Contains("3", refused.Message);
+
+			// An empty first field keeps its place.
+			DataTable written = new DataTable();
+			written.Columns.Add("A"); written.Columns.Add("B"); written.Columns.Add("C");
+			written.Rows.Add("", "x", "y");
+			Assert.Equal(",x,y" + nl, CsvDataTableSupport.FromDataTable(written, false));
+		}
+
+		[Fact]
+		public void SerializableValuesReadBackAsWrittenAndCompareByValue()
+		{
+			Color halfTransparent = Color.FromArgb(128, 40, 95, 72);
+			Assert.Equal(halfTransparent.ToArgb(), new SerializableColor(new SerializableColor(halfTransparent).Value).Color.ToArgb());
+
+			SerializableCredentials credentials = new SerializableCredentials();
+			credentials.UseDefaultCredentials = false;
+			credentials.AccountName = @"CORP\";
+			Assert.Equal("CORP", credentials.Domain);
+			Assert.Equal(string.Empty, credentials.Username);
+
+			Assert.True(object.Equals(new SerializableVersion(1, 2, 3, 4), new SerializableVersion(1, 2, 3, 4)));
+			Assert.True(object.Equals(new SerializableReferenceNumber("1.2"), new SerializableReferenceNumber("1.2")));
+		}
+
+		[Fact]
+		public void HighlightersKeepTheTextInOrder()
+		{
+			string sql = SqlSyntaxHighlighter.HighlightSql("SELECT a-b, N'x' FROM t", 12);
+			Assert.Equal("SELECT a-b, N'x' FROM t", WebUtility.HtmlDecode(Regex.Replace(sql, "<[^>]*>", string.Empty)).Trim());
+
+			string json = JsonSyntaxHighlighter.HighlightJson("{\"a\": [\"x\", \"y\"], \"two words\": 1}", JsonSyntaxHighlighterStyle.VisualStudio, 12);
+			Assert.Contains("<span style='color: #A31515'>&quot;y&quot;</span>", json);
+			Assert.Contains("<span style='color: #2E75B6'>&quot;two words&quot;</span>", json);
 		}
 
 		[Fact]
@@ -113,6 +157,8 @@ namespace CALSANEX.Support.Tests
 			Assert.Equal(IPAddress.Parse("192.168.1.255"), NetworkSupport.GetIPv4BroadcastAddress(IPAddress.Parse("192.168.1.10"), mask));
 			Assert.Equal(24, NetworkSupport.ConvertToCidrMask(mask));
 			Assert.Equal(mask, NetworkSupport.ConvertFromCidrMask(24));
+			Assert.True(SerializableIPAddress.CanParseSubnetMask("24"));
+			Assert.False(SerializableIPAddress.CanParseSubnetMask("-1"));
 		}
 	}
 }
