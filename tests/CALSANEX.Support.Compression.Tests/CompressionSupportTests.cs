@@ -83,6 +83,16 @@ namespace CALSANEX.Support.Compression.Tests {
 			Assert.Equal("first file", File.ReadAllText(names[0]));
 			Assert.Equal("second file, in a folder", File.ReadAllText(Path.Combine(output, "docs", "b.txt")));
 			Assert.Equal(Path.Combine(output, "docs", "b.txt"), names[1]);
+
+			// A bare file name unzips into the current folder.
+			string current = Environment.CurrentDirectory;
+			try {
+				Environment.CurrentDirectory = folder;
+				Assert.Equal("first file", File.ReadAllText(CompressionSupport.Unzip("data.zip")[0]));
+			}
+			finally {
+				Environment.CurrentDirectory = current;
+			}
 		}
 
 		[Fact]

@@ -61,6 +61,33 @@ namespace CALSANEX.Windows.UI.Tests
                 box.AllowSubnetMasks = true;
                 Assert.True(TypeOctet(Octet(box, "fourthOctetTextBox"), "300"));
                 Assert.Equal(IPAddress.Parse("192.168.0.255"), box.Value);
+
+                // A blank first octet is read as 0.
+                Octet(box, "firstOctetTextBox").Text = string.Empty;
+                Assert.Equal(IPAddress.Parse("0.168.0.255"), box.Value);
+            }
+        }
+
+        private class TypedPasswordTextBox : EncryptedPasswordTextBox
+        {
+            public void Press(char key)
+            {
+                OnKeyPress(new KeyPressEventArgs(key));
+            }
+        }
+
+        [Fact]
+        public void EncryptedPasswordTextBox_KeepsTheStoredPasswordWhenEnterIsPressed()
+        {
+            EncryptionSupport.EncryptionDirectory = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            using (TypedPasswordTextBox box = new TypedPasswordTextBox())
+            {
+                SerializableEncryptedPassword stored = new SerializableEncryptedPassword();
+                stored.SetPassword("secret");
+                string encrypted = stored.EncryptedPassword;
+                box.Password = stored;
+                box.Press('\r');
+                Assert.Equal(encrypted, box.Password.EncryptedPassword);
             }
         }
 
