@@ -281,8 +281,8 @@ namespace CALSANEX.XIA.Links.Client
                 section.General.DisplayName = classicSection.SectionName;
                 section.General.Description = classicSection.SectionDescription;
 
-                // parent
-                section.ParentSectionIdentifier = sectionMappings.ContainsKey(classicSection.ParentSectionID) ? sectionMappings[classicSection.ParentSectionID] : Guid.Empty;
+                // parent; a section marked as its own parent is imported at the top level
+                section.ParentSectionIdentifier = classicSection.ParentSectionID != classicSection.SectionID && sectionMappings.ContainsKey(classicSection.ParentSectionID) ? sectionMappings[classicSection.ParentSectionID] : Guid.Empty;
                 // Validate
                 section.Validate();
 
