@@ -85,6 +85,16 @@ namespace CALSANEX.XIA.Links.Client.Tests
 					list.Items[0].Selected = true;
 					Field<ToolStripMenuItem>(dialog, "contextMenuDuplicate").PerformClick();
 					Field<ToolStripMenuItem>(dialog, "contextMenuMoveUp").PerformClick();
+					// Without automatic reconnect, the interval is not checked.
+					OnDialog<ClientSettingsForm>(properties =>
+					{
+						ClientOfflineModeSettingsUI offline = Field<ClientOfflineModeSettingsUI>(properties, "offlineModeSettingsUI");
+						Field<CheckBox>(offline, "autoReconnectCheckBox").Checked = false;
+						Field<SignedIntegerTextBox>(offline, "autoReconnectIntervalTextBox").Value = 10;
+						Field<Button>(properties, "okButton").PerformClick();
+						properties.Close();
+					});
+					Field<ToolStripMenuItem>(dialog, "contextMenuProperties").PerformClick();
 					Field<Button>(dialog, "okButton").PerformClick();
 				});
 				Field<ToolStripMenuItem>(form, "clientsSettingsMenu").PerformClick();
@@ -93,6 +103,7 @@ namespace CALSANEX.XIA.Links.Client.Tests
 				Assert.Equal(before.Length + 1, saved.Items.Count);
 				Assert.Equal(before[0], saved.Items[1].Identifier);
 				Assert.NotEqual(before[0], saved.Items[0].Identifier);
+				Assert.False(saved.Items[0].OfflineMode.AutoReconnect);
 			});
 		}
 
@@ -247,6 +258,10 @@ namespace CALSANEX.XIA.Links.Client.Tests
 				ClassicSystemConfiguration classic = new ClassicSystemConfiguration();
 				classic.Sections.Items.Add(new ClassicSection { SectionID = 1, SectionName = "Classic Tools" });
 				classic.Sections.Items.Add(new ClassicSection { SectionID = 2, ParentSectionID = 1, SectionName = "Classic Links" });
+				// A section marked as its own parent is a top-level section.
+				classic.Sections.Items.Add(new ClassicSection { SectionID = 4, ParentSectionID = 3, SectionName = "Classic Reports" });
+				classic.Sections.Items.Add(new ClassicSection { SectionID = 3, ParentSectionID = 3, SectionName = "Classic Archive" });
+				classic.HomePageSettings.WelcomeTitle = "Welcome";
 				ClassicApplication AddWebSite(string name, string url)
 				{
 					ClassicApplication application = new ClassicApplication();
@@ -287,6 +302,8 @@ namespace CALSANEX.XIA.Links.Client.Tests
 				Section links = ServerSection("Classic Links");
 				Assert.Equal(Guid.Empty, tools.ParentSectionIdentifier);
 				Assert.Equal(tools.Identifier, links.ParentSectionIdentifier);
+				Assert.Equal(Guid.Empty, ServerSection("Classic Archive").ParentSectionIdentifier);
+				Assert.Equal(ServerSection("Classic Archive").Identifier, ServerSection("Classic Reports").ParentSectionIdentifier);
 				server.Connect();
 				BaseShortcut wiki = Shortcuts.FromXml(ServerConnection.ClientAccess.GET_AvailableShortcutsXml()).Items.Cast<BaseShortcut>().Single(shortcut => shortcut.General.DisplayName == "Classic Wiki");
 				Assert.Equal(links.Identifier, wiki.ParentSectionIdentifier);
