@@ -482,11 +482,13 @@ namespace CALSANEX.XIA.Support
             foreach (DataRow row in dataTable.Rows)
             {
                 StringBuilder rowValues = new StringBuilder();
+                bool firstField = true;
                 foreach (DataColumn column in dataTable.Columns)
                 {
                     if (ignoreColumns.Contains(column.ColumnName)) { continue; }
 
-                    if (rowValues.ToString().Length != 0) { rowValues.Append(delimiter); }
+                    if (!firstField) { rowValues.Append(delimiter); }
+                    firstField = false;
 
                     String columnValue = String.Empty;
                     columnValue = CsvSupport.PrepareValue(StringSupport.GetDisplayValue(row[column.ColumnName]), delimiter, preserveWhiteSpace);
@@ -933,7 +935,8 @@ namespace CALSANEX.XIA.Support
             // The directory is created first because the StreamWriter below throws if the folder
             // does not exist. The append argument is false, so an existing log file is overwritten
             // each time the listener is built.
-            Directory.CreateDirectory(Path.GetDirectoryName(fileName));
+            String directoryName = Path.GetDirectoryName(fileName);
+            if (!String.IsNullOrEmpty(directoryName)) { Directory.CreateDirectory(directoryName); }
             Writer = new StreamWriter(fileName, false);
         }
 
