@@ -96,7 +96,6 @@ namespace CALSANEX.Support
 		/// </summary>
 		/// <remarks>
 		/// - Common Name chosen over UPN to address the NetBios domain not matching the FQDN.
-		/// - 20151124 [GEOSDEV47209]
 		/// </remarks>
 		public static string GetIssuedTo(X509Certificate2 certificate)
 		{
@@ -127,9 +126,6 @@ namespace CALSANEX.Support
 		/// <summary>
 		/// Returns the Subject Alternative Name(s) (SAN) field contents of the provided <paramref name="certificate"/>.
 		/// </summary>
-		/// <remarks>
-		/// - 20151124 [GEOSDEV47209]
-		/// </remarks>
 		public static SerializableStringCollection GetSubjectAlternativeNames(X509Certificate2 certificate)
 		{
 			SerializableStringCollection result																												= new SerializableStringCollection();
@@ -173,9 +169,6 @@ namespace CALSANEX.Support
 		/// <summary>
 		/// Returns the extension with the specified OID.
 		/// </summary>
-		/// <remarks>
-		/// - 20151124 [GEOSDEV47209]
-		/// </remarks>
 		public static X509Extension GetExtension(X509Certificate2 certificate, string oid)
 		{
 			if (certificate.Extensions == null)
