@@ -2,7 +2,6 @@ using System;
 using System.Security.Cryptography;
 using System.Web.Security;
 using System.Runtime.Serialization;
-using TripleDES = System.Security.Cryptography.TripleDESCryptoServiceProvider;
 
 namespace CALSANEX.Support
 {

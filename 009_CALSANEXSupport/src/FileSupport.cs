@@ -4,7 +4,7 @@ using System.Linq;
 using System.Runtime.Serialization;
 using System.Security.AccessControl;
 using System.Security.Principal;
-using hro = System.Web.Hosting.HostingEnvironment;
+using System.Web.Hosting;
 using System.Reflection;
 using CALSANEX.Support.Resources;
 
@@ -73,8 +73,8 @@ namespace CALSANEX.Support
         /// </summary>
         public static string MapPath(string path)
         {
-            if (hro.IsHosted)
-                return hro.MapPath(path);
+            if (HostingEnvironment.IsHosted)
+                return HostingEnvironment.MapPath(path);
             else if (Path.IsPathRooted(path))
                 return path;
             else

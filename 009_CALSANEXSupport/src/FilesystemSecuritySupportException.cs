@@ -2,7 +2,6 @@ using System;
 using System.Runtime.Serialization;
 using System.Security.AccessControl;
 using System.Security.Principal;
-using hro = System.Web.Hosting.HostingEnvironment;
 using CALSANEX.Support.Resources;
 
 namespace CALSANEX.Support
