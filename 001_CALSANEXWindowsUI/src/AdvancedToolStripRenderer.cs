@@ -122,23 +122,23 @@ namespace CALSANEX.Windows.UI
             // The table is new on each call, so the lookup below always misses and the offset
             // comes from this item alone.
             Hashtable keyDisplayPixels = new Hashtable();
-            ToolStripMenuItem asms = (ToolStripMenuItem)e.Item.OwnerItem;
+            ToolStripMenuItem ownerMenuItem = (ToolStripMenuItem)e.Item.OwnerItem;
             e.TextFont = new Font(e.TextFont.FontFamily, e.TextFont.Size - 2);
             e.TextFormat = TextFormatFlags.VerticalCenter;
             e.TextColor = Color.FromArgb(80, 80, 80);
             Size textSize = TextRenderer.MeasureText(e.Graphics, e.Text, e.TextFont); // total size
             // Right-aligns the shortcut 10 pixels from the drop-down's right edge: a 200 pixel
             // drop-down and 60 pixel text give x 130.
-            int keyOffsetX = asms.DropDown.Width - (textSize.Width + 10);
-            int? lastKeyOffsetX = (int?)keyDisplayPixels[asms];
+            int keyOffsetX = ownerMenuItem.DropDown.Width - (textSize.Width + 10);
+            int? lastKeyOffsetX = (int?)keyDisplayPixels[ownerMenuItem];
             if (!lastKeyOffsetX.HasValue || keyOffsetX < lastKeyOffsetX.Value)
             {
                 lastKeyOffsetX = keyOffsetX;
-                keyDisplayPixels[asms] = lastKeyOffsetX;
+                keyDisplayPixels[ownerMenuItem] = lastKeyOffsetX;
                 // In the designer the drop-down is repainted so the moved shortcut shows at once.
                 if (LicenseManager.UsageMode == LicenseUsageMode.Designtime)
                 {
-                    asms.DropDown.Invalidate();
+                    ownerMenuItem.DropDown.Invalidate();
                 }
             }
 
@@ -153,14 +153,14 @@ namespace CALSANEX.Windows.UI
         /// </summary>
         private bool IsTopLevel(ToolStripItemTextRenderEventArgs e)
         {
-            AdvancedMenuStrip amenu = ToolStrip as AdvancedMenuStrip;
-            if (amenu == null)
+            AdvancedMenuStrip menuStrip = ToolStrip as AdvancedMenuStrip;
+            if (menuStrip == null)
             { 
                 return false;
             }
             else
             {
-                foreach(ToolStripItem item in amenu.Items)
+                foreach(ToolStripItem item in menuStrip.Items)
                 {
                     if (e.Item == item)
                     {

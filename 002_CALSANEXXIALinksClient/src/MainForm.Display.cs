@@ -393,7 +393,7 @@ public partial class MainForm : Form
                 }
 
                 item.Tag = shortcut.Identifier;
-                item.ToolTipText = GetToolTipGet(shortcut);
+                item.ToolTipText = GetToolTipText(shortcut);
             }
 
             // The count shows only the items that passed the availability, section and search
@@ -474,7 +474,7 @@ public partial class MainForm : Form
         item.SubItems.Add(shortcut.ShortcutTypeDisplayName);
         item.SubItems.Add(shortcut.Description);
         item.Tag = shortcut.Identifier;
-        item.ToolTipText = GetToolTipGet(shortcut);
+        item.ToolTipText = GetToolTipText(shortcut);
     }
 
     private void AddFavoriteTreeView(ProcessedShortcut shortcut)
@@ -487,7 +487,7 @@ public partial class MainForm : Form
         node.ImageKey = Convert.ToString(shortcut.Identifier);
         node.SelectedImageKey = Convert.ToString(shortcut.Identifier);
         node.Tag = shortcut.Identifier;
-        node.ToolTipText = GetToolTipGet(shortcut);
+        node.ToolTipText = GetToolTipText(shortcut);
     }
 
     /// <summary>
@@ -536,7 +536,7 @@ public partial class MainForm : Form
         node.ToolTipText = Resources.MainForm.UnknownShortcut;
     }
 
-    private string GetToolTipGet(ProcessedShortcut shortcut)
+    private string GetToolTipText(ProcessedShortcut shortcut)
     {
         return shortcut.IsAvailable
             ? string.Format(Resources.MainForm.ToolTipText, shortcut.DisplayName,

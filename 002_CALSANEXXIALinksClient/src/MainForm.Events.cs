@@ -87,9 +87,9 @@ namespace CALSANEX.XIA.Links.Client {
         private void SaveWindowSize() {
             try {
                 // SaveWindowSize runs at most once per session, because the finally block sets
-                // windowSizeSave even when saving fails. Application.Exit can raise FormClosing
+                // windowSizeSaved even when saving fails. Application.Exit can raise FormClosing
                 // again, and that call then does nothing.
-                if(this.windowSizeSave || !this.CurrentClientSettings.Window.SaveWindowSize) {
+                if(this.windowSizeSaved || !this.CurrentClientSettings.Window.SaveWindowSize) {
                     return;
                 }
                 DiagnosticsSupport.Log(String.Format(Resources.MainForm.SaveWindowSize, this.Size));
@@ -107,7 +107,7 @@ namespace CALSANEX.XIA.Links.Client {
                 return;
             }
             finally {
-                this.windowSizeSave = true;
+                this.windowSizeSaved = true;
             }
         }
         private void AutoReconnectTimer_Tick(object sender, EventArgs e) {

@@ -86,7 +86,7 @@ namespace CALSANEX.XIA.Links.Client
       try
       {
         SerializableStringCollection exportFilenames = new SerializableStringCollection();
-        SerializableGuidCollection favoriteShortcutIdentifiers = new SerializableGuidCollection();
+        SerializableGuidCollection movedShortcutIdentifiers = new SerializableGuidCollection();
 
         foreach (ProcessedShortcut shortcut in this.SelectedShortcuts.Items)
         {
@@ -98,11 +98,11 @@ namespace CALSANEX.XIA.Links.Client
           // Identifiers are added only for administrators. TreeView_DragDrop and TreeView_DragOver
           // read them to move shortcuts between sections, so other users can never move shortcuts.
           if (ServerConnection.IsAdministrationConnected)
-            favoriteShortcutIdentifiers.Add(shortcut.Identifier);
+            movedShortcutIdentifiers.Add(shortcut.Identifier);
         }
 
         // If nothing can be exported and the user is not an administrator, no drag starts at all.
-        if (exportFilenames.Count == 0 && favoriteShortcutIdentifiers.Count == 0)
+        if (exportFilenames.Count == 0 && movedShortcutIdentifiers.Count == 0)
           return;
 
         DataObject dataObject = new DataObject();
@@ -111,7 +111,7 @@ namespace CALSANEX.XIA.Links.Client
 
         // This is set even when the collection is empty. The tree handlers treat an empty
         // collection as "no shortcut move" because they check Count > 0.
-        dataObject.SetData(typeof(SerializableGuidCollection), favoriteShortcutIdentifiers);
+        dataObject.SetData(typeof(SerializableGuidCollection), movedShortcutIdentifiers);
 
         shortcutsListView.DoDragDrop(dataObject, DragDropEffects.Copy);
       }
@@ -429,10 +429,10 @@ namespace CALSANEX.XIA.Links.Client
         SerializableGuidCollection existingShortcutIdentifiers = (SerializableGuidCollection) e.Data.GetData(typeof(SerializableGuidCollection));
         TreeNode sectionNode = (TreeNode) e.Data.GetData(typeof(TreeNode));
         TreeNode parentSectionNode = sectionNode == null ? null : sectionNode.Parent;
-        Boolean isStructureChange = existingShortcutIdentifiers != null && existingShortcutIdentifiers.Count > 0;
-        Boolean isSectionChange = sectionNode != null;
+        Boolean isShortcutMove = existingShortcutIdentifiers != null && existingShortcutIdentifiers.Count > 0;
+        Boolean isSectionMove = sectionNode != null;
 
-        if (!isStructureChange && !isSectionChange)
+        if (!isShortcutMove && !isSectionMove)
           return;
 
         // Current target node
@@ -442,10 +442,10 @@ namespace CALSANEX.XIA.Links.Client
         // A section may move only when the target differs from itself and its current parent and
         // is not well-known. It also must not be one of its own descendants, since that would
         // create a cycle. A null target (root) is allowed.
-        Boolean canMoveSection = isSectionChange && targetNode != sectionNode && targetNode != parentSectionNode && (targetNode == null || (!WellKnownIdentifiers.IsWellKnown(targetSectionIdentifier) && (targetSectionIdentifier == Guid.Empty || !this.CurrentSections.Items.IsChildSection((Guid) sectionNode.Tag, targetSectionIdentifier))));
+        Boolean canMoveSection = isSectionMove && targetNode != sectionNode && targetNode != parentSectionNode && (targetNode == null || (!WellKnownIdentifiers.IsWellKnown(targetSectionIdentifier) && (targetSectionIdentifier == Guid.Empty || !this.CurrentSections.Items.IsChildSection((Guid) sectionNode.Tag, targetSectionIdentifier))));
         // Shortcuts may go to any real section or to All Shortcuts, but not to the section
         // currently displayed, where they already are.
-        Boolean canMoveShortcut = isStructureChange && targetNode != null && (!WellKnownIdentifiers.IsWellKnown(targetSectionIdentifier) || targetSectionIdentifier == WellKnownIdentifiers.AllShortcuts) && targetNode != treeView.SelectedNode;
+        Boolean canMoveShortcut = isShortcutMove && targetNode != null && (!WellKnownIdentifiers.IsWellKnown(targetSectionIdentifier) || targetSectionIdentifier == WellKnownIdentifiers.AllShortcuts) && targetNode != treeView.SelectedNode;
 
         // Copy is the effect both drag sources offer, so it is used to signal that the drop is
         // accepted.

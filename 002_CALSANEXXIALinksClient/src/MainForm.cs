@@ -27,7 +27,7 @@ namespace CALSANEX.XIA.Links.Client
 		private SerializableGuidCollection executedShortcutIdentifiers = new SerializableGuidCollection();
 		private TreeNode currentHoverNode = null;
 		private TreeNode rightClickedNode = null;
-		private bool windowSizeSave = false;
+		private bool windowSizeSaved = false;
 		private System.ComponentModel.BackgroundWorker worker = null;
 		private bool isAutoReconnectAvailable = false;
 

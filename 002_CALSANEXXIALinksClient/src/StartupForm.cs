@@ -23,7 +23,7 @@ namespace CALSANEX.XIA.Links.Client
 	public class StartupForm : System.Windows.Forms.Form 
 	{
         #region Properties
-        private StartupFormMode _ConnectionType = StartupFormMode.Connect;
+        private StartupFormMode _Mode = StartupFormMode.Connect;
         private ClientRegistrySettings settings;
         private Sections sections;
         private SectionCustomImages sectionCustomImages;
@@ -69,11 +69,11 @@ namespace CALSANEX.XIA.Links.Client
 		{
 			get
 			{
-				return _ConnectionType;
+				return _Mode;
 			}
 			set
 			{
-				_ConnectionType = value;
+				_Mode = value;
 			}
 		}
         #endregion

@@ -38,7 +38,7 @@ namespace CALSANEX.Support
                 // Conversion Processing
 
                 // Build the destination type object
-                object return_ = Activator.CreateInstance(destinationType);
+                object result = Activator.CreateInstance(destinationType);
 
                 // Build PropertyInfo lists
                 PropertyInfo[] sourceProperties = sourceType.GetProperties();
@@ -57,11 +57,11 @@ namespace CALSANEX.Support
                     // The setter comes from the source type and works on the destination because
                     // the destination derives from it. The copy is shallow, so referenced objects
                     // are shared, and fields are not copied.
-                    sourceProperty.SetValue(return_, value, null);
+                    sourceProperty.SetValue(result, value, null);
                 }
 
                 // Return the new object
-                return return_;
+                return result;
             }
             catch (Exception e)
             {

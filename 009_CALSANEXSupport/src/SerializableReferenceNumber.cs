@@ -186,20 +186,20 @@ namespace CALSANEX.Support
             get
             {
                 bool hasValue = false;
-                int return_ = 0;
+                int result = 0;
                 // The first value seeds the maximum, so {-5, -2} gives -2. An empty collection
                 // returns 0, which is the same result as a collection whose maximum really is 0.
                 foreach (int value in InnerList)
                 {
                     if (hasValue == false)
                     {
-                        return_ = value;
+                        result = value;
                         hasValue = true;
                     }
-                    if (value > return_)
-                        return_ = value;
+                    if (value > result)
+                        result = value;
                 }
-                return return_;
+                return result;
             }
         }
 
@@ -212,12 +212,12 @@ namespace CALSANEX.Support
         {
             get
             {
-                int return_ = 0;
+                int result = 0;
                 // Unless the build enables checked arithmetic, overflow wraps silently:
                 // int.MaxValue + 1 becomes int.MinValue. An empty collection totals 0.
                 foreach (int value in InnerList)
-                    return_ += value;
-                return return_;
+                    result += value;
+                return result;
             }
         }
 
@@ -271,16 +271,16 @@ namespace CALSANEX.Support
         /// </summary>
         public string ToString(string delimiter)
         {
-            System.Text.StringBuilder return_ = new System.Text.StringBuilder();
+            System.Text.StringBuilder result = new System.Text.StringBuilder();
             foreach (int value in InnerList)
             {
                 // The delimiter goes only between values: {1, 2, 3} with ", " gives "1, 2, 3". An
                 // empty collection gives "".
-                if (return_.Length > 0)
-                    return_.Append(delimiter);
-                return_.Append(value.ToString());
+                if (result.Length > 0)
+                    result.Append(delimiter);
+                result.Append(value.ToString());
             }
-            return return_.ToString();
+            return result.ToString();
         }
 
         /// <summary>
@@ -444,16 +444,16 @@ namespace CALSANEX.Support
         public static SerializableReferenceNumberCollection FromSerializableStringCollection
             (SerializableStringCollection values, bool removeInvalid)
         {
-            SerializableReferenceNumberCollection return_ = new SerializableReferenceNumberCollection();
+            SerializableReferenceNumberCollection result = new SerializableReferenceNumberCollection();
             foreach (string value in values)
             {
                 // When removeInvalid is false, one bad string makes FromString throw and aborts
                 // the whole conversion. Blank strings pass CanParse and add a number whose levels
                 // are all zero.
                 if (removeInvalid == false || SerializableReferenceNumber.CanParse(value))
-                    return_.Add(SerializableReferenceNumber.FromString(value));
+                    result.Add(SerializableReferenceNumber.FromString(value));
             }
-            return return_;
+            return result;
         }
 
         /// <summary>
@@ -461,11 +461,11 @@ namespace CALSANEX.Support
         /// </summary>
         public SerializableStringCollection ToSerializableStringCollection()
         {
-            SerializableStringCollection return_ = new SerializableStringCollection();
+            SerializableStringCollection result = new SerializableStringCollection();
             // An entry whose levels are all zero is written as an empty string.
             foreach (SerializableReferenceNumber i in Items)
-                return_.Add(i.ToString());
-            return return_;
+                result.Add(i.ToString());
+            return result;
         }
 
         #endregion
