@@ -56,7 +56,7 @@ public class ClientHomePageSettingsUI : UserControl
         {
             // Cloned so edits in this panel leave the caller's object alone. A null value throws
             // here.
-            settings = (ClientHomePageSettings)value.Clone();
+            settings = value.Clone();
             LoadSettings();
         }
     }

@@ -60,7 +60,7 @@ public class ClientOfflineModeSettingsUI : UserControl
         {
             // Cloned so edits in this panel leave the caller's object alone. A null value throws
             // here.
-            settings = (ClientOfflineModeSettings)value.Clone();
+            settings = value.Clone();
             LoadSettings();
         }
     }

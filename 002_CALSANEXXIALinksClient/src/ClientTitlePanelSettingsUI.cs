@@ -65,7 +65,7 @@ public class ClientTitlePanelSettingsUI : UserControl
         {
             // Cloned so edits in this panel leave the caller's object alone until Settings is read
             // again. A null value throws here.
-            settings = (ClientTitlePanelSettings)value.Clone();
+            settings = value.Clone();
             LoadSettings();
         }
     }

@@ -420,7 +420,7 @@ public partial class MainForm : Form
 
         // Moves the line panel so it starts 10 pixels after the measured label text; the offset
         // changes with each count's text width.
-        shortcutCountLinePanel.Left = shortcutCountLabel.Left + (int)textSize.Width + 10;
+        shortcutCountLinePanel.Left = shortcutCountLabel.Left + textSize.Width + 10;
     }
 
     private void DisplayFavorites()

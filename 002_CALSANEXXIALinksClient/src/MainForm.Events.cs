@@ -14,14 +14,14 @@ namespace CALSANEX.XIA.Links.Client {
     public partial class MainForm : Form {
         private void StartSectionRename() {
             // No selection maps to Guid.Empty. Every node Tag must be a Guid, or the cast throws.
-            Guid selectedSectionID = ((TreeView)this.treeView).SelectedNode == null ? Guid.Empty : (Guid)((TreeView)this.treeView).SelectedNode.Tag;
+            Guid selectedSectionID = this.treeView.SelectedNode == null ? Guid.Empty : (Guid)this.treeView.SelectedNode.Tag;
             // Renaming requires an administration connection and a real section. Well-known
             // sections keep their names.
             if(!ServerConnection.IsAdministrationConnected || selectedSectionID == Guid.Empty || WellKnownIdentifiers.IsWellKnown(selectedSectionID)) {
                 return;
             }
-            ((TreeView)this.treeView).LabelEdit = true;
-            ((TreeView)this.treeView).SelectedNode.BeginEdit();
+            this.treeView.LabelEdit = true;
+            this.treeView.SelectedNode.BeginEdit();
         }
         private void TreeView_KeyDown(object sender, KeyEventArgs e) {
             if(e.KeyCode == Keys.F2) {
@@ -37,19 +37,19 @@ namespace CALSANEX.XIA.Links.Client {
         }
         private void TreeView_KeyUp(object sender, KeyEventArgs e) {
             if(e.KeyCode == Keys.Delete) {
-                ((Control)this.treeView).KeyUp -= new KeyEventHandler(TreeView_KeyUp);
+                this.treeView.KeyUp -= new KeyEventHandler(TreeView_KeyUp);
                 e.SuppressKeyPress = true;
                 e.Handled = true;
                 this.DeleteSection();
                 // Pumps pending messages so the tree reflects the deletion before the handler is
                 // reattached.
                 Application.DoEvents();
-                ((Control)this.treeView).KeyUp += new KeyEventHandler(TreeView_KeyUp);
+                this.treeView.KeyUp += new KeyEventHandler(TreeView_KeyUp);
             }
         }
         private void TreeView_AfterLabelEdit(object sender, NodeLabelEditEventArgs e) {
             try {
-                ((TreeView)this.treeView).LabelEdit = false;
+                this.treeView.LabelEdit = false;
                 // A null label means the edit was cancelled or left unchanged, so the node keeps
                 // its text.
                 if(e.Label == null) {
@@ -62,8 +62,8 @@ namespace CALSANEX.XIA.Links.Client {
                 }
                 // The server is renamed first. If that call throws, the local model is left
                 // unchanged and the edit is cancelled.
-                ServerConnection.Administration.DO_RenameSection((Guid)((TreeView)this.treeView).SelectedNode.Tag, e.Label);
-                this.CurrentSections.Items.FindByIdentifier((Guid)((TreeView)this.treeView).SelectedNode.Tag).General.DisplayName = e.Label;
+                ServerConnection.Administration.DO_RenameSection((Guid)this.treeView.SelectedNode.Tag, e.Label);
+                this.CurrentSections.Items.FindByIdentifier((Guid)this.treeView.SelectedNode.Tag).General.DisplayName = e.Label;
                 this.ShowCurrentSection();
                 return;
             }

@@ -38,7 +38,7 @@ namespace CALSANEX.XIA.Links.Client
       {
         // A clone is stored rather than the caller's instance, and the tabs are then filled from
         // it.
-        this.shortcut = (WebShortcut)value.Clone();
+        this.shortcut = value.Clone();
         this.LoadSettings();
       }
     }
