@@ -136,9 +136,9 @@ namespace CALSANEX.XIA.Links.Client
             }
 
             // Check size
-            if (e.Label.Length > 80)
+            if (e.Label.Length > ClientLocalizationValues.MaximumLocalizationValueLength)
             {
-                MessageBox.Show(string.Format(Resources.ClientLocalizationSettingsUI.MaximumLocalizationValueLengthExceededException, 80), Resources.ClientLocalizationSettingsUI.SetValueTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(string.Format(Resources.ClientLocalizationSettingsUI.MaximumLocalizationValueLengthExceededException, ClientLocalizationValues.MaximumLocalizationValueLength), Resources.ClientLocalizationSettingsUI.SetValueTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 e.CancelEdit = true;
                 return;
             }

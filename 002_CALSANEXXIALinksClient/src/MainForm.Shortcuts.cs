@@ -339,8 +339,7 @@ namespace CALSANEX.XIA.Links.Client
       {
         if (!shortcutsListView.IsSingleItemSelected)
           return null;
-        var processedShortcut = ProcessedShortcuts.Items.FindByIdentifier((Guid)shortcutsListView.SelectedItems[0].Tag);
-        return processedShortcut;
+        return ProcessedShortcuts.Items.FindByIdentifier((Guid)shortcutsListView.SelectedItems[0].Tag);
       }
     }
     #endregion

@@ -23,9 +23,7 @@ namespace CALSANEX.Support
 			builder.AppendLine(Convert.ToBase64String(certificate.Export(X509ContentType.Cert), Base64FormattingOptions.InsertLineBreaks));
 			builder.AppendLine("-----END CERTIFICATE-----");
 
-			string result																= Convert.ToString(builder);
-
-			return result;
+			return Convert.ToString(builder);
 		}
 		/// <summary>
 		/// Whether the provided <paramref name="certificate"/> supports client authentication (this is determined via the extensions property with OID: 2:5:29:37).

@@ -159,8 +159,7 @@ namespace CALSANEX.Support
 
             // C:\Data\file.txt on machine "srv" becomes \\srv\C$\Data\file.txt; every colon is
             // replaced, not only the drive one.
-            string share = string.Format("\\\\{0}\\{1}", machineName, localPath.Replace(":", "$"));
-            return share;
+            return string.Format("\\\\{0}\\{1}", machineName, localPath.Replace(":", "$"));
         }
 
         /// <summary>
@@ -242,8 +241,7 @@ namespace CALSANEX.Support
                         IPInterfaceProperties ip_properties = network_interface.GetIPProperties();
                         foreach (UnicastIPAddressInformation information in ip_properties.UnicastAddresses) {
                             if(information.Address.AddressFamily == AddressFamily.InterNetwork && information.Address != null && information.IPv4Mask != null) {
-                                IPAddress address = GetIPv4BroadcastAddress(information.Address, information.IPv4Mask);
-                                return address;
+                                return GetIPv4BroadcastAddress(information.Address, information.IPv4Mask);
                             }
                         }
                     }
