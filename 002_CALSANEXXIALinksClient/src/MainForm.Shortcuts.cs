@@ -7,11 +7,9 @@ using System.Windows.Forms;
 //
 using DD = CALSANEX.Support.DiagnosticsSupport;
 using LSM = CALSANEX.XIA.Links.Server.Model;
-using LC = CALSANEX.XIA.Links.Client;
 using LCS = CALSANEX.XIA.Links.Client.Support;
 using LCM = CALSANEX.XIA.Links.Client.Model;
 using CR = CALSANEX.XIA.Links.Client.Resources;
-using CWUI = CALSANEX.Windows.UI;
 using XS = CALSANEX.Support;
 namespace CALSANEX.XIA.Links.Client
 {

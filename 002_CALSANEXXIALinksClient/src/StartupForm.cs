@@ -12,7 +12,6 @@ using CALSANEX.XIA.Links.Client.Support;
 using CALSANEX.XIA.Links.Server.Model;
 using Xceed.FileSystem;
 using Xceed.Zip;
-using info = CALSANEX.XIA.Links.Client.Resources;
 
 namespace CALSANEX.XIA.Links.Client
 {	
@@ -50,7 +49,7 @@ namespace CALSANEX.XIA.Links.Client
         private void StartupForm_Load(object sender, EventArgs e)
         {
             Version currentVersion = Assembly.GetEntryAssembly().GetName().Version;
-            titleLabel.Text = string.Format(info.StartupForm.Title, currentVersion.Major, currentVersion.Minor);
+            titleLabel.Text = string.Format(Resources.StartupForm.Title, currentVersion.Major, currentVersion.Minor);
         }
 
         private void startupTimer_Tick(object sender, EventArgs e)
@@ -132,7 +131,7 @@ namespace CALSANEX.XIA.Links.Client
             {                
                 // Any failure during startup is fatal: the message is shown and the application
                 // exits.
-                MessageBox.Show(exception.Message, info.StartupForm.StartupExceptionTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(exception.Message, Resources.StartupForm.StartupExceptionTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Application.Exit();            
             }
         }
@@ -147,9 +146,9 @@ namespace CALSANEX.XIA.Links.Client
             if (ServerConnection.ClientAccess.GET_IsLicensed()) return;
 
             if (!ServerConnection.IsAdministrationConnected)
-                throw new InvalidOperationException(info.StartupForm.ServerNotLicensedUserException);
+                throw new InvalidOperationException(Resources.StartupForm.ServerNotLicensedUserException);
 
-            MessageBox.Show(info.StartupForm.ServerNotLicensedSystemAdministratorWarning, info.StartupForm.ServerNotLicensedTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(Resources.StartupForm.ServerNotLicensedSystemAdministratorWarning, Resources.StartupForm.ServerNotLicensedTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
 
             using (ServerSettingsForm form = new ServerSettingsForm())
             {
@@ -159,84 +158,84 @@ namespace CALSANEX.XIA.Links.Client
         
             // The licence is queried again because the dialog may have changed it.
             if (!ServerConnection.ClientAccess.GET_IsLicensed())
-                throw new InvalidOperationException(info.StartupForm.ServerNotLicensedSystemAdministratorException);
+                throw new InvalidOperationException(Resources.StartupForm.ServerNotLicensedSystemAdministratorException);
         }
 
         private void GetShortcutUsageDataSettings()
         {
-            DisplayStatus(info.StartupForm.GetShortcutUsageDataSettings);
+            DisplayStatus(Resources.StartupForm.GetShortcutUsageDataSettings);
             shortcutUsageDataSettings = ShortcutUsageDataSettings.FromXml(ServerConnection.ClientAccess.GET_ShortcutUsageDataSettingsXml());
         }
 
         private void GetClientSettings()
         {
-            DisplayStatus(info.StartupForm.GetClientSettings);
+            DisplayStatus(Resources.StartupForm.GetClientSettings);
 
 			string clientSettingsXml = ServerConnection.ClientAccess.GET_CurrentClientSettingsXml();            
 			// Empty XML is treated as "no settings assigned" rather than parsed.
 			clientSettings = string.IsNullOrEmpty(clientSettingsXml) ? null : ClientSettings.FromXml(clientSettingsXml);
             
             if (clientSettings == null && !ServerConnection.IsAdministrationConnected)
-                throw new InvalidOperationException(info.StartupForm.ClientSettingsNotAvailableException);
+                throw new InvalidOperationException(Resources.StartupForm.ClientSettingsNotAvailableException);
 
             if (clientSettings == null && ServerConnection.IsAdministrationConnected)
             {
-                MessageBox.Show(info.StartupForm.ClientSettingsNotAvailableWarning, info.StartupForm.ClientSettingsTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(Resources.StartupForm.ClientSettingsNotAvailableWarning, Resources.StartupForm.ClientSettingsTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
                 // Administrators get default settings under a temporary display name, so they can
                 // still reach the client. Other users were already stopped above.
                 clientSettings = new ClientSettings();
-                clientSettings.General.DisplayName = info.StartupForm.TemporaryClientSettings;
+                clientSettings.General.DisplayName = Resources.StartupForm.TemporaryClientSettings;
             }
         }
 
         private void GetClientHeaderPanelImage()
         {
-            DisplayStatus(info.StartupForm.GetClientHeaderPanelImage);
+            DisplayStatus(Resources.StartupForm.GetClientHeaderPanelImage);
             clientHeaderPanelImage = ClientHeaderPanelImage.FromXml(ServerConnection.ClientAccess.GET_CurrentClientHeaderPanelImageXml());
         }
 
         private void GetClientTitleImage()
         {
-            DisplayStatus(info.StartupForm.GetClientTitleImage);
+            DisplayStatus(Resources.StartupForm.GetClientTitleImage);
             clientTitleImage = ClientTitleImage.FromXml(ServerConnection.ClientAccess.GET_CurrentClientTitleImageXml());
         }
 
         private void GetSections()
         {
-            DisplayStatus(info.StartupForm.GetSections);
+            DisplayStatus(Resources.StartupForm.GetSections);
             sections = Sections.FromXml(ServerConnection.ClientAccess.GET_AvailableSectionsXml());
         }
 
         private void GetSectionCustomImages()
         {
-            DisplayStatus(info.StartupForm.GetSectionCustomImages);
+            DisplayStatus(Resources.StartupForm.GetSectionCustomImages);
             // Section images arrive as compressed XML and are decompressed before parsing.
             sectionCustomImages = SectionCustomImages.FromXml(CompressionSupport.DecompressString(ServerConnection.ClientAccess.GET_AvailableSectionCustomImagesCompressedXml()));
         }
 
         private void GetShortcuts()
         {
-            DisplayStatus(info.StartupForm.GetShortcuts);
+            DisplayStatus(Resources.StartupForm.GetShortcuts);
             shortcuts = Shortcuts.FromXml(ServerConnection.ClientAccess.GET_AvailableShortcutsXml());
         }
 
         private void GetShortcutCustomIcons()
         {
-            DisplayStatus(info.StartupForm.GetShortcutCustomIcons);
+            DisplayStatus(Resources.StartupForm.GetShortcutCustomIcons);
             // Icons also arrive compressed, like the section images.
             shortcutCustomIcons = ShortcutCustomIcons.FromXml(CompressionSupport.DecompressString(ServerConnection.ClientAccess.GET_AvailableShortcutCustomIconsCompressedXml()));
         }
 
         private void GetUserFavorites()
         {
-            DisplayStatus(info.StartupForm.GetUserFavorites);
+            DisplayStatus(Resources.StartupForm.GetUserFavorites);
             userFavorites = UserFavorites.FromXml(ServerConnection.ClientAccess.GET_UserFavoritesXml());
         }
 
         private void ProcessShortcuts()
         {
-            DisplayStatus(info.StartupForm.ProcessShortcuts);
+            DisplayStatus(Resources.StartupForm.ProcessShortcuts);
 
             shortcutProcessor = new ShortcutProcessor();
             shortcutProcessor.MaximumThreads = clientSettings.ShortcutProcessor.MaximumThreads;
@@ -252,14 +251,14 @@ namespace CALSANEX.XIA.Links.Client
             if (!processedShortcut.IsAvailable) return;
             // Per-shortcut status is not logged (log is false), which avoids one log line per
             // icon. The name is cut to 30 characters.
-            DisplayStatus(string.Format(info.StartupForm.ProcessShortcutIcon, StringSupport.Truncate(processedShortcut.DisplayName, 30)), false);
+            DisplayStatus(string.Format(Resources.StartupForm.ProcessShortcutIcon, StringSupport.Truncate(processedShortcut.DisplayName, 30)), false);
         }
 
         private void ShortcutProcessor_ShortcutProcessingCompleted(ProcessedShortcut processedShortcut, int totalProcessed)
         {
             // Shows progress as processed/total, e.g. "12" of "40". Not logged, for the same
             // reason as the icon status.
-            DisplayStatus(string.Format(info.StartupForm.ProcessedShortcut, totalProcessed, shortcuts.Items.Count), false);
+            DisplayStatus(string.Format(Resources.StartupForm.ProcessedShortcut, totalProcessed, shortcuts.Items.Count), false);
         }
 
         /// <summary>
@@ -268,7 +267,7 @@ namespace CALSANEX.XIA.Links.Client
         /// </summary>
         private void ShortcutProcessor_ProcessingCompleted(ProcessedShortcuts processedShortcuts)
         {
-            DisplayStatus(string.Format(info.StartupForm.ProcessedShortcuts, shortcuts.Items.Count));
+            DisplayStatus(string.Format(Resources.StartupForm.ProcessedShortcuts, shortcuts.Items.Count));
 
             MainForm form = new MainForm();            
             form.CurrentClientHeaderPanelImage = clientHeaderPanelImage;
@@ -304,13 +303,13 @@ namespace CALSANEX.XIA.Links.Client
         {
             try
             {            
-                DisplayStatus(info.StartupForm.UpdateOfflineData);
+                DisplayStatus(Resources.StartupForm.UpdateOfflineData);
 
                 // With offline mode off, any earlier cache is deleted, so later offline starts
                 // fail with "not found" instead of loading old data.
                 if (!clientSettings.OfflineMode.Enabled)
                 {
-                    DiagnosticsSupport.Log(string.Format(info.StartupForm.DeleteOfflineData, OfflineDataDirectoryPath));
+                    DiagnosticsSupport.Log(string.Format(Resources.StartupForm.DeleteOfflineData, OfflineDataDirectoryPath));
 
                     if (Directory.Exists(OfflineDataDirectoryPath))
                         Directory.Delete(OfflineDataDirectoryPath, true);
@@ -318,7 +317,7 @@ namespace CALSANEX.XIA.Links.Client
                     return;
                 }
 
-                DiagnosticsSupport.Log(string.Format(info.StartupForm.SaveOfflineData, OfflineDataDirectoryPath));
+                DiagnosticsSupport.Log(string.Format(Resources.StartupForm.SaveOfflineData, OfflineDataDirectoryPath));
 
                 Directory.CreateDirectory(OfflineDataDirectoryPath);                               
                 
@@ -353,8 +352,8 @@ namespace CALSANEX.XIA.Links.Client
             catch (Exception exception)
             {
                 // A failed cache update is only a warning, and online startup continues.
-                DiagnosticsSupport.Log(string.Format(info.StartupForm.UpdateOfflineDataException, exception.Message));
-                MessageBox.Show(exception.Message, info.StartupForm.UpdateOfflineDataTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                DiagnosticsSupport.Log(string.Format(Resources.StartupForm.UpdateOfflineDataException, exception.Message));
+                MessageBox.Show(exception.Message, Resources.StartupForm.UpdateOfflineDataTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
@@ -385,12 +384,12 @@ namespace CALSANEX.XIA.Links.Client
         {
             try
             {
-                DisplayStatus(info.StartupForm.LoadOfflineData);
+                DisplayStatus(Resources.StartupForm.LoadOfflineData);
 
                 string path = Path.Combine(OfflineDataDirectoryPath, "OfflineData.zip");
 
                 if (!File.Exists(path))
-                    throw new FileNotFoundException(info.StartupForm.OfflineDataNotFound); 
+                    throw new FileNotFoundException(Resources.StartupForm.OfflineDataNotFound); 
 
                 ZipArchive zip = new ZipArchive(new DiskFile(path));
                 clientSettings = ClientSettings.FromXml(GetZippedFileContents(zip, "ClientSettings.xml"), true);
@@ -408,12 +407,12 @@ namespace CALSANEX.XIA.Links.Client
                 // write time is the time of the last successful save. Example: with MaximumAge 7,
                 // a zip written 8 days ago is rejected.
                 if (File.GetLastWriteTime(path) < DateTime.Now.AddDays(-clientSettings.OfflineMode.MaximumAge))
-                    throw new InvalidOperationException(string.Format(info.StartupForm.OfflineDataMaximumAgeExceededException, clientSettings.OfflineMode.MaximumAge));
+                    throw new InvalidOperationException(string.Format(Resources.StartupForm.OfflineDataMaximumAgeExceededException, clientSettings.OfflineMode.MaximumAge));
             }
             catch (Exception exception)
             {
-                DiagnosticsSupport.Log(string.Format(info.StartupForm.LoadOfflineDataException, exception.Message));
-                MessageBox.Show(string.Format(info.StartupForm.LoadOfflineDataFatalException, exception.Message), info.StartupForm.LoadOfflineDataTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                DiagnosticsSupport.Log(string.Format(Resources.StartupForm.LoadOfflineDataException, exception.Message));
+                MessageBox.Show(string.Format(Resources.StartupForm.LoadOfflineDataFatalException, exception.Message), Resources.StartupForm.LoadOfflineDataTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 offlineDataLoadFailed = true;
                 Application.Exit();
             }
@@ -430,7 +429,7 @@ namespace CALSANEX.XIA.Links.Client
                 
             if (!zippedFile.Exists && allowFileNotFound)
             {            
-                DiagnosticsSupport.Log(string.Format(info.StartupForm.OfflineDataZippedFileNotFoundWarning, zippedFile.Name));               
+                DiagnosticsSupport.Log(string.Format(Resources.StartupForm.OfflineDataZippedFileNotFoundWarning, zippedFile.Name));               
                 // The missing entry is logged and read as empty.
                 return string.Empty;
             }
@@ -453,7 +452,7 @@ namespace CALSANEX.XIA.Links.Client
         {
             ServerConnection.Disconnect();
 
-            DisplayStatus(info.StartupForm.LoadingRegistrySettings);
+            DisplayStatus(Resources.StartupForm.LoadingRegistrySettings);
             settings = ClientRegistry.LoadSettings();
 
             if (Mode == StartupFormMode.Connect && settings.IsCurrentCredentialsEnabled)
@@ -483,7 +482,7 @@ namespace CALSANEX.XIA.Links.Client
                 if (!settings.IsConfigured) return;
                 if (!settings.IsCurrentCredentialsEnabled) return;
 
-                DisplayStatus(info.StartupForm.PerformAutomaticConnection);
+                DisplayStatus(Resources.StartupForm.PerformAutomaticConnection);
 
                 ServerConnectionSettings connectionSettings = new ServerConnectionSettings();
                 connectionSettings.Url = settings.Url;
@@ -508,7 +507,7 @@ namespace CALSANEX.XIA.Links.Client
 
                 // Drops a half-open connection so IsClientAccessConnected reads false afterwards.
                 ServerConnection.Disconnect();
-                DiagnosticsSupport.Log(string.Format(info.StartupForm.PerformAutomaticConnectionExeption, exception.Message));
+                DiagnosticsSupport.Log(string.Format(Resources.StartupForm.PerformAutomaticConnectionExeption, exception.Message));
             }
         }
 
@@ -516,7 +515,7 @@ namespace CALSANEX.XIA.Links.Client
         {
             using (ConnectionForm form = new ConnectionForm())
             {
-                DisplayStatus(info.StartupForm.PromptingConnectionSettings);
+                DisplayStatus(Resources.StartupForm.PromptingConnectionSettings);
                 form.Settings = settings;
                 form.ShowDialog();
             }
