@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Linq;
 using System.Resources;
 using System.Windows.Forms;
@@ -73,6 +75,37 @@ namespace CALSANEX.XIA.Links.Client.Tests
 
 				Assert.Equal(messages.GetString("ServerNotLicensedSystemAdministratorException"), LastAnswered);
 			});
+		}
+
+		[Fact]
+		public void AStartWithNoServerAndOfflineDataTooOldEndsAfterItsError()
+		{
+			string zip = Path.Combine(Environment.ExpandEnvironmentVariables(@"%APPDATA%\CALSANEX Solutions\XIA Links Client\Offline Data"), "OfflineData.zip");
+			try
+			{
+				Run(() =>
+				{
+					// An online start saves the offline data, which is then a year older than it may be.
+					server.Connect();
+					StartOnline();
+					foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) form.Dispose();
+					ServerConnection.Disconnect();
+					File.SetLastWriteTime(zip, DateTime.Now.AddDays(-400));
+					SaveSettings("http://127.0.0.1:9", ClientAuthenticationMode.CurrentCredentials, string.Empty);
+					AnswerYes();
+
+					Start();
+					DateTime settled = DateTime.Now.AddSeconds(3);
+					WaitFor(() => DateTime.Now > settled, "the start has had time to go on");
+
+					Assert.Empty(Application.OpenForms.OfType<MainForm>());
+					Assert.StartsWith(messages.GetString("LoadOfflineDataFatalException").Split('{')[0], LastAnswered);
+				});
+			}
+			finally
+			{
+				File.SetLastWriteTime(zip, DateTime.Now);
+			}
 		}
 
 		[Fact]
