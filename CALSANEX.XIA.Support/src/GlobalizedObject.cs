@@ -142,26 +142,23 @@ namespace CALSANEX.XIA.Support
 	    }
 		
 	    /// <summary>
-	    /// Cached per attribute filter; rebuilt when a call passes a different filter.
+	    /// Cached for unfiltered calls; a call with an attribute filter is built each time.
 	    /// </summary>
 	    [NonSerialized]
 	    private PropertyDescriptorCollection localizedProperties;
-	    [NonSerialized]
-	    private Attribute[] localizedPropertiesFilter;
 	    public PropertyDescriptorCollection GetProperties()
 		{
 	        return GetProperties(null);
 		}
 		public PropertyDescriptorCollection GetProperties(Attribute[] attributes)
 		{
-			if (localizedProperties != null && SameFilter(attributes, localizedPropertiesFilter))
+			if (attributes == null && localizedProperties != null)
 			{
 				return localizedProperties;
 			}
 
 			PropertyDescriptorCollection baseProperties = TypeDescriptor.GetProperties(this, attributes, true);
-			localizedProperties = new PropertyDescriptorCollection(null);
-			localizedPropertiesFilter = (Attribute[])attributes?.Clone();
+			PropertyDescriptorCollection result = new PropertyDescriptorCollection(null);
 
 			foreach (PropertyDescriptor property in baseProperties)
 			{
@@ -169,7 +166,7 @@ namespace CALSANEX.XIA.Support
 				// untranslated.
 				if (!property.IsBrowsable)
 				{
-					localizedProperties.Add(property);
+					result.Add(property);
 					continue;
 				}
 
@@ -179,36 +176,17 @@ namespace CALSANEX.XIA.Support
 	            string globalizedDescription = GetDescription(property, attribute);
 	            string globalizedCategory = GetCategory(property, attribute);
 
-	            localizedProperties.Add(
+	            result.Add(
 	                new GlobalizedPropertyDescriptor(property, globalizedDisplayName, globalizedDescription, globalizedCategory)
 	            );
 			}
 
-			return localizedProperties;
+			if (attributes == null)
+			{
+				localizedProperties = result;
+			}
+			return result;
 		}
-
-	    private static bool SameFilter(Attribute[] first, Attribute[] second)
-	    {
-	        if (first == null || second == null)
-	        {
-	            return first == second;
-	        }
-
-	        if (first.Length != second.Length)
-	        {
-	            return false;
-	        }
-
-	        for (int i = 0; i < first.Length; i++)
-	        {
-	            if (!Equals(first[i], second[i]))
-	            {
-	                return false;
-	            }
-	        }
-
-	        return true;
-	    }
 
 	    private string GetDisplayName(PropertyDescriptor property, GlobalizedPropertyAttribute attribute)
 	    {
