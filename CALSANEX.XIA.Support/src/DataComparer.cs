@@ -226,7 +226,7 @@ namespace CALSANEX.XIA.Support
               OnStatusChanged(string.Format(Resources.DataComparer.PropertyBypassed, displayName, source.GetType().Name));
             }
           }
-          else if (GetPropertyValue(source, property) != null && IgnoreType(GetPropertyValue(source, property).GetType()))
+          else if (IgnoreType(GetPropertyValue(source, property)?.GetType()))
           {
             continue;
           }
