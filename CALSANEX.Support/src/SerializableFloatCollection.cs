@@ -513,6 +513,7 @@ namespace CALSANEX.Support
 			// Split the name entry by line-ending.
 
 			string[] lines = source.Split(new String[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
+            IFormatProvider provider = GetFormatProvider(delimiter);
 
             // Attempt to iterate over each line.
 
@@ -524,7 +525,7 @@ namespace CALSANEX.Support
 
                 // Parsing uses the same culture as writing; any part that does not parse is
                 // skipped without an error.
-                if (float.TryParse(line, NumberStyles.Float | NumberStyles.AllowThousands, GetFormatProvider(delimiter), out value))
+                if (float.TryParse(line, NumberStyles.Float | NumberStyles.AllowThousands, provider, out value))
                 {
                     // Add passes through InsertItem, so the zero and duplicate filters apply to
                     // parsed values.
