@@ -159,9 +159,8 @@ namespace CALSANEX.Windows.UI {
          if (this.DataManager != null && DataManager.Count != -1) {
             arr = new object[DataManager.Count];
             for (int i = 0; i < arr.Length; i++) {
-               // Reading bound rows moves DataManager.Position to each row in turn.
-               DataManager.Position = i;
-               arr[i] = DataManager.Current;
+               // Rows are read from the list, so DataManager.Position stays on the current row.
+               arr[i] = DataManager.List[i];
             }
          }
          else if (items != null) {
