@@ -80,14 +80,15 @@ namespace CALSANEX.XIA.Links.Server.Model
 
                 DiagnosticsSupport.Log(Resources.ShortcutsUsageData.DeleteShortcutsUsageData);
 
+                // Cache removal raises RemovedCallback, which saves the cached instance, so the
+                // cache is cleared before the file is deleted.
+                ClearCache();
+
                 if (File.Exists(FilePath))
                 {
                     DiagnosticsSupport.Log(string.Format(Resources.ShortcutsUsageData.DeleteShortcutsUsageDataFile, FilePath));
                     File.Delete(FilePath);
                 }
-
-                // Cache removal raises RemovedCallback, which saves the cached instance.
-                ClearCache();
             }
             catch (Exception e)
             { throw new InvalidOperationException(string.Format(Resources.ShortcutsUsageData.DeleteShortcutsUsageDataException, e.Message), e); }

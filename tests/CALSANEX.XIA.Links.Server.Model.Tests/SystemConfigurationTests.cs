@@ -48,6 +48,17 @@ namespace CALSANEX.XIA.Links.Server.Model.Tests
 		}
 
 		[Fact]
+		public void DeletedShortcutsUsageDataStaysDeletedWhileItIsCached()
+		{
+			Directory.CreateDirectory(Path.GetDirectoryName(ShortcutsUsageData.FilePath));
+			ShortcutsUsageData.Current.Save();
+
+			ShortcutsUsageData.DeleteShortcutsUsageData();
+
+			Assert.False(ShortcutsUsageData.FileExists);
+		}
+
+		[Fact]
 		public void ShortcutInheritsPermissionsFromTheNearestSectionThatSetsThem()
 		{
 			SystemConfiguration configuration = new SystemConfiguration();
