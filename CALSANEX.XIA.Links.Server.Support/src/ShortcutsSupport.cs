@@ -46,11 +46,11 @@ namespace CALSANEX.XIA.Links.Server.Support
                         continue;
                     }
 
-                    // This clears the admin description on the configured shortcut object itself,
-                    // not on a copy, so anything later reading SystemConfiguration.Current through
-                    // the same object also sees it empty.
-                    shortcut.General.AdminDescription = string.Empty;
-                    availableShortcuts.Items.Add(shortcut);
+                    // The admin description is cleared on a copy, so the shared configuration
+                    // keeps it.
+                    BaseShortcut availableShortcut = (BaseShortcut)BinarySerializationSupport.Clone(shortcut);
+                    availableShortcut.General.AdminDescription = string.Empty;
+                    availableShortcuts.Items.Add(availableShortcut);
                 }
             }
 

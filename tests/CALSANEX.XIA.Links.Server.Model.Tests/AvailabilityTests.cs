@@ -22,6 +22,7 @@ namespace CALSANEX.XIA.Links.Server.Model.Tests
 			// Allowed on its own, but under a section the user may not see.
 			financeChild = TestServer.AddSection(configuration, "Finance child", finance.Identifier, "Staff");
 			staffShortcut = TestServer.AddShortcut(configuration, "Staff shortcut", staffChild.Identifier);
+			staffShortcut.General.AdminDescription = "Kept for administrators";
 			financeShortcut = TestServer.AddShortcut(configuration, "Finance shortcut", finance.Identifier);
 			disabledShortcut = TestServer.AddShortcut(configuration, "Disabled shortcut", staff.Identifier);
 			disabledShortcut.General.Enabled = false;
@@ -50,6 +51,8 @@ namespace CALSANEX.XIA.Links.Server.Model.Tests
 			Guid[] available = ShortcutsSupport.GetAvailableShortcuts().Items.Select(s => s.Identifier).ToArray();
 
 			Assert.Equal(new[] { staffShortcut.Identifier }, available);
+			Assert.Equal(string.Empty, ShortcutsSupport.GetAvailableShortcuts().Items[0].General.AdminDescription);
+			Assert.Equal("Kept for administrators", SystemConfiguration.Current.Shortcuts.Items.FindByIdentifier(staffShortcut.Identifier).General.AdminDescription);
 		}
 
 		[Fact]
