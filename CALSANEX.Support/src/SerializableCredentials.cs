@@ -281,10 +281,10 @@ namespace CALSANEX.Support
 		{
 			get
 			{
-				// Reading the password while default credentials are in use clears the stored
-				// encrypted value.
+				// While default credentials are in use an empty password is returned and the stored
+				// encrypted value is kept.
 				if (UseDefaultCredentials)
-					_Password.EncryptedPassword									= string.Empty;
+					return new SerializableEncryptedPassword();
 									
 				return _Password;
 			}

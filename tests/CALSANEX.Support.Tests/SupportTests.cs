@@ -60,6 +60,12 @@ namespace CALSANEX.Support.Tests
 			NetworkCredential network = SerializableCredentials.FromXml(xml).ToNetworkCredential();
 			Assert.Equal("P@ss w0rd", network.Password);
 			Assert.True(credentials.Password.DecryptPasswordSecure().IsReadOnly());
+
+			// Written while default credentials are on, the password is kept for when they are off again.
+			credentials.UseDefaultCredentials = true;
+			credentials.ToXml();
+			credentials.UseDefaultCredentials = false;
+			Assert.Equal("P@ss w0rd", credentials.ToNetworkCredential().Password);
 		}
 
 		[Fact]
