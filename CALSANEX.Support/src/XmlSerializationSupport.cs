@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.IO;
 using System.Text;
 using System.Reflection;
@@ -469,7 +470,7 @@ namespace CALSANEX.Support
 
                 // The string reader is read from its start, independent of the XmlDocument loaded
                 // above from the same string.
-                return (isCustomRootName ? new XmlSerializer(type, expectedRoot) : new XmlSerializer(type)).Deserialize(stringReader);
+                return (isCustomRootName ? _CustomRootSerializers.GetOrAdd(Tuple.Create(type, root.Name), serializerKey => new XmlSerializer(type, expectedRoot)) : new XmlSerializer(type)).Deserialize(stringReader);
             }
         }
 
@@ -547,6 +548,12 @@ namespace CALSANEX.Support
         /// key parameter read them at call time.
         /// </summary>
         private static Boolean _EncodeInvalidXmlCharacters = false;
+
+        /// <summary>
+        /// A serializer built with a root override is not cached by the framework and generates a
+        /// new assembly each time, so one is kept for each type and root name.
+        /// </summary>
+        private static readonly ConcurrentDictionary<Tuple<Type, String>, XmlSerializer> _CustomRootSerializers = new ConcurrentDictionary<Tuple<Type, String>, XmlSerializer>();
 
         private static System.String _PrivateKey = "<RSAKeyValue><Modulus>vzA8PVyrqz58uxeklSRP/R588vNty5AobF4SvkZpKlddRMCdE7fSjvslitDNzSXYMOx5YzcU1jbGJN1pzlsDdzmvme2ES8V04yAjYonIh6HN+xMjxSVjsJnpPsh9LQDPlx0cq33/9DJQwnL2Bp4oU16bO7q2ujjDg1TxKBhfQiynosInwDx0V0VeYVUEa1QXZurlK7kHvxhaWpOUhSJ35f/5mgqMLm5SWshalwuSeTxOItUCOamzaiNLAdx2Gs0jrd8U07dB5M5BUdKeWz33888rJ64yC/jkNx3FJHvYBAlD9AMyWFBW8mDYxkHyD1ZipMVz0q02Vyz+giAmsjhhGQ==</Modulus><Exponent>AQAB</Exponent><P>2ZFq88WkpKcMBsG6HL/+QV3uFU4xu+mgxBlRMJe4e6i+joKWnEYTULnHo0m2KpNxbhmEdC74q9zPatAb9WVOdHDsb0UJI/ZG8EQVvWPAXzaePfqW6wb7jOrkUXH3Msu7EMctPgoXKBGVxviCP1JYZggjYMnTJrbjp4grOxy/yrE=</P><Q>4PXpjG9FeQClTaL5DhJHGPfBn4bxXZurLmtDTS3sMGwtA/vl8i1FWDTMwcgjQ1maevWpP4dlzYCdEblmX2nchU7eKUwWKNoSdtOCF6TJBmR+SpqnKbA2r5UsQu1AZyBIpCWqIIqmenxusC020HTxG+22293Jo0rJKAsSO7Akxuk=</Q><DP>2WOGdRq3ntlWl+28E3v3BcNf36Po57TRsP8G88G1UMHT3Ts4V99g71kh09MUFMiMHxGaGijQyZBxI23bccAOuyQV6jwVnPw391xgSINCNSCyzoTzhNTORghxp7ty3ytXt7T8TK/yYVPozw2Bvtl9gD2Dc/NVaqp1H/FcGM1qCZE=</DP><DQ>gncb045UxDBTrgruVfLTuO83I8WnBZraVDlw9rnDWPHjyYO1gBYxOU6l0Vy41r6IkPcYCPgFWoFUlornjD5g3g83WMv/rgGK488Wi4/N5h8x/yJiABNqI7pnyQi/aQ+YEVqmp+jBVBgGObZ/K7YmfwQGIM0nu8QLlWWWVXd6XME=</DQ><InverseQ>OVMnKmgucx9F8JinSerFV67aIB6b8PoWkvKHYdM/fCirvXAVm5bJBCBDFojQJ4xqqKOlTXsqmNB1E6OtehZDw/TLlEGgRE0cukKl8jOuRQhhCnBA7MGBx9ZC4iUe7IEqktU8kD+Ssv26cbFQUhj0jZOWqFOLWETIwmB8WXqtCS0=</InverseQ><D>PKKeqFNouqHRy0B/WTGwELYHqMHdk47/0wau6RvJpL0afoCcELHfHKu4R2NbsfGLtFB7WyUP/bRXeT+jm+evnLN15tq2d5WDMblyn4DVUXbWrgdu88qc6FiX6eqKEKjOLb305srKT3dZt6HgN08XuQErOHFKHJt+HnvlE/NO2txkYKuRVJVjmsHXvQDT00AiZIGiHgPlDv2t/OevHkJWTtQqs0mALEJ9fiyodHrnrnJ2zBnmw6srGPctWmwzXRpsM+7ZTgGFn9xDje4xBYLxWyIkf08Bbm6mqF6NljLDgrjYmMykl8VCYwYNjG19Xp5+79r3nzfRM/i4adkJMjE3gQ==</D></RSAKeyValue>";
         private static System.String _PublicKey = "<RSAKeyValue><Modulus>vzA8PVyrqz58uxeklSRP/R588vNty5AobF4SvkZpKlddRMCdE7fSjvslitDNzSXYMOx5YzcU1jbGJN1pzlsDdzmvme2ES8V04yAjYonIh6HN+xMjxSVjsJnpPsh9LQDPlx0cq33/9DJQwnL2Bp4oU16bO7q2ujjDg1TxKBhfQiynosInwDx0V0VeYVUEa1QXZurlK7kHvxhaWpOUhSJ35f/5mgqMLm5SWshalwuSeTxOItUCOamzaiNLAdx2Gs0jrd8U07dB5M5BUdKeWz33888rJ64yC/jkNx3FJHvYBAlD9AMyWFBW8mDYxkHyD1ZipMVz0q02Vyz+giAmsjhhGQ==</Modulus><Exponent>AQAB</Exponent></RSAKeyValue>";

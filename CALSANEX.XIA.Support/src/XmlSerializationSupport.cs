@@ -1,6 +1,7 @@
 namespace CALSANEX.XIA.Support
 {
     using System;
+    using System.Collections.Concurrent;
     using System.IO;
     using System.Security.Cryptography;
     using System.Security.Cryptography.Xml;
@@ -44,6 +45,12 @@ namespace CALSANEX.XIA.Support
         /// A flag indicating whether invalid XML characters are encoded.
         /// </summary>
         private static bool _EncodeInvalidXmlCharacters = false;
+
+        /// <summary>
+        /// A serializer built with a root override is not cached by the framework and generates a
+        /// new assembly each time, so one is kept for each type and root name.
+        /// </summary>
+        private static readonly ConcurrentDictionary<Tuple<Type, string>, XmlSerializer> _CustomRootSerializers = new ConcurrentDictionary<Tuple<Type, string>, XmlSerializer>();
         #endregion Members
 
         #region Methods
@@ -550,7 +557,7 @@ namespace CALSANEX.XIA.Support
 
                 // Deserialize the content using an XmlSerialzer and give it back
                 // to the caller.
-                return (customSerializerRequired ? new XmlSerializer(type, attr) : new XmlSerializer(type)).Deserialize(reader);
+                return (customSerializerRequired ? _CustomRootSerializers.GetOrAdd(Tuple.Create(type, root.Name), serializerKey => new XmlSerializer(type, attr)) : new XmlSerializer(type)).Deserialize(reader);
             }
         }
 
