@@ -50,14 +50,15 @@ namespace CALSANEX.Windows.UI
             }
             set
             {
-                // Keeps only digits and stops at the first '.', so "1,200.75" becomes "1200".
+                // Keeps only digits and a leading '-', and stops at the first '.', so "1,200.75"
+                // becomes "1200" and "-5" stays "-5".
                 // Every assignment, including those from Value and LostFocus, goes through this
                 // filter.
                 StringBuilder newValue = new StringBuilder();
                 foreach (char characterToCheck in value)
                 {
                     if (characterToCheck == char.Parse(".")) break;
-                    if (char.IsDigit(characterToCheck)) newValue.Append(characterToCheck);
+                    if (char.IsDigit(characterToCheck) || (characterToCheck == '-' && newValue.Length == 0)) newValue.Append(characterToCheck);
                 }
 
                 base.Text = newValue.ToString();

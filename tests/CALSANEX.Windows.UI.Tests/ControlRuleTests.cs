@@ -92,6 +92,38 @@ namespace CALSANEX.Windows.UI.Tests
         }
 
         [Fact]
+        public void SignedIntegerTextBox_KeepsTheSignOfANegativeValue()
+        {
+            using (SignedIntegerTextBox box = new SignedIntegerTextBox())
+            {
+                box.Value = -5;
+                Assert.Equal(-5, box.Value);
+            }
+        }
+
+        private class RefreshedComboBox : AdvancedComboBox
+        {
+            public new void RefreshItems()
+            {
+                base.RefreshItems();
+            }
+        }
+
+        [Fact]
+        public void AdvancedComboBox_KeepsTheBoundRowWhenItsItemsAreRefreshed()
+        {
+            using (RefreshedComboBox box = new RefreshedComboBox())
+            {
+                box.BindingContext = new BindingContext();
+                box.DataSource = new[] { new ComboBoxItem("a"), new ComboBoxItem("b"), new ComboBoxItem("c") };
+                box.SelectedIndex = 0;
+                box.RefreshItems();
+                Assert.Equal(0, box.SelectedIndex);
+                Assert.Equal(0, box.BindingContext[box.DataSource].Position);
+            }
+        }
+
+        [Fact]
         public void IPv4AddressRange_RefusesAReversedRangeAndASingleAddressUnlessAllowed()
         {
             using (IPv4AddressRange range = new IPv4AddressRange())
