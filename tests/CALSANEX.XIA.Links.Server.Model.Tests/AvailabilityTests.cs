@@ -48,10 +48,10 @@ namespace CALSANEX.XIA.Links.Server.Model.Tests
 		{
 			TestServer.SignIn("alice", "Staff");
 
-			Guid[] available = ShortcutsSupport.GetAvailableShortcuts().Items.Select(s => s.Identifier).ToArray();
+			Shortcuts available = ShortcutsSupport.GetAvailableShortcuts();
 
-			Assert.Equal(new[] { staffShortcut.Identifier }, available);
-			Assert.Equal(string.Empty, ShortcutsSupport.GetAvailableShortcuts().Items[0].General.AdminDescription);
+			Assert.Equal(new[] { staffShortcut.Identifier }, available.Items.Select(s => s.Identifier).ToArray());
+			Assert.Equal(string.Empty, available.Items[0].General.AdminDescription);
 			Assert.Equal("Kept for administrators", SystemConfiguration.Current.Shortcuts.Items.FindByIdentifier(staffShortcut.Identifier).General.AdminDescription);
 		}
 
